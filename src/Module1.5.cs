@@ -1,0 +1,951 @@
+using CMCPType;
+using std;
+using System;
+using System.Runtime.InteropServices;
+
+internal partial class Module1
+{
+    internal static unsafe MCPFileInfo** bok(MCPFileInfo** _First, MCPFileInfo** _Last, MCPFileInfo** _Dest, fn* _Al)
+    {
+        int byteCount;
+        uint count = (uint)(_Last - _First);
+        // Each element is a 4-byte pointer, so the byte count is the element count times 4. The
+        // caller must have room for that many bytes at _Dest, because the same count is passed as
+        // the destination size.
+        byteCount = (int)count * 4;
+        // The end pointer is computed before the copy, and for an empty range it equals _Dest. The
+        // result is always _Dest plus the copied bytes. For example, 3 entries give 12 bytes, so
+        // the result is _Dest + 12.
+        MCPFileInfo** end = (MCPFileInfo**)((int)byteCount + (nint)_Dest);
+        // If the range is empty, no copy is made and the destination is not touched.
+        if (count > 0u)
+        {
+            // memmove_s is used so the copy stays correct when source and destination overlap, as
+            // happens when entries are shifted within one array.
+            memmove_s((void*)_Dest, (uint)byteCount, _First, (uint)byteCount);
+        }
+        return end;
+    }
+
+    internal static unsafe int* bol(int* _First, int* _Last, int* _Dest, fp* _Al)
+    {
+        int byteCount;
+        uint count = (uint)(_Last - _First);
+        byteCount = (int)count * 4;
+        int* end = (int*)((int)byteCount + (nint)_Dest);
+        if (count > 0u)
+        {
+            memmove_s((void*)_Dest, (uint)byteCount, (void*)_First, (uint)byteCount);
+        }
+        return end;
+    }
+
+    internal static unsafe MWMapEntry** bom(MWMapEntry** _First, MWMapEntry** _Last, MWMapEntry** _Dest, fr* _Al)
+    {
+        int byteCount;
+        uint count = (uint)(_Last - _First);
+        byteCount = (int)count * 4;
+        MWMapEntry** end = (MWMapEntry**)((int)byteCount + (nint)_Dest);
+        if (count > 0u)
+        {
+            memmove_s((void*)_Dest, (uint)byteCount, _First, (uint)byteCount);
+        }
+        return end;
+    }
+
+    internal static unsafe CTargetInfo** bon(CTargetInfo** _First, CTargetInfo** _Last, CTargetInfo** _Dest, jg* _Al)
+    {
+        int byteCount;
+        uint count = (uint)(_Last - _First);
+        byteCount = (int)count * 4;
+        CTargetInfo** end = (CTargetInfo**)((int)byteCount + (nint)_Dest);
+        if (count > 0u)
+        {
+            memmove_s((void*)_Dest, (uint)byteCount, _First, (uint)byteCount);
+        }
+        return end;
+    }
+    internal static unsafe void boo(ah* _Left, ah* _Right)
+    {
+        // This only forwards both arguments to bxc.
+        bxc(_Left, _Right);
+    }
+
+    internal static unsafe CSourceTree** bop(CSourceTree** _First, CSourceTree** _Last, CSourceTree** _Dest, bu* _Al)
+    {
+        int byteCount;
+        uint count = (uint)(_Last - _First);
+        byteCount = (int)count * 4;
+        CSourceTree** end = (CSourceTree**)((int)byteCount + (nint)_Dest);
+        if (count > 0u)
+        {
+            memmove_s((void*)_Dest, (uint)byteCount, (void*)_First, (uint)byteCount);
+        }
+        return end;
+    }
+
+    internal static unsafe CTargetFile** boq(CTargetFile** _First, CTargetFile** _Last, CTargetFile** _Dest, bw* _Al)
+    {
+        int byteCount;
+        uint count = (uint)(_Last - _First);
+        byteCount = (int)count * 4;
+        CTargetFile** end = (CTargetFile**)((int)byteCount + (nint)_Dest);
+        if (count > 0u)
+        {
+            memmove_s((void*)_Dest, (uint)byteCount, _First, (uint)byteCount);
+        }
+        return end;
+    }
+
+    internal static unsafe CProjectFile** bor(CProjectFile** _First, CProjectFile** _Last, CProjectFile** _Dest, bz* _Al)
+    {
+        int byteCount;
+        uint count = (uint)(_Last - _First);
+        byteCount = (int)count * 4;
+        CProjectFile** end = (CProjectFile**)((int)byteCount + (nint)_Dest);
+        if (count > 0u)
+        {
+            memmove_s((void*)_Dest, (uint)byteCount, _First, (uint)byteCount);
+        }
+        return end;
+    }
+
+    internal static unsafe CSubProject** bos(CSubProject** _First, CSubProject** _Last, CSubProject** _Dest, cd* _Al)
+    {
+        int byteCount;
+        uint count = (uint)(_Last - _First);
+        byteCount = (int)count * 4;
+        CSubProject** end = (CSubProject**)((int)byteCount + (nint)_Dest);
+        if (count > 0u)
+        {
+            memmove_s((void*)_Dest, (uint)byteCount, (void*)_First, (uint)byteCount);
+        }
+        return end;
+    }
+
+    internal static unsafe CAccessPath** bot(CAccessPath** _First, CAccessPath** _Last, CAccessPath** _Dest, cf* _Al)
+    {
+        int byteCount;
+        uint count = (uint)(_Last - _First);
+        byteCount = (int)count * 4;
+        CAccessPath** end = (CAccessPath**)((int)byteCount + (nint)_Dest);
+        if (count > 0u)
+        {
+            memmove_s((void*)_Dest, (uint)byteCount, (void*)_First, (uint)byteCount);
+        }
+        return end;
+    }
+
+    internal static unsafe CProjectGroup** bou(CProjectGroup** _First, CProjectGroup** _Last, CProjectGroup** _Dest, ch* _Al)
+    {
+        int byteCount;
+        uint count = (uint)(_Last - _First);
+        byteCount = (int)count * 4;
+        CProjectGroup** end = (CProjectGroup**)((int)byteCount + (nint)_Dest);
+        if (count > 0u)
+        {
+            memmove_s((void*)_Dest, (uint)byteCount, (void*)_First, (uint)byteCount);
+        }
+        return end;
+    }
+
+    internal static unsafe void bnl(MCPFileInfo** _First, uint _Count, MCPFileInfo** _Val, _Range_checked_iterator_tag __unnamed003)
+    {
+        // A zero count writes nothing. Otherwise every one of _Count slots from _First receives
+        // the value at _Val.
+        if (0u < _Count)
+        {
+            do
+            {
+                *_First = *_Val;
+                _Count--;
+                _First++;
+            }
+            while (_Count > 0);
+        }
+    }
+
+    internal static unsafe void bnn(int* _First, uint _Count, int* _Val, _Range_checked_iterator_tag __unnamed003)
+    {
+        if (0u < _Count)
+        {
+            do
+            {
+                *_First = *_Val;
+                _Count--;
+                _First++;
+            }
+            while (_Count > 0);
+        }
+    }
+
+    internal static unsafe void bnp(MWMapEntry** _First, uint _Count, MWMapEntry** _Val, _Range_checked_iterator_tag __unnamed003)
+    {
+        if (0u < _Count)
+        {
+            do
+            {
+                *_First = *_Val;
+                _Count--;
+                _First++;
+            }
+            while (_Count > 0);
+        }
+    }
+
+    internal static unsafe void bnr(CTargetInfo** _First, uint _Count, CTargetInfo** _Val, _Range_checked_iterator_tag __unnamed003)
+    {
+        if (0u < _Count)
+        {
+            do
+            {
+                *_First = *_Val;
+                _Count--;
+                _First++;
+            }
+            while (_Count > 0);
+        }
+    }
+
+    internal static unsafe void bnt(CSourceTree** _First, uint _Count, CSourceTree** _Val, _Range_checked_iterator_tag __unnamed003)
+    {
+        if (0u < _Count)
+        {
+            do
+            {
+                *_First = *_Val;
+                _Count--;
+                _First++;
+            }
+            while (_Count > 0);
+        }
+    }
+
+    internal static unsafe void bnv(CTargetFile** _First, uint _Count, CTargetFile** _Val, _Range_checked_iterator_tag __unnamed003)
+    {
+        if (0u < _Count)
+        {
+            do
+            {
+                *_First = *_Val;
+                _Count--;
+                _First++;
+            }
+            while (_Count > 0);
+        }
+    }
+
+    internal static unsafe void bnx(CProjectFile** _First, uint _Count, CProjectFile** _Val, _Range_checked_iterator_tag __unnamed003)
+    {
+        if (0u < _Count)
+        {
+            do
+            {
+                *_First = *_Val;
+                _Count--;
+                _First++;
+            }
+            while (_Count > 0);
+        }
+    }
+
+    internal static unsafe void bnz(CSubProject** _First, uint _Count, CSubProject** _Val, _Range_checked_iterator_tag __unnamed003)
+    {
+        if (0u < _Count)
+        {
+            do
+            {
+                *_First = *_Val;
+                _Count--;
+                _First++;
+            }
+            while (_Count > 0);
+        }
+    }
+
+    internal static unsafe void bob(CAccessPath** _First, uint _Count, CAccessPath** _Val, _Range_checked_iterator_tag __unnamed003)
+    {
+        if (0u < _Count)
+        {
+            do
+            {
+                *_First = *_Val;
+                _Count--;
+                _First++;
+            }
+            while (_Count > 0);
+        }
+    }
+
+    internal static unsafe void bod(CProjectGroup** _First, uint _Count, CProjectGroup** _Val, _Range_checked_iterator_tag __unnamed003)
+    {
+        if (0u < _Count)
+        {
+            do
+            {
+                *_First = *_Val;
+                _Count--;
+                _First++;
+            }
+            while (_Count > 0);
+        }
+    }
+
+    internal static unsafe SSaveEntry** bov(SSaveEntry** _First, SSaveEntry** _Last, SSaveEntry** _Dest, il* __unnamed003, _Scalar_ptr_iterator_tag __unnamed004, _Range_checked_iterator_tag __unnamed005)
+    {
+        int byteCount;
+        uint count = (uint)(_Last - _First);
+        // The element size is 4 bytes here as well. The returned pointer is _Dest plus count * 4,
+        // whether or not a copy happened.
+        byteCount = (int)count * 4;
+        SSaveEntry** end = (SSaveEntry**)((int)byteCount + (nint)_Dest);
+        if (count > 0u)
+        {
+            memmove_s((void*)_Dest, (uint)byteCount, (void*)_First, (uint)byteCount);
+        }
+        return end;
+    }
+
+    internal static unsafe void bog(SSaveEntry** _First, uint _Count, SSaveEntry** _Val, _Range_checked_iterator_tag __unnamed003)
+    {
+        if (0u < _Count)
+        {
+            do
+            {
+                *_First = *_Val;
+                _Count--;
+                _First++;
+            }
+            while (_Count > 0);
+        }
+    }
+
+    internal static unsafe NameLookup** bow(NameLookup** _First, NameLookup** _Last, NameLookup** _Dest, io* __unnamed003, _Scalar_ptr_iterator_tag __unnamed004, _Range_checked_iterator_tag __unnamed005)
+    {
+        int byteCount;
+        uint count = (uint)(_Last - _First);
+        byteCount = (int)count * 4;
+        NameLookup** end = (NameLookup**)((int)byteCount + (nint)_Dest);
+        if (count > 0u)
+        {
+            memmove_s((void*)_Dest, (uint)byteCount, (void*)_First, (uint)byteCount);
+        }
+        return end;
+    }
+
+    internal static unsafe void boj(NameLookup** _First, uint _Count, NameLookup** _Val, _Range_checked_iterator_tag __unnamed003)
+    {
+        if (0u < _Count)
+        {
+            do
+            {
+                *_First = *_Val;
+                _Count--;
+                _First++;
+            }
+            while (_Count > 0);
+        }
+    }
+
+    internal static unsafe MCPFileInfo** box(MCPFileInfo** _First, MCPFileInfo** _Last, MCPFileInfo** _Dest, fn* __unnamed003, _Scalar_ptr_iterator_tag __unnamed004, _Range_checked_iterator_tag __unnamed005)
+    {
+        int byteCount;
+        uint count = (uint)(_Last - _First);
+        byteCount = (int)count * 4;
+        MCPFileInfo** end = (MCPFileInfo**)((int)byteCount + (nint)_Dest);
+        if (count > 0u)
+        {
+            memmove_s((void*)_Dest, (uint)byteCount, _First, (uint)byteCount);
+        }
+        return end;
+    }
+
+    internal static unsafe int* boy(int* _First, int* _Last, int* _Dest, fp* __unnamed003, _Scalar_ptr_iterator_tag __unnamed004, _Range_checked_iterator_tag __unnamed005)
+    {
+        int byteCount;
+        uint count = (uint)(_Last - _First);
+        byteCount = (int)count * 4;
+        int* end = (int*)((int)byteCount + (nint)_Dest);
+        if (count > 0u)
+        {
+            memmove_s((void*)_Dest, (uint)byteCount, (void*)_First, (uint)byteCount);
+        }
+        return end;
+    }
+
+    internal static unsafe MWMapEntry** boz(MWMapEntry** _First, MWMapEntry** _Last, MWMapEntry** _Dest, fr* __unnamed003, _Scalar_ptr_iterator_tag __unnamed004, _Range_checked_iterator_tag __unnamed005)
+    {
+        int byteCount;
+        uint count = (uint)(_Last - _First);
+        byteCount = (int)count * 4;
+        MWMapEntry** end = (MWMapEntry**)((int)byteCount + (nint)_Dest);
+        if (count > 0u)
+        {
+            memmove_s((void*)_Dest, (uint)byteCount, _First, (uint)byteCount);
+        }
+        return end;
+    }
+
+    internal static unsafe CTargetInfo** bpa(CTargetInfo** _First, CTargetInfo** _Last, CTargetInfo** _Dest, jg* __unnamed003, _Scalar_ptr_iterator_tag __unnamed004, _Range_checked_iterator_tag __unnamed005)
+    {
+        int byteCount;
+        uint count = (uint)(_Last - _First);
+        byteCount = (int)count * 4;
+        CTargetInfo** end = (CTargetInfo**)((int)byteCount + (nint)_Dest);
+        if (count > 0u)
+        {
+            memmove_s((void*)_Dest, (uint)byteCount, _First, (uint)byteCount);
+        }
+        return end;
+    }
+
+    internal static unsafe CSourceTree** bpb(CSourceTree** _First, CSourceTree** _Last, CSourceTree** _Dest, bu* __unnamed003, _Scalar_ptr_iterator_tag __unnamed004, _Range_checked_iterator_tag __unnamed005)
+    {
+        int byteCount;
+        uint count = (uint)(_Last - _First);
+        byteCount = (int)count * 4;
+        CSourceTree** end = (CSourceTree**)((int)byteCount + (nint)_Dest);
+        if (count > 0u)
+        {
+            memmove_s((void*)_Dest, (uint)byteCount, (void*)_First, (uint)byteCount);
+        }
+        return end;
+    }
+
+    internal static unsafe CTargetFile** bpc(CTargetFile** _First, CTargetFile** _Last, CTargetFile** _Dest, bw* __unnamed003, _Scalar_ptr_iterator_tag __unnamed004, _Range_checked_iterator_tag __unnamed005)
+    {
+        int byteCount;
+        uint count = (uint)(_Last - _First);
+        byteCount = (int)count * 4;
+        CTargetFile** end = (CTargetFile**)((int)byteCount + (nint)_Dest);
+        if (count > 0u)
+        {
+            memmove_s((void*)_Dest, (uint)byteCount, _First, (uint)byteCount);
+        }
+        return end;
+    }
+
+    internal static unsafe CProjectFile** bpd(CProjectFile** _First, CProjectFile** _Last, CProjectFile** _Dest, bz* __unnamed003, _Scalar_ptr_iterator_tag __unnamed004, _Range_checked_iterator_tag __unnamed005)
+    {
+        int byteCount;
+        uint count = (uint)(_Last - _First);
+        byteCount = (int)count * 4;
+        CProjectFile** end = (CProjectFile**)((int)byteCount + (nint)_Dest);
+        if (count > 0u)
+        {
+            memmove_s((void*)_Dest, (uint)byteCount, _First, (uint)byteCount);
+        }
+        return end;
+    }
+
+    internal static unsafe CSubProject** bpe(CSubProject** _First, CSubProject** _Last, CSubProject** _Dest, cd* __unnamed003, _Scalar_ptr_iterator_tag __unnamed004, _Range_checked_iterator_tag __unnamed005)
+    {
+        int byteCount;
+        uint count = (uint)(_Last - _First);
+        byteCount = (int)count * 4;
+        CSubProject** end = (CSubProject**)((int)byteCount + (nint)_Dest);
+        if (count > 0u)
+        {
+            memmove_s((void*)_Dest, (uint)byteCount, (void*)_First, (uint)byteCount);
+        }
+        return end;
+    }
+
+    internal static unsafe CAccessPath** bpf(CAccessPath** _First, CAccessPath** _Last, CAccessPath** _Dest, cf* __unnamed003, _Scalar_ptr_iterator_tag __unnamed004, _Range_checked_iterator_tag __unnamed005)
+    {
+        int byteCount;
+        uint count = (uint)(_Last - _First);
+        byteCount = (int)count * 4;
+        CAccessPath** end = (CAccessPath**)((int)byteCount + (nint)_Dest);
+        if (count > 0u)
+        {
+            memmove_s((void*)_Dest, (uint)byteCount, (void*)_First, (uint)byteCount);
+        }
+        return end;
+    }
+
+    internal static unsafe CProjectGroup** bpg(CProjectGroup** _First, CProjectGroup** _Last, CProjectGroup** _Dest, ch* __unnamed003, _Scalar_ptr_iterator_tag __unnamed004, _Range_checked_iterator_tag __unnamed005)
+    {
+        int byteCount;
+        uint count = (uint)(_Last - _First);
+        byteCount = (int)count * 4;
+        CProjectGroup** end = (CProjectGroup**)((int)byteCount + (nint)_Dest);
+        if (count > 0u)
+        {
+            memmove_s((void*)_Dest, (uint)byteCount, (void*)_First, (uint)byteCount);
+        }
+        return end;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool bph(CProjectFile* left, CProjectFile* _Right)
+    {
+        int result;
+        // All four parts must match for the entries to be equal. The parts are the values at
+        // offsets 0, 28 and 56, compared by bxd with 0 meaning a match, and the int at offset 84.
+        // Comparison stops at the first mismatch.
+        if (bxd((ap*)left, (ap*)_Right) == 0 && bxd((ap*)((int)left + 28), (ap*)((int)_Right + 28)) == 0 && bxd((ap*)((int)left + 56), (ap*)((int)_Right + 56)) == 0 && *(int*)((int)left + 84) == *(int*)((int)_Right + 84))
+        {
+            result = 1;
+        }
+        else
+        {
+            result = 0;
+        }
+        return (byte)result != 0;
+    }
+
+    internal static unsafe void bpi(CTargetFile* self)
+    {
+        aor(*(int*)self);
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool bpj(CTargetFile* left, CTargetFile* _Right)
+    {
+        int result = 0;
+        // The byte at offset 4 must match before the pointed-to project entries are compared.
+        if (*(byte*)((int)left + 4) == *(byte*)((int)_Right + 4))
+        {
+            uint rightProject;
+            uint leftProject = (uint)(*(int*)left);
+            // If either pointer at offset 0 is null, the result is false. This holds even when
+            // both are null, so an entry without a project never equals another entry.
+            if (leftProject != 0)
+            {
+                rightProject = (uint)(*(int*)_Right);
+                if (rightProject != 0 && bph((CProjectFile*)leftProject, (CProjectFile*)rightProject))
+                {
+                    result = 1;
+                }
+            }
+        }
+        return (byte)result != 0;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool bpk(CAccessPath* left, CAccessPath* _Right)
+    {
+        int result;
+        // This checks the values at offsets 36, 64 and 8 with bxd, then the byte at offset 0 and
+        // the int at offset 4. The entries are equal only if every part matches, and evaluation
+        // stops at the first mismatch.
+        if (bxd((ap*)((int)left + 36), (ap*)((int)_Right + 36)) == 0 && bxd((ap*)((int)left + 64), (ap*)((int)_Right + 64)) == 0 && bxd((ap*)((int)left + 8), (ap*)((int)_Right + 8)) == 0 && *(byte*)left == *(byte*)_Right && *(int*)((int)left + 4) == *(int*)((int)_Right + 4))
+        {
+            result = 1;
+        }
+        else
+        {
+            result = 0;
+        }
+        return (byte)result != 0;
+    }
+
+    internal static unsafe void* bpp(CProjectGroup* self, uint flags)
+    {
+        bqh(self);
+        // Bit 0 of flags decides whether the storage is freed after the contents are released. The
+        // pointer returned is the same one passed in, so if that bit was set, the caller must not
+        // use it.
+        if ((flags & 1) != 0)
+        {
+            delete((void*)self);
+        }
+        return self;
+    }
+
+    internal static unsafe void* bps(CLinkerInfo* self, uint flags)
+    {
+        bpv(self);
+        if ((flags & 1) != 0)
+        {
+            delete((void*)self);
+        }
+        return self;
+    }
+
+    internal static unsafe void* bpt(CTargetFile* self, uint flags)
+    {
+        // The first word of the entry is passed to aor before any freeing.
+        aor(*(int*)self);
+        if ((flags & 1) != 0)
+        {
+            delete((void*)self);
+        }
+        return self;
+    }
+
+    internal static unsafe hz* bqi(hz* self)
+    {
+        *(int*)((int)self + 4) = 0;
+        *(int*)((int)self + 8) = 0;
+        *(int*)((int)self + 12) = 0;
+        return self;
+    }
+
+    internal static unsafe void bqj(hz* self)
+    {
+        // The buffer starts at offset 4. It is freed only when non-null, and then begin, end and
+        // capacity end are reset to zero. A second call therefore finds null and frees nothing.
+        uint buffer = (uint)(*(int*)((int)self + 4));
+        if (buffer != 0)
+        {
+            delete((void*)buffer);
+        }
+        *(int*)((int)self + 4) = 0;
+        *(int*)((int)self + 8) = 0;
+        *(int*)((int)self + 12) = 0;
+    }
+
+    internal static unsafe ia* bqk(ia* self)
+    {
+        *(int*)((int)self + 4) = 0;
+        *(int*)((int)self + 8) = 0;
+        *(int*)((int)self + 12) = 0;
+        return self;
+    }
+
+    internal static unsafe void bql(ia* self)
+    {
+        // Releasing goes through bro, which calls bvf on each live element before freeing the
+        // buffer.
+        bro(self);
+    }
+
+    internal static unsafe kt* bqm(bj* self, kt* result)
+    {
+        // The begin position must not lie past the end word at offset 8. Otherwise
+        // _invalid_parameter_noinfo is called before the iterator is filled in.
+        CSubTarget** position = (CSubTarget**)(*(int*)((int)self + 4));
+        *(int*)result = 0;
+        if (!((nuint)position <= (uint)(*(int*)((int)self + 8))))
+        {
+            _invalid_parameter_noinfo();
+        }
+        *(int*)result = (int)self;
+        *(int*)((int)result + 4) = (int)position;
+        return result;
+    }
+
+    internal static unsafe kt* bqn(bj* self, kt* result)
+    {
+        CSubTarget** position = (CSubTarget**)(*(int*)((int)self + 8));
+        *(int*)result = 0;
+        // The end position must not lie before the begin word at offset 4.
+        if (!((uint)(*(int*)((int)self + 4)) <= (nuint)position))
+        {
+            _invalid_parameter_noinfo();
+        }
+        *(int*)result = (int)self;
+        *(int*)((int)result + 4) = (int)position;
+        return result;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool bqq(it* left, it* _Right)
+    {
+        // Both iterators must refer to the same non-null container, otherwise
+        // _invalid_parameter_noinfo is called. The result is true only when the positions at
+        // offset 4 differ.
+        uint container = (uint)(*(int*)left);
+        if (container == 0 || (int)container != *(int*)_Right)
+        {
+            _invalid_parameter_noinfo();
+        }
+        return (*(int*)((int)left + 4) == *(int*)((int)_Right + 4)) ? (byte)0 != 0 : ((byte)1 != 0);
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool bqt(iv* left, iv* _Right)
+    {
+        uint container = (uint)(*(int*)left);
+        if (container == 0 || (int)container != *(int*)_Right)
+        {
+            _invalid_parameter_noinfo();
+        }
+        return (*(int*)((int)left + 4) == *(int*)((int)_Right + 4)) ? (byte)0 != 0 : ((byte)1 != 0);
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool bqw(ku* left, ku* _Right)
+    {
+        uint container = (uint)(*(int*)left);
+        if (container == 0 || (int)container != *(int*)_Right)
+        {
+            _invalid_parameter_noinfo();
+        }
+        return (*(int*)((int)left + 4) == *(int*)((int)_Right + 4)) ? (byte)0 != 0 : ((byte)1 != 0);
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool bqz(iy* left, iy* _Right)
+    {
+        uint container = (uint)(*(int*)left);
+        if (container == 0 || (int)container != *(int*)_Right)
+        {
+            _invalid_parameter_noinfo();
+        }
+        return (*(int*)((int)left + 4) == *(int*)((int)_Right + 4)) ? (byte)0 != 0 : ((byte)1 != 0);
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool brc(iw* left, iw* _Right)
+    {
+        uint container = (uint)(*(int*)left);
+        if (container == 0 || (int)container != *(int*)_Right)
+        {
+            _invalid_parameter_noinfo();
+        }
+        return (*(int*)((int)left + 4) == *(int*)((int)_Right + 4)) ? (byte)0 != 0 : ((byte)1 != 0);
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool brf(ix* left, ix* _Right)
+    {
+        uint container = (uint)(*(int*)left);
+        if (container == 0 || (int)container != *(int*)_Right)
+        {
+            _invalid_parameter_noinfo();
+        }
+        return (*(int*)((int)left + 4) == *(int*)((int)_Right + 4)) ? (byte)0 != 0 : ((byte)1 != 0);
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool bri(iz* left, iz* _Right)
+    {
+        uint container = (uint)(*(int*)left);
+        if (container == 0 || (int)container != *(int*)_Right)
+        {
+            _invalid_parameter_noinfo();
+        }
+        return (*(int*)((int)left + 4) == *(int*)((int)_Right + 4)) ? (byte)0 != 0 : ((byte)1 != 0);
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool brj(hz* self, uint _Capacity)
+    {
+        *(int*)((int)self + 4) = 0;
+        *(int*)((int)self + 8) = 0;
+        *(int*)((int)self + 12) = 0;
+        // All three words are zeroed before this check, so a zero request leaves an empty, valid
+        // state and returns false without allocating.
+        if (_Capacity == 0)
+        {
+            return false;
+        }
+        // 1073741823 is the largest count whose byte size still fits in 32 bits: 1073741823 * 4 =
+        // 4294967292. A larger request goes to bce before anything is allocated.
+        if (1073741823 < _Capacity)
+        {
+            bce();
+        }
+        // The begin and end words both point at the new buffer, because nothing has been
+        // constructed yet.
+        CTargetInfo** buffer = bcg((jg*)self, _Capacity);
+        *(int*)((int)self + 4) = (int)buffer;
+        *(int*)((int)self + 8) = (int)buffer;
+        *(int*)((int)self + 12) = (int)((int)_Capacity * 4 + (nint)buffer);
+        return true;
+    }
+
+    internal static unsafe void brk(hz* self)
+    {
+        // The buffer is freed only when non-null. Resetting all three words afterwards makes
+        // repeated calls harmless.
+        uint buffer = (uint)(*(int*)((int)self + 4));
+        if (buffer != 0)
+        {
+            delete((void*)buffer);
+        }
+        *(int*)((int)self + 4) = 0;
+        *(int*)((int)self + 8) = 0;
+        *(int*)((int)self + 12) = 0;
+    }
+
+    internal static unsafe kv* brl(kv* self, jg* _Al)
+    {
+        // The allocator argument is not stored, so this conversion returns self unchanged.
+        return self;
+    }
+
+    internal static unsafe jg* brm(jg* self)
+    {
+        // This holds no state to copy, so it returns self.
+        return self;
+    }
+
+    [System.Runtime.CompilerServices.SpecialName]
+    internal static unsafe jg* brm(jg* self, jg* other)
+    {
+        return self;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool brn(ia* self, uint _Capacity)
+    {
+        *(int*)((int)self + 4) = 0;
+        *(int*)((int)self + 8) = 0;
+        *(int*)((int)self + 12) = 0;
+        if (_Capacity == 0)
+        {
+            return false;
+        }
+        // 153391689 is the largest count of 28-byte elements whose byte size fits in 32 bits:
+        // 153391689 * 28 = 4294967292. A larger request goes to bcj first.
+        if (153391689 < _Capacity)
+        {
+            bcj();
+        }
+        ah* buffer = (ah*)bcl((ji*)self, _Capacity);
+        *(int*)((int)self + 4) = (int)buffer;
+        *(int*)((int)self + 8) = (int)buffer;
+        *(int*)((int)self + 12) = (int)((int)_Capacity * 28 + (nint)buffer);
+        return true;
+    }
+
+    internal static unsafe void bro(ia* self)
+    {
+        ah* current;
+        ah* last;
+        uint first = (uint)(*(int*)((int)self + 4));
+        if (first != 0)
+        {
+            last = (ah*)(*(int*)((int)self + 8));
+            current = (ah*)first;
+            // Only the slots from begin up to end are passed to bvf. Slots between end and the
+            // capacity end are freed without that call.
+            if (current != last)
+            {
+                do
+                {
+                    bvf(current);
+                    current = (ah*)((nint)current + 28);
+                }
+                while (current != last);
+            }
+            // The block is freed from the begin word read again here. After the loop this is the
+            // same address as first.
+            delete((void*)(*(int*)((int)self + 4)));
+        }
+        *(int*)((int)self + 4) = 0;
+        *(int*)((int)self + 8) = 0;
+        *(int*)((int)self + 12) = 0;
+    }
+
+    internal static unsafe kw* brp(kw* self, ji* _Al)
+    {
+        return self;
+    }
+
+    internal static unsafe ji* brq(ji* self)
+    {
+        return self;
+    }
+
+    [System.Runtime.CompilerServices.SpecialName]
+    internal static unsafe ji* brq(ji* self, ji* other)
+    {
+        return self;
+    }
+
+    internal static unsafe iw* ayg(bh* self, iw* result)
+    {
+        CTargetFile** position = (CTargetFile**)(*(int*)((int)self + 4));
+        *(int*)result = 0;
+        // The begin position must not exceed the end word at offset 8. The result holds the owner
+        // at offset 0 and the position at offset 4.
+        if (!((nuint)position <= (uint)(*(int*)((int)self + 8))))
+        {
+            _invalid_parameter_noinfo();
+        }
+        *(int*)result = (int)self;
+        *(int*)((int)result + 4) = (int)position;
+        return result;
+    }
+
+    internal static unsafe iw* aur(bh* self, iw* result)
+    {
+        CTargetFile** position = (CTargetFile**)(*(int*)((int)self + 8));
+        *(int*)result = 0;
+        // The end position must not precede the begin word at offset 4.
+        if (!((uint)(*(int*)((int)self + 4)) <= (nuint)position))
+        {
+            _invalid_parameter_noinfo();
+        }
+        *(int*)result = (int)self;
+        *(int*)((int)result + 4) = (int)position;
+        return result;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool brs(it* left, it* _Right)
+    {
+        // This uses the same owner check, but the result is true only when the positions at offset
+        // 4 are equal.
+        uint container = (uint)(*(int*)left);
+        if (container == 0 || (int)container != *(int*)_Right)
+        {
+            _invalid_parameter_noinfo();
+        }
+        return (*(int*)((int)left + 4) == *(int*)((int)_Right + 4)) ? ((byte)1 != 0) : false;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool bru(iv* left, iv* _Right)
+    {
+        uint container = (uint)(*(int*)left);
+        if (container == 0 || (int)container != *(int*)_Right)
+        {
+            _invalid_parameter_noinfo();
+        }
+        return (*(int*)((int)left + 4) == *(int*)((int)_Right + 4)) ? ((byte)1 != 0) : false;
+    }
+
+    internal static unsafe kt* brv(kt* self, CSubTarget** _Ptr, _Container_base* _Pvector)
+    {
+        *(int*)self = 0;
+        // The owner must be non-null, and _Ptr must lie between the owner's begin at offset 4 and
+        // end at offset 8, both ends included. Otherwise _invalid_parameter_noinfo is called
+        // before the iterator is set.
+        if (_Pvector == null || (uint)(*(int*)((int)_Pvector + 4)) > (nuint)_Ptr || !((nuint)_Ptr <= (uint)(*(int*)((int)_Pvector + 8))))
+        {
+            _invalid_parameter_noinfo();
+        }
+        *(int*)self = (int)_Pvector;
+        *(int*)((int)self + 4) = (int)_Ptr;
+        return self;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool brx(ku* left, ku* _Right)
+    {
+        uint container = (uint)(*(int*)left);
+        if (container == 0 || (int)container != *(int*)_Right)
+        {
+            _invalid_parameter_noinfo();
+        }
+        return (*(int*)((int)left + 4) == *(int*)((int)_Right + 4)) ? ((byte)1 != 0) : false;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool brz(iy* left, iy* _Right)
+    {
+        uint container = (uint)(*(int*)left);
+        if (container == 0 || (int)container != *(int*)_Right)
+        {
+            _invalid_parameter_noinfo();
+        }
+        return (*(int*)((int)left + 4) == *(int*)((int)_Right + 4)) ? ((byte)1 != 0) : false;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool bsb(iw* left, iw* _Right)
+    {
+        uint container = (uint)(*(int*)left);
+        if (container == 0 || (int)container != *(int*)_Right)
+        {
+            _invalid_parameter_noinfo();
+        }
+        return (*(int*)((int)left + 4) == *(int*)((int)_Right + 4)) ? ((byte)1 != 0) : false;
+    }
+}
