@@ -221,7 +221,7 @@ internal unsafe partial class Module1
         {
             do
             {
-                StringFillConstruct(i, _Val);
+                ConstructString(i, _Val);
                 i = (std.StringEntry*)((nint)i + 28);
             } while ((nint)i != (nint)_Last);
         }
@@ -313,7 +313,7 @@ internal unsafe partial class Module1
         {
             do
             {
-                StringFillConstruct(_First, _Val);
+                ConstructString(_First, _Val);
                 _First = (std.StringEntry*)((nint)_First + 28);
             } while ((nint)_First != (nint)_Last);
         }

@@ -616,7 +616,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Each 28-byte element is assigned from *_Val through bwo, one at a time, instead of having
+	/// Each 28-byte element is assigned from *_Val through AssignString, one at a time, instead of having
 	/// raw bits copied as the pointer fills do.
 	/// </summary>
 	internal static unsafe void bge(std.ah* _First, std.ah* _Last, std.ah* _Val)
@@ -626,7 +626,7 @@ internal partial class Module1
 		{
 			do
 			{
-				bwo(ptr, _Val);
+				AssignString(ptr, _Val);
 				ptr = &ptr[1];
 			}
 			while (ptr != _Last);
@@ -650,8 +650,8 @@ internal partial class Module1
 			do
 			{
 				ptr2 = &ptr2[-1];
-				// Each 28-byte element is copied through bxc rather than moved as raw bytes.
-				bxc((std.ah*)((byte*)ptr2 + num), ptr2);
+				// Each 28-byte element is copied through swap rather than moved as raw bytes.
+				swap((std.ah*)((byte*)ptr2 + num), ptr2);
 			}
 			while (ptr2 != _First);
 		}
@@ -931,7 +931,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Unlike the pointer ranges, each std.ah element has bvf run on it, one by one from _First up
+	/// Unlike the pointer ranges, each std.ah element has DestroyString run on it, one by one from _First up
 	/// to _Last.
 	/// </summary>
 	internal static unsafe void bhs(std.ah* _First, std.ah* _Last, std.ji* _Al)
@@ -941,7 +941,7 @@ internal partial class Module1
 		{
 			do
 			{
-				bvf(ptr);
+				DestroyString(ptr);
 				ptr = &ptr[1];
 			}
 			while (ptr != _Last);

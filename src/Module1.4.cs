@@ -539,7 +539,7 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Fills [_First, _Last) one element at a time through bwo, stepping 28 bytes. The byte
+    /// Fills [_First, _Last) one element at a time through AssignString, stepping 28 bytes. The byte
     /// distance must be a multiple of 28, since the loop stops only on equality.
     /// </summary>
     internal static unsafe void Fill(std.ah* _First, std.ah* _Last, std.ah* _Val)
@@ -548,7 +548,7 @@ internal partial class Module1
         {
             do
             {
-                bwo(_First, _Val);
+                AssignString(_First, _Val);
                 // 28 is the byte size of one std.ah element in this array.
                 _First = (std.ah*)((nint)_First + 28);
             }
@@ -596,7 +596,7 @@ internal partial class Module1
                 // only after the element there has been moved. Going forward would overwrite
                 // elements not yet moved.
                 current = (std.ah*)((nint)current - 28);
-                bxc((std.ah*)(offset + (nint)current), current);
+                swap((std.ah*)(offset + (nint)current), current);
             }
             while (current != _First);
         }
@@ -1006,7 +1006,7 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Calls bvf on each 28-byte element in order; an empty range calls nothing. The same
+    /// Calls DestroyString on each 28-byte element in order; an empty range calls nothing. The same
     /// multiple-of-28 rule as in Fill applies.
     /// </summary>
     internal static unsafe void DestroyRange(std.ah* _First, std.ah* _Last, std.ji* _Al, std._Nonscalar_ptr_iterator_tag category)
@@ -1015,7 +1015,7 @@ internal partial class Module1
         {
             do
             {
-                bvf(_First);
+                DestroyString(_First);
                 _First = (std.ah*)((nint)_First + 28);
             }
             while (_First != _Last);
@@ -1028,13 +1028,13 @@ internal partial class Module1
     internal static unsafe void Construct(std.ji* allocator, std.ah* _Ptr, std.ah* _Val)
     {
         // This flag is set only after construction returns, so the finally block acts only when
-        // bve throws.
+        // ConstructString throws.
         bool constructed = false;
         try
         {
             if (_Ptr != null)
             {
-                bve(_Ptr, _Val);
+                ConstructString(_Ptr, _Val);
             }
 
             constructed = true;

@@ -1,4 +1,4 @@
-using CMCPType;
+using static CMCPType;
 using std;
 using System;
 using System.Runtime.InteropServices;
@@ -67,8 +67,8 @@ internal partial class Module1
     }
     internal static unsafe void boo(ah* _Left, ah* _Right)
     {
-        // This only forwards both arguments to bxc.
-        bxc(_Left, _Right);
+        // This only forwards both arguments to swap.
+        swap(_Left, _Right);
     }
 
     internal static unsafe CSourceTree** bop(CSourceTree** _First, CSourceTree** _Last, CSourceTree** _Dest, bu* _Al)
@@ -482,9 +482,9 @@ internal partial class Module1
     {
         int result;
         // All four parts must match for the entries to be equal. The parts are the values at
-        // offsets 0, 28 and 56, compared by bxd with 0 meaning a match, and the int at offset 84.
+        // offsets 0, 28 and 56, compared by compare with 0 meaning a match, and the int at offset 84.
         // Comparison stops at the first mismatch.
-        if (bxd((ap*)left, (ap*)_Right) == 0 && bxd((ap*)((int)left + 28), (ap*)((int)_Right + 28)) == 0 && bxd((ap*)((int)left + 56), (ap*)((int)_Right + 56)) == 0 && *(int*)((int)left + 84) == *(int*)((int)_Right + 84))
+        if (compare((ap*)left, (ap*)_Right) == 0 && compare((ap*)((int)left + 28), (ap*)((int)_Right + 28)) == 0 && compare((ap*)((int)left + 56), (ap*)((int)_Right + 56)) == 0 && *(int*)((int)left + 84) == *(int*)((int)_Right + 84))
         {
             result = 1;
         }
@@ -527,10 +527,10 @@ internal partial class Module1
     internal static unsafe bool bpk(CAccessPath* left, CAccessPath* _Right)
     {
         int result;
-        // This checks the values at offsets 36, 64 and 8 with bxd, then the byte at offset 0 and
+        // This checks the values at offsets 36, 64 and 8 with compare, then the byte at offset 0 and
         // the int at offset 4. The entries are equal only if every part matches, and evaluation
         // stops at the first mismatch.
-        if (bxd((ap*)((int)left + 36), (ap*)((int)_Right + 36)) == 0 && bxd((ap*)((int)left + 64), (ap*)((int)_Right + 64)) == 0 && bxd((ap*)((int)left + 8), (ap*)((int)_Right + 8)) == 0 && *(byte*)left == *(byte*)_Right && *(int*)((int)left + 4) == *(int*)((int)_Right + 4))
+        if (compare((ap*)((int)left + 36), (ap*)((int)_Right + 36)) == 0 && compare((ap*)((int)left + 64), (ap*)((int)_Right + 64)) == 0 && compare((ap*)((int)left + 8), (ap*)((int)_Right + 8)) == 0 && *(byte*)left == *(byte*)_Right && *(int*)((int)left + 4) == *(int*)((int)_Right + 4))
         {
             result = 1;
         }
@@ -607,7 +607,7 @@ internal partial class Module1
 
     internal static unsafe void bql(ia* self)
     {
-        // Releasing goes through bro, which calls bvf on each live element before freeing the
+        // Releasing goes through bro, which calls DestroyString on each live element before freeing the
         // buffer.
         bro(self);
     }
@@ -812,13 +812,13 @@ internal partial class Module1
         {
             last = (ah*)(*(int*)((int)self + 8));
             current = (ah*)first;
-            // Only the slots from begin up to end are passed to bvf. Slots between end and the
+            // Only the slots from begin up to end are passed to DestroyString. Slots between end and the
             // capacity end are freed without that call.
             if (current != last)
             {
                 do
                 {
-                    bvf(current);
+                    DestroyString(current);
                     current = (ah*)((nint)current + 28);
                 }
                 while (current != last);
