@@ -272,6 +272,11 @@ THISCALL void DestroyWideString(wstring28 *self)
     self->len = 0;
 }
 
+THISCALL const wchar16 *c_str_wide(const wstring28 *self)
+{
+    return self->ptr;
+}
+
 /* Negative, zero or positive as self orders before, with or after other. */
 THISCALL int compare(const wstring28 *self, const wstring28 *other)
 {
