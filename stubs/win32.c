@@ -6,7 +6,8 @@
  *
  * - Wide characters are 16-bit, as on Windows, never the platform's wchar_t.
  * - The _s functions, on a null pointer or a destination too small, call the invalid-parameter
- *   handler, clear the destination where there is one, and return EINVAL or ERANGE.
+ *   handler, clear the destination where there is one (memmove_s leaves it as it was), and
+ *   return EINVAL or ERANGE.
  * - Strings are 28 bytes, in a layout of this library's own: a heap buffer and a length.
  * - File handles are POSIX descriptors; the share mode has no POSIX counterpart and is ignored.
  * - malloc, free, strchr, strstr and memchr are not defined here: the imports of those names
@@ -142,10 +143,8 @@ int memmove_s(void *dest, unsigned size, const void *src, unsigned count)
         return 0;
     if (!dest)
         return invalid(EINVAL);
-    if (!src || size < count) {
-        memset(dest, 0, size);
+    if (!src || size < count)
         return invalid(src ? ERANGE : EINVAL);
-    }
     memmove(dest, src, count);
     return 0;
 }

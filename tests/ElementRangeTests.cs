@@ -82,6 +82,12 @@ public unsafe class ElementRangeTests : NativeTest
         Assert.Equal((int)(target + 3), (int)Module1.bol(source, source + 3, target, null));
         Assert.Equal((int)(target + 3), (int)Module1.bfu(null, source, source + 3, target));
         Assert.Equal(new[] { 1, 2, 3, -1 }, new[] { target[0], target[1], target[2], target[3] });
+
+        // Catches a move that does not fit and still writes: it is reported and copies nothing,
+        // so an overlapping source keeps its elements.
+        Assert.Equal(34, Module1.memmove_s(source + 1, 4u, source, 8u));
+        Assert.Equal(1, Reported);
+        Assert.Equal(new[] { 1, 2, 3 }, new[] { source[0], source[1], source[2] });
     }
 
     [Fact]
