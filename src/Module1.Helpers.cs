@@ -8,8 +8,8 @@ internal partial class Module1
 {
     /// <summary>
     /// The narrow string's destructor, copy constructor and member swap, under the names that
-    /// Module1.2 gives them for std.StringEntry. They bind to the same native code as
-    /// DestroyString, ConstructString and swap on std.ah.
+    /// Module1.RecordsAndResourceMap.cs gives them for std.StringEntry. They bind to the same
+    /// native code as DestroyString, ConstructString and swap on std.ah.
     /// </summary>
     [DllImport("win32", EntryPoint = "DestroyString", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
