@@ -91,7 +91,7 @@ internal static unsafe class Example
     static void Wide(std.NameString* s, string text)
     {
         fixed (char* chars = text)
-            Module1.ConstructWideString((std.ap*)s, (ushort*)chars);
+            Module1.ConstructWideString((std.WideString*)s, (ushort*)chars);
     }
 
     /// <summary>

@@ -9,7 +9,7 @@ internal partial class Module1
     /// <summary>
     /// The narrow string's destructor, copy constructor and member swap, under the names that
     /// Module1.RecordsAndResourceMap.cs gives them for std.StringEntry. They bind to the same
-    /// native code as DestroyString, ConstructString and swap on std.ah.
+    /// native code as DestroyString, ConstructString and swap on std.NarrowString.
     /// </summary>
     [DllImport("win32", EntryPoint = "DestroyString", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
@@ -74,9 +74,9 @@ internal partial class Module1
         int nRef = --p->nRef;
         if (nRef == 0)
         {
-            DestroyWideString((std.ap*)((byte*)p + 56));
-            DestroyWideString((std.ap*)((byte*)p + 28));
-            DestroyWideString((std.ap*)p);
+            DestroyWideString((std.WideString*)((byte*)p + 56));
+            DestroyWideString((std.WideString*)((byte*)p + 28));
+            DestroyWideString((std.WideString*)p);
             delete((void*)p);
         }
         return nRef;
@@ -115,7 +115,7 @@ internal partial class Module1
     /// <summary>
     /// Storage for _Count pointer slots of 4 bytes.
     /// </summary>
-    internal static unsafe CTargetInfo** bcg(std.jg* p, uint _Count)
+    internal static unsafe CTargetInfo** bcg(std.TargetInfoPtrAllocator* p, uint _Count)
     {
         return (CTargetInfo**)@new(_Count * 4u);
     }
@@ -123,9 +123,9 @@ internal partial class Module1
     /// <summary>
     /// Storage for _Count strings of 28 bytes.
     /// </summary>
-    internal static unsafe std.ah* bcl(std.ji* p, uint _Count)
+    internal static unsafe std.NarrowString* bcl(std.NarrowStringAllocator* p, uint _Count)
     {
-        return (std.ah*)@new(_Count * 28u);
+        return (std.NarrowString*)@new(_Count * 28u);
     }
 
     /// <summary>
@@ -172,7 +172,7 @@ internal partial class Module1
         NameLookup** last = *(NameLookup***)((byte*)&p->nameLookups + 8);
         for (; i != last; i++)
         {
-            if (compare((std.ap*)&(*i)->name, (std.ap*)name) == 0)
+            if (compare((std.WideString*)&(*i)->name, (std.WideString*)name) == 0)
                 return FindResourceEntryByName(p, p->pResMap, p->nResources, type, (*i)->nameID);
         }
         return null;

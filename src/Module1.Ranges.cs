@@ -8,7 +8,7 @@ internal partial class Module1
 	/// Builds a checked iterator with the container pointer at offset 0 and the element pointer at
 	/// offset 4.
 	/// </summary>
-	internal static unsafe std.ix* bds(std.ix* p, CProjectFile** _Ptr, std._Container_base* _Pvector)
+	internal static unsafe std.ProjectFilePtrIterator* bds(std.ProjectFilePtrIterator* p, CProjectFile** _Ptr, std._Container_base* _Pvector)
 	{
 		*(int*)p = 0;
 		// A position equal to the container's upper bound (offset 8) is accepted, so a
@@ -23,7 +23,7 @@ internal partial class Module1
 		return p;
 	}
 
-	internal static unsafe int bdt(std.ix* p, std.ix* _Right)
+	internal static unsafe int bdt(std.ProjectFilePtrIterator* p, std.ProjectFilePtrIterator* _Right)
 	{
 		// Both iterators must be attached to a container, and to the same one. Distances between
 		// positions in different containers have no meaning.
@@ -36,7 +36,7 @@ internal partial class Module1
 		return (*(int*)((byte*)p + 4) - *(int*)((byte*)_Right + 4)) >> 2;
 	}
 
-	internal static unsafe std.iy* bdv(std.iy* p, CSubProject** _Ptr, std._Container_base* _Pvector)
+	internal static unsafe std.SubProjectPtrIterator* bdv(std.SubProjectPtrIterator* p, CSubProject** _Ptr, std._Container_base* _Pvector)
 	{
 		*(int*)p = 0;
 		if (_Pvector == null || _Ptr < *(void**)((byte*)_Pvector + 4) || *(void**)((byte*)_Pvector + 8) < _Ptr)
@@ -48,7 +48,7 @@ internal partial class Module1
 		return p;
 	}
 
-	internal static unsafe int bdw(std.iy* p, std.iy* _Right)
+	internal static unsafe int bdw(std.SubProjectPtrIterator* p, std.SubProjectPtrIterator* _Right)
 	{
 		if (*(uint*)p == 0U || *(int*)p != *(int*)_Right)
 		{
@@ -57,7 +57,7 @@ internal partial class Module1
 		return (*(int*)((byte*)p + 4) - *(int*)((byte*)_Right + 4)) >> 2;
 	}
 
-	internal static unsafe std.iz* bdy(std.iz* p, CProjectGroup** _Ptr, std._Container_base* _Pvector)
+	internal static unsafe std.ProjectGroupPtrIterator* bdy(std.ProjectGroupPtrIterator* p, CProjectGroup** _Ptr, std._Container_base* _Pvector)
 	{
 		*(int*)p = 0;
 		if (_Pvector == null || _Ptr < *(void**)((byte*)_Pvector + 4) || *(void**)((byte*)_Pvector + 8) < _Ptr)
@@ -69,7 +69,7 @@ internal partial class Module1
 		return p;
 	}
 
-	internal static unsafe int bdz(std.iz* p, std.iz* _Right)
+	internal static unsafe int bdz(std.ProjectGroupPtrIterator* p, std.ProjectGroupPtrIterator* _Right)
 	{
 		if (*(uint*)p == 0U || *(int*)p != *(int*)_Right)
 		{
@@ -81,56 +81,56 @@ internal partial class Module1
 	/// <summary>
 	/// Only the first 4 bytes are zeroed; the rest of the object is left as it was.
 	/// </summary>
-	internal static unsafe std.jm* bea(std.jm* p)
+	internal static unsafe std.IteratorBaseA* bea(std.IteratorBaseA* p)
 	{
 		*(int*)p = 0;
 		return p;
 	}
 
-	internal static unsafe std.jn* beb(std.jn* p)
+	internal static unsafe std.IteratorBaseB* beb(std.IteratorBaseB* p)
 	{
 		*(int*)p = 0;
 		return p;
 	}
 
-	internal static unsafe std.jo* bec(std.jo* p)
+	internal static unsafe std.IteratorBaseC* bec(std.IteratorBaseC* p)
 	{
 		*(int*)p = 0;
 		return p;
 	}
 
-	internal static unsafe std.jp* bed(std.jp* p)
+	internal static unsafe std.IteratorBaseD* bed(std.IteratorBaseD* p)
 	{
 		*(int*)p = 0;
 		return p;
 	}
 
-	internal static unsafe std.jq* bee(std.jq* p)
+	internal static unsafe std.IteratorBaseE* bee(std.IteratorBaseE* p)
 	{
 		*(int*)p = 0;
 		return p;
 	}
 
-	internal static unsafe std.jr* bef(std.jr* p)
+	internal static unsafe std.IteratorBaseF* bef(std.IteratorBaseF* p)
 	{
 		*(int*)p = 0;
 		return p;
 	}
 
-	internal static unsafe std.js* beg(std.js* p)
+	internal static unsafe std.IteratorBaseG* beg(std.IteratorBaseG* p)
 	{
 		*(int*)p = 0;
 		return p;
 	}
 
-	internal static unsafe uint beh(std.jg* p)
+	internal static unsafe uint beh(std.TargetInfoPtrAllocator* p)
 	{
 		// 1073741823 is 4294967295 divided by 4. It is the largest count of 4-byte elements whose
 		// byte size still fits in 32 bits.
 		return 1073741823U;
 	}
 
-	internal static unsafe uint bei(std.ji* p)
+	internal static unsafe uint bei(std.NarrowStringAllocator* p)
 	{
 		// 153391689 is 4294967295 divided by 28 with the remainder dropped (28 × 153391689 =
 		// 4294967292). It is the largest count of 28-byte elements whose total byte size fits in
@@ -138,7 +138,7 @@ internal partial class Module1
 		return 153391689U;
 	}
 
-	internal static unsafe int beu(a.dz* _Dest, ushort* _Source)
+	internal static unsafe int beu(Buffers.WidePathBuffer* _Dest, ushort* _Source)
 	{
 		// The destination holds 260 wide characters, terminator included. A source that does not
 		// fit makes wcscpy_s report an error instead of writing past the buffer. Zero means
@@ -146,14 +146,14 @@ internal partial class Module1
 		return wcscpy_s((ushort*)_Dest, 260U, _Source);
 	}
 
-	internal static unsafe int bev(a.jt* _Dest, sbyte* _Source, uint _Count)
+	internal static unsafe int bev(Buffers.AnsiBuffer* _Dest, sbyte* _Source, uint _Count)
 	{
 		// At most _Count bytes are copied into a 256-byte destination and the result is
 		// terminated. A copy that would not fit is reported as an error, not silently cut short.
 		return strncpy_s((sbyte*)_Dest, 256U, _Source, _Count);
 	}
 
-	internal static unsafe int bew(a.jv* _Dest, sbyte* _Source, uint _Count)
+	internal static unsafe int bew(Buffers.AnsiPathBuffer* _Dest, sbyte* _Source, uint _Count)
 	{
 		// Same as bev, but the destination holds 260 bytes.
 		return strncpy_s((sbyte*)_Dest, 260U, _Source, _Count);
@@ -163,7 +163,7 @@ internal partial class Module1
 	/// Writes the pointer held in *_Val into _Count consecutive slots. A count of zero writes
 	/// nothing, and the allocator argument is not read.
 	/// </summary>
-	internal static unsafe void bex(CMCPType.MCPFileInfo** _First, uint _Count, CMCPType.MCPFileInfo** _Val, std.fn* _Al)
+	internal static unsafe void bex(CMCPType.MCPFileInfo** _First, uint _Count, CMCPType.MCPFileInfo** _Val, std.FileInfoPtrAllocator* _Al)
 	{
 		uint num = _Count;
 		CMCPType.MCPFileInfo** ptr = _First;
@@ -198,7 +198,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe void bez(int* _First, uint _Count, int* _Val, std.fp* _Al)
+	internal static unsafe void bez(int* _First, uint _Count, int* _Val, std.IntAllocator* _Al)
 	{
 		uint num = _Count;
 		int* ptr = _First;
@@ -214,7 +214,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void bfa(CMCPType.MWMapEntry** _First, uint _Count, CMCPType.MWMapEntry** _Val, std.fr* _Al)
+	internal static unsafe void bfa(CMCPType.MWMapEntry** _First, uint _Count, CMCPType.MWMapEntry** _Val, std.MapEntryPtrAllocator* _Al)
 	{
 		uint num = _Count;
 		CMCPType.MWMapEntry** ptr = _First;
@@ -230,7 +230,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void bfb(CTargetInfo** _First, uint _Count, CTargetInfo** _Val, std.jg* _Al)
+	internal static unsafe void bfb(CTargetInfo** _First, uint _Count, CTargetInfo** _Val, std.TargetInfoPtrAllocator* _Al)
 	{
 		uint num = _Count;
 		CTargetInfo** ptr = _First;
@@ -246,7 +246,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void bfd(CSourceTree** _First, uint _Count, CSourceTree** _Val, std.bu* _Al)
+	internal static unsafe void bfd(CSourceTree** _First, uint _Count, CSourceTree** _Val, std.SourceTreePtrAllocator* _Al)
 	{
 		uint num = _Count;
 		CSourceTree** ptr = _First;
@@ -262,7 +262,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void bfe(CTargetFile** _First, uint _Count, CTargetFile** _Val, std.bw* _Al)
+	internal static unsafe void bfe(CTargetFile** _First, uint _Count, CTargetFile** _Val, std.TargetFilePtrAllocator* _Al)
 	{
 		uint num = _Count;
 		CTargetFile** ptr = _First;
@@ -278,7 +278,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void bff(CProjectFile** _First, uint _Count, CProjectFile** _Val, std.bz* _Al)
+	internal static unsafe void bff(CProjectFile** _First, uint _Count, CProjectFile** _Val, std.ProjectFilePtrAllocator* _Al)
 	{
 		uint num = _Count;
 		CProjectFile** ptr = _First;
@@ -294,7 +294,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void bfg(CSubProject** _First, uint _Count, CSubProject** _Val, std.cd* _Al)
+	internal static unsafe void bfg(CSubProject** _First, uint _Count, CSubProject** _Val, std.SubProjectPtrAllocator* _Al)
 	{
 		uint num = _Count;
 		CSubProject** ptr = _First;
@@ -310,7 +310,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void bfh(CAccessPath** _First, uint _Count, CAccessPath** _Val, std.cf* _Al)
+	internal static unsafe void bfh(CAccessPath** _First, uint _Count, CAccessPath** _Val, std.AccessPathPtrAllocator* _Al)
 	{
 		uint num = _Count;
 		CAccessPath** ptr = _First;
@@ -326,7 +326,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void bfi(CProjectGroup** _First, uint _Count, CProjectGroup** _Val, std.ch* _Al)
+	internal static unsafe void bfi(CProjectGroup** _First, uint _Count, CProjectGroup** _Val, std.ProjectGroupPtrAllocator* _Al)
 	{
 		uint num = _Count;
 		CProjectGroup** ptr = _First;
@@ -346,7 +346,7 @@ internal partial class Module1
 	/// Copies [_First, _Last) to _Ptr and returns the end of the copy; p is not read. Three entries
 	/// (12 bytes) give _Ptr plus 12.
 	/// </summary>
-	internal unsafe static CMCPType.SSaveEntry** bfj(std.ih* p, CMCPType.SSaveEntry** _First, CMCPType.SSaveEntry** _Last, CMCPType.SSaveEntry** _Ptr)
+	internal unsafe static CMCPType.SSaveEntry** bfj(std.SaveEntryPtrVector* p, CMCPType.SSaveEntry** _First, CMCPType.SSaveEntry** _Last, CMCPType.SSaveEntry** _Ptr)
 	{
 		uint num = (uint)((int)((byte*)_Last - (byte*)_First) >> 2);
 		uint num2 = num * 4U;
@@ -393,7 +393,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe void bfm(CMCPType.SSaveEntry** _First, uint _Count, CMCPType.SSaveEntry** _Val, std.il* _Al)
+	internal static unsafe void bfm(CMCPType.SSaveEntry** _First, uint _Count, CMCPType.SSaveEntry** _Val, std.SaveEntryPtrAllocator* _Al)
 	{
 		uint num = _Count;
 		CMCPType.SSaveEntry** ptr = _First;
@@ -409,7 +409,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static CMCPType.NameLookup** bfn(std.ij* p, CMCPType.NameLookup** _First, CMCPType.NameLookup** _Last, CMCPType.NameLookup** _Ptr)
+	internal unsafe static CMCPType.NameLookup** bfn(std.NameLookupPtrVector* p, CMCPType.NameLookup** _First, CMCPType.NameLookup** _Last, CMCPType.NameLookup** _Ptr)
 	{
 		uint num = (uint)((int)((byte*)_Last - (byte*)_First) >> 2);
 		uint num2 = num * 4U;
@@ -447,7 +447,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe void bfq(CMCPType.NameLookup** _First, uint _Count, CMCPType.NameLookup** _Val, std.io* _Al)
+	internal static unsafe void bfq(CMCPType.NameLookup** _First, uint _Count, CMCPType.NameLookup** _Val, std.NameLookupPtrAllocator* _Al)
 	{
 		uint num = _Count;
 		CMCPType.NameLookup** ptr = _First;
@@ -463,7 +463,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static CMCPType.MCPFileInfo** bfr(std.fj* p, CMCPType.MCPFileInfo** _First, CMCPType.MCPFileInfo** _Last, CMCPType.MCPFileInfo** _Ptr)
+	internal unsafe static CMCPType.MCPFileInfo** bfr(std.FileInfoPtrVector* p, CMCPType.MCPFileInfo** _First, CMCPType.MCPFileInfo** _Last, CMCPType.MCPFileInfo** _Ptr)
 	{
 		uint num = (uint)((int)((byte*)_Last - (byte*)_First) >> 2);
 		uint num2 = num * 4U;
@@ -501,7 +501,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static int* bfu(std.fk* p, int* _First, int* _Last, int* _Ptr)
+	internal unsafe static int* bfu(std.IntVector* p, int* _First, int* _Last, int* _Ptr)
 	{
 		uint num = (uint)((int)((byte*)_Last - (byte*)_First) >> 2);
 		uint num2 = num * 4U;
@@ -539,7 +539,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static CMCPType.MWMapEntry** bfx(std.fl* p, CMCPType.MWMapEntry** _First, CMCPType.MWMapEntry** _Last, CMCPType.MWMapEntry** _Ptr)
+	internal unsafe static CMCPType.MWMapEntry** bfx(std.MapEntryPtrVector* p, CMCPType.MWMapEntry** _First, CMCPType.MWMapEntry** _Last, CMCPType.MWMapEntry** _Ptr)
 	{
 		uint num = (uint)((int)((byte*)_Last - (byte*)_First) >> 2);
 		uint num2 = num * 4U;
@@ -577,7 +577,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static CTargetInfo** bga(std.hz* p, CTargetInfo** _First, CTargetInfo** _Last, CTargetInfo** _Ptr)
+	internal unsafe static CTargetInfo** bga(std.TargetInfoPtrVector* p, CTargetInfo** _First, CTargetInfo** _Last, CTargetInfo** _Ptr)
 	{
 		uint num = (uint)((int)((byte*)_Last - (byte*)_First) >> 2);
 		uint num2 = num * 4U;
@@ -619,9 +619,9 @@ internal partial class Module1
 	/// Each 28-byte element is assigned from *_Val through AssignString, one at a time, instead of having
 	/// raw bits copied as the pointer fills do.
 	/// </summary>
-	internal static unsafe void bge(std.ah* _First, std.ah* _Last, std.ah* _Val)
+	internal static unsafe void bge(std.NarrowString* _First, std.NarrowString* _Last, std.NarrowString* _Val)
 	{
-		std.ah* ptr = _First;
+		std.NarrowString* ptr = _First;
 		if (_First != _Last)
 		{
 			do
@@ -633,12 +633,12 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe std.ah* bgf(std.ah* _First, std.ah* _Last, std.ah* _Dest)
+	internal static unsafe std.NarrowString* bgf(std.NarrowString* _First, std.NarrowString* _Last, std.NarrowString* _Dest)
 	{
 		// The returned start is _Dest minus the range size rounded down to whole 28-byte elements.
 		// Two elements (56 bytes) ending at _Dest give _Dest minus 56.
-		std.ah* ptr = (std.ah*)((byte*)_Dest - (byte*)(((int)((byte*)_Last - (byte*)_First) / 28) * 28));
-		std.ah* ptr2 = _Last;
+		std.NarrowString* ptr = (std.NarrowString*)((byte*)_Dest - (byte*)(((int)((byte*)_Last - (byte*)_First) / 28) * 28));
+		std.NarrowString* ptr2 = _Last;
 		if (_First != _Last)
 		{
 			// The gap from the source end to the destination end is fixed, so each element lands
@@ -651,7 +651,7 @@ internal partial class Module1
 			{
 				ptr2 = &ptr2[-1];
 				// Each 28-byte element is copied through swap rather than moved as raw bytes.
-				swap((std.ah*)((byte*)ptr2 + num), ptr2);
+				swap((std.NarrowString*)((byte*)ptr2 + num), ptr2);
 			}
 			while (ptr2 != _First);
 		}
@@ -662,11 +662,11 @@ internal partial class Module1
 	/// Intentionally empty. The elements are plain pointers, so nothing is done per element, and
 	/// the objects they point to are not touched.
 	/// </summary>
-	internal static unsafe void bgg(CSourceTree** _First, CSourceTree** _Last, std.bu* _Al)
+	internal static unsafe void bgg(CSourceTree** _First, CSourceTree** _Last, std.SourceTreePtrAllocator* _Al)
 	{
 	}
 
-	internal unsafe static CSourceTree** bgh(std.bg* p, CSourceTree** _First, CSourceTree** _Last, CSourceTree** _Ptr)
+	internal unsafe static CSourceTree** bgh(std.SourceTreePtrVector* p, CSourceTree** _First, CSourceTree** _Last, CSourceTree** _Ptr)
 	{
 		uint num = (uint)((int)((byte*)_Last - (byte*)_First) >> 2);
 		uint num2 = num * 4U;
@@ -704,11 +704,11 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe void bgl(CTargetFile** _First, CTargetFile** _Last, std.bw* _Al)
+	internal static unsafe void bgl(CTargetFile** _First, CTargetFile** _Last, std.TargetFilePtrAllocator* _Al)
 	{
 	}
 
-	internal unsafe static CTargetFile** bgm(std.bh* p, CTargetFile** _First, CTargetFile** _Last, CTargetFile** _Ptr)
+	internal unsafe static CTargetFile** bgm(std.TargetFilePtrVector* p, CTargetFile** _First, CTargetFile** _Last, CTargetFile** _Ptr)
 	{
 		uint num = (uint)((int)((byte*)_Last - (byte*)_First) >> 2);
 		uint num2 = num * 4U;
@@ -746,11 +746,11 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe void bgq(CProjectFile** _First, CProjectFile** _Last, std.bz* _Al)
+	internal static unsafe void bgq(CProjectFile** _First, CProjectFile** _Last, std.ProjectFilePtrAllocator* _Al)
 	{
 	}
 
-	internal unsafe static CProjectFile** bgr(std.bi* p, CProjectFile** _First, CProjectFile** _Last, CProjectFile** _Ptr)
+	internal unsafe static CProjectFile** bgr(std.ProjectFilePtrVector* p, CProjectFile** _First, CProjectFile** _Last, CProjectFile** _Ptr)
 	{
 		uint num = (uint)((int)((byte*)_Last - (byte*)_First) >> 2);
 		uint num2 = num * 4U;
@@ -788,15 +788,15 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe void bgv(CSubTarget** _First, CSubTarget** _Last, std.cb* _Al)
+	internal static unsafe void bgv(CSubTarget** _First, CSubTarget** _Last, std.SubTargetPtrAllocator* _Al)
 	{
 	}
 
-	internal static unsafe void bgx(CSubProject** _First, CSubProject** _Last, std.cd* _Al)
+	internal static unsafe void bgx(CSubProject** _First, CSubProject** _Last, std.SubProjectPtrAllocator* _Al)
 	{
 	}
 
-	internal unsafe static CSubProject** bgy(std.bk* p, CSubProject** _First, CSubProject** _Last, CSubProject** _Ptr)
+	internal unsafe static CSubProject** bgy(std.SubProjectPtrVector* p, CSubProject** _First, CSubProject** _Last, CSubProject** _Ptr)
 	{
 		uint num = (uint)((int)((byte*)_Last - (byte*)_First) >> 2);
 		uint num2 = num * 4U;
@@ -834,11 +834,11 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe void bhc(CAccessPath** _First, CAccessPath** _Last, std.cf* _Al)
+	internal static unsafe void bhc(CAccessPath** _First, CAccessPath** _Last, std.AccessPathPtrAllocator* _Al)
 	{
 	}
 
-	internal unsafe static CAccessPath** bhd(std.bl* p, CAccessPath** _First, CAccessPath** _Last, CAccessPath** _Ptr)
+	internal unsafe static CAccessPath** bhd(std.AccessPathVector* p, CAccessPath** _First, CAccessPath** _Last, CAccessPath** _Ptr)
 	{
 		uint num = (uint)((int)((byte*)_Last - (byte*)_First) >> 2);
 		uint num2 = num * 4U;
@@ -876,11 +876,11 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe void bhh(CProjectGroup** _First, CProjectGroup** _Last, std.ch* _Al)
+	internal static unsafe void bhh(CProjectGroup** _First, CProjectGroup** _Last, std.ProjectGroupPtrAllocator* _Al)
 	{
 	}
 
-	internal unsafe static CProjectGroup** bhi(std.bm* p, CProjectGroup** _First, CProjectGroup** _Last, CProjectGroup** _Ptr)
+	internal unsafe static CProjectGroup** bhi(std.ProjectGroupPtrVector* p, CProjectGroup** _First, CProjectGroup** _Last, CProjectGroup** _Ptr)
 	{
 		uint num = (uint)((int)((byte*)_Last - (byte*)_First) >> 2);
 		uint num2 = num * 4U;
@@ -918,25 +918,25 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe void bhm(CMCPType.SSaveEntry** _First, CMCPType.SSaveEntry** _Last, std.il* _Al)
+	internal static unsafe void bhm(CMCPType.SSaveEntry** _First, CMCPType.SSaveEntry** _Last, std.SaveEntryPtrAllocator* _Al)
 	{
 	}
 
-	internal static unsafe void bho(CMCPType.NameLookup** _First, CMCPType.NameLookup** _Last, std.io* _Al)
+	internal static unsafe void bho(CMCPType.NameLookup** _First, CMCPType.NameLookup** _Last, std.NameLookupPtrAllocator* _Al)
 	{
 	}
 
-	internal static unsafe void bhq(CTargetInfo** _First, CTargetInfo** _Last, std.jg* _Al)
+	internal static unsafe void bhq(CTargetInfo** _First, CTargetInfo** _Last, std.TargetInfoPtrAllocator* _Al)
 	{
 	}
 
 	/// <summary>
-	/// Unlike the pointer ranges, each std.ah element has DestroyString run on it, one by one from _First up
+	/// Unlike the pointer ranges, each std.NarrowString element has DestroyString run on it, one by one from _First up
 	/// to _Last.
 	/// </summary>
-	internal static unsafe void bhs(std.ah* _First, std.ah* _Last, std.ji* _Al)
+	internal static unsafe void bhs(std.NarrowString* _First, std.NarrowString* _Last, std.NarrowStringAllocator* _Al)
 	{
-		std.ah* ptr = _First;
+		std.NarrowString* ptr = _First;
 		if (_First != _Last)
 		{
 			do
@@ -951,7 +951,7 @@ internal partial class Module1
 	/// <summary>
 	/// Same fill as bex. The tag parameters only pick this overload and are never read.
 	/// </summary>
-	internal unsafe static void bhu(CMCPType.MCPFileInfo** _First, uint _Count, CMCPType.MCPFileInfo** _Val, std.fn* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
+	internal unsafe static void bhu(CMCPType.MCPFileInfo** _First, uint _Count, CMCPType.MCPFileInfo** _Val, std.FileInfoPtrAllocator* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
 	{
 		uint num = _Count;
 		CMCPType.MCPFileInfo** ptr = _First;
@@ -998,7 +998,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe void bhy(int* _First, uint _Count, int* _Val, std.fp* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
+	internal static unsafe void bhy(int* _First, uint _Count, int* _Val, std.IntAllocator* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
 	{
 		uint num = _Count;
 		int* ptr = _First;
@@ -1014,7 +1014,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void bhz(CMCPType.MWMapEntry** _First, uint _Count, CMCPType.MWMapEntry** _Val, std.fr* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
+	internal static unsafe void bhz(CMCPType.MWMapEntry** _First, uint _Count, CMCPType.MWMapEntry** _Val, std.MapEntryPtrAllocator* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
 	{
 		uint num = _Count;
 		CMCPType.MWMapEntry** ptr = _First;
@@ -1038,7 +1038,7 @@ internal partial class Module1
 		return default(std._Scalar_ptr_iterator_tag);
 	}
 
-	internal static unsafe void bib(CTargetInfo** _First, uint _Count, CTargetInfo** _Val, std.jg* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
+	internal static unsafe void bib(CTargetInfo** _First, uint _Count, CTargetInfo** _Val, std.TargetInfoPtrAllocator* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
 	{
 		uint num = _Count;
 		CTargetInfo** ptr = _First;
@@ -1055,10 +1055,10 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// std.ah gets the nonscalar tag, so its ranges are handled element by element, as bge, bgf and
+	/// std.NarrowString gets the nonscalar tag, so its ranges are handled element by element, as bge, bgf and
 	/// bhs do.
 	/// </summary>
-	internal static unsafe std._Nonscalar_ptr_iterator_tag bic(std.ah** to, std.ah** from)
+	internal static unsafe std._Nonscalar_ptr_iterator_tag bic(std.NarrowString** to, std.NarrowString** from)
 	{
 		return default(std._Nonscalar_ptr_iterator_tag);
 	}
@@ -1068,7 +1068,7 @@ internal partial class Module1
 		return default(std._Scalar_ptr_iterator_tag);
 	}
 
-	internal unsafe static void bif(CSourceTree** _First, uint _Count, CSourceTree** _Val, std.bu* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
+	internal unsafe static void bif(CSourceTree** _First, uint _Count, CSourceTree** _Val, std.SourceTreePtrAllocator* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
 	{
 		uint num = _Count;
 		CSourceTree** ptr = _First;

@@ -15,7 +15,7 @@ internal partial class Module1
     /// Writes *_Val into _Count consecutive 4-byte slots starting at _First. The value is read
     /// again for every slot.
     /// </summary>
-    internal static unsafe void UninitFillN(CTargetFile** _First, uint _Count, CTargetFile** _Val, std.bw* allocator, std._Scalar_ptr_iterator_tag category, std._Range_checked_iterator_tag rangeChecked)
+    internal static unsafe void UninitFillN(CTargetFile** _First, uint _Count, CTargetFile** _Val, std.TargetFilePtrAllocator* allocator, std._Scalar_ptr_iterator_tag category, std._Range_checked_iterator_tag rangeChecked)
     {
         uint remaining = _Count;
         CTargetFile** current = _First;
@@ -40,7 +40,7 @@ internal partial class Module1
         return default(std._Scalar_ptr_iterator_tag);
     }
 
-    internal static unsafe void UninitFillN(CProjectFile** _First, uint _Count, CProjectFile** _Val, std.bz* allocator, std._Scalar_ptr_iterator_tag category, std._Range_checked_iterator_tag rangeChecked)
+    internal static unsafe void UninitFillN(CProjectFile** _First, uint _Count, CProjectFile** _Val, std.ProjectFilePtrAllocator* allocator, std._Scalar_ptr_iterator_tag category, std._Range_checked_iterator_tag rangeChecked)
     {
         uint remaining = _Count;
         CProjectFile** current = _First;
@@ -61,7 +61,7 @@ internal partial class Module1
         return default(std._Scalar_ptr_iterator_tag);
     }
 
-    internal static unsafe void UninitFillN(CSubProject** _First, uint _Count, CSubProject** _Val, std.cd* allocator, std._Scalar_ptr_iterator_tag category, std._Range_checked_iterator_tag rangeChecked)
+    internal static unsafe void UninitFillN(CSubProject** _First, uint _Count, CSubProject** _Val, std.SubProjectPtrAllocator* allocator, std._Scalar_ptr_iterator_tag category, std._Range_checked_iterator_tag rangeChecked)
     {
         uint remaining = _Count;
         CSubProject** current = _First;
@@ -82,7 +82,7 @@ internal partial class Module1
         return default(std._Scalar_ptr_iterator_tag);
     }
 
-    internal static unsafe void UninitFillN(CAccessPath** _First, uint _Count, CAccessPath** _Val, std.cf* allocator, std._Scalar_ptr_iterator_tag category, std._Range_checked_iterator_tag rangeChecked)
+    internal static unsafe void UninitFillN(CAccessPath** _First, uint _Count, CAccessPath** _Val, std.AccessPathPtrAllocator* allocator, std._Scalar_ptr_iterator_tag category, std._Range_checked_iterator_tag rangeChecked)
     {
         uint remaining = _Count;
         CAccessPath** current = _First;
@@ -103,7 +103,7 @@ internal partial class Module1
         return default(std._Scalar_ptr_iterator_tag);
     }
 
-    internal static unsafe void UninitFillN(CProjectGroup** _First, uint _Count, CProjectGroup** _Val, std.ch* allocator, std._Scalar_ptr_iterator_tag category, std._Range_checked_iterator_tag rangeChecked)
+    internal static unsafe void UninitFillN(CProjectGroup** _First, uint _Count, CProjectGroup** _Val, std.ProjectGroupPtrAllocator* allocator, std._Scalar_ptr_iterator_tag category, std._Range_checked_iterator_tag rangeChecked)
     {
         uint remaining = _Count;
         CProjectGroup** current = _First;
@@ -123,7 +123,7 @@ internal partial class Module1
     /// Copies the pointer slots of [_First, _Last) to _Dest and returns one past the last slot
     /// written. _First must not lie after _Last, or the count becomes a huge unsigned value.
     /// </summary>
-    internal static unsafe CMCPType.SSaveEntry** UninitCopy(CMCPType.SSaveEntry** _First, CMCPType.SSaveEntry** _Last, CMCPType.SSaveEntry** _Dest, std.il* _Al)
+    internal static unsafe CMCPType.SSaveEntry** UninitCopy(CMCPType.SSaveEntry** _First, CMCPType.SSaveEntry** _Last, CMCPType.SSaveEntry** _Dest, std.SaveEntryPtrAllocator* _Al)
     {
         // Each slot is 4 bytes, so the byte distance shifted right by 2 is the slot count. For
         // example, 20 bytes give 5 slots, and the result is _Dest + 20.
@@ -212,7 +212,7 @@ internal partial class Module1
         return default(std._Scalar_ptr_iterator_tag);
     }
 
-    internal static unsafe void UninitFillN(CMCPType.SSaveEntry** _First, uint _Count, CMCPType.SSaveEntry** _Val, std.il* allocator, std._Scalar_ptr_iterator_tag category, std._Range_checked_iterator_tag rangeChecked)
+    internal static unsafe void UninitFillN(CMCPType.SSaveEntry** _First, uint _Count, CMCPType.SSaveEntry** _Val, std.SaveEntryPtrAllocator* allocator, std._Scalar_ptr_iterator_tag category, std._Range_checked_iterator_tag rangeChecked)
     {
         uint remaining = _Count;
         CMCPType.SSaveEntry** current = _First;
@@ -228,7 +228,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe CMCPType.NameLookup** UninitCopy(CMCPType.NameLookup** _First, CMCPType.NameLookup** _Last, CMCPType.NameLookup** _Dest, std.io* _Al)
+    internal static unsafe CMCPType.NameLookup** UninitCopy(CMCPType.NameLookup** _First, CMCPType.NameLookup** _Last, CMCPType.NameLookup** _Dest, std.NameLookupPtrAllocator* _Al)
     {
         uint count = (uint)(int)(((nint)_Last - (nint)_First) >> 2);
         int size = (int)count * 4;
@@ -290,7 +290,7 @@ internal partial class Module1
         return default(std._Scalar_ptr_iterator_tag);
     }
 
-    internal static unsafe void UninitFillN(CMCPType.NameLookup** _First, uint _Count, CMCPType.NameLookup** _Val, std.io* allocator, std._Scalar_ptr_iterator_tag category, std._Range_checked_iterator_tag rangeChecked)
+    internal static unsafe void UninitFillN(CMCPType.NameLookup** _First, uint _Count, CMCPType.NameLookup** _Val, std.NameLookupPtrAllocator* allocator, std._Scalar_ptr_iterator_tag category, std._Range_checked_iterator_tag rangeChecked)
     {
         uint remaining = _Count;
         CMCPType.NameLookup** current = _First;
@@ -306,7 +306,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe CMCPType.MCPFileInfo** UninitCopy(CMCPType.MCPFileInfo** _First, CMCPType.MCPFileInfo** _Last, CMCPType.MCPFileInfo** _Dest, std.fn* _Al)
+    internal static unsafe CMCPType.MCPFileInfo** UninitCopy(CMCPType.MCPFileInfo** _First, CMCPType.MCPFileInfo** _Last, CMCPType.MCPFileInfo** _Dest, std.FileInfoPtrAllocator* _Al)
     {
         uint count = (uint)(int)(((nint)_Last - (nint)_First) >> 2);
         int size = (int)count * 4;
@@ -366,7 +366,7 @@ internal partial class Module1
     /// <summary>
     /// An int is 4 bytes, so the same 4-byte stride and shift by 2 count whole ints here.
     /// </summary>
-    internal static unsafe int* UninitCopy(int* _First, int* _Last, int* _Dest, std.fp* _Al)
+    internal static unsafe int* UninitCopy(int* _First, int* _Last, int* _Dest, std.IntAllocator* _Al)
     {
         uint count = (uint)(int)(((nint)_Last - (nint)_First) >> 2);
         int size = (int)count * 4;
@@ -418,7 +418,7 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe CMCPType.MWMapEntry** UninitCopy(CMCPType.MWMapEntry** _First, CMCPType.MWMapEntry** _Last, CMCPType.MWMapEntry** _Dest, std.fr* _Al)
+    internal static unsafe CMCPType.MWMapEntry** UninitCopy(CMCPType.MWMapEntry** _First, CMCPType.MWMapEntry** _Last, CMCPType.MWMapEntry** _Dest, std.MapEntryPtrAllocator* _Al)
     {
         uint count = (uint)(int)(((nint)_Last - (nint)_First) >> 2);
         int size = (int)count * 4;
@@ -475,7 +475,7 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe CTargetInfo** UninitCopy(CTargetInfo** _First, CTargetInfo** _Last, CTargetInfo** _Dest, std.jg* _Al)
+    internal static unsafe CTargetInfo** UninitCopy(CTargetInfo** _First, CTargetInfo** _Last, CTargetInfo** _Dest, std.TargetInfoPtrAllocator* _Al)
     {
         uint count = (uint)(int)(((nint)_Last - (nint)_First) >> 2);
         int size = (int)count * 4;
@@ -532,9 +532,9 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe std.ah* ValueOf(std.ah** _It)
+    internal static unsafe std.NarrowString* ValueOf(std.NarrowString** _It)
     {
-        std.ah* result = *_It;
+        std.NarrowString* result = *_It;
         return result;
     }
 
@@ -542,21 +542,21 @@ internal partial class Module1
     /// Fills [_First, _Last) one element at a time through AssignString, stepping 28 bytes. The byte
     /// distance must be a multiple of 28, since the loop stops only on equality.
     /// </summary>
-    internal static unsafe void Fill(std.ah* _First, std.ah* _Last, std.ah* _Val)
+    internal static unsafe void Fill(std.NarrowString* _First, std.NarrowString* _Last, std.NarrowString* _Val)
     {
         if (_First != _Last)
         {
             do
             {
                 AssignString(_First, _Val);
-                // 28 is the byte size of one std.ah element in this array.
-                _First = (std.ah*)((nint)_First + 28);
+                // 28 is the byte size of one std.NarrowString element in this array.
+                _First = (std.NarrowString*)((nint)_First + 28);
             }
             while (_First != _Last);
         }
     }
 
-    internal static unsafe std.random_access_iterator_tag* IterCategory(std.random_access_iterator_tag* tag, std.ah** first, std.ah** last)
+    internal static unsafe std.random_access_iterator_tag* IterCategory(std.random_access_iterator_tag* tag, std.NarrowString** first, std.NarrowString** last)
     {
         var result = tag;
         return result;
@@ -566,7 +566,7 @@ internal partial class Module1
     /// Here the swap tag is returned, so 28-byte elements are shifted with MoveBackward rather than
     /// by a byte copy.
     /// </summary>
-    internal static unsafe std._Swap_move_tag MoveCategory(std.ah** dest)
+    internal static unsafe std._Swap_move_tag MoveCategory(std.NarrowString** dest)
     {
         std._Swap_move_tag result = default(std._Swap_move_tag);
         return result;
@@ -577,12 +577,12 @@ internal partial class Module1
     /// the new start. The destination may overlap the source on the right, which is what moving
     /// elements toward the end of one array requires.
     /// </summary>
-    internal static unsafe std.ah* MoveBackward(std.ah* _First, std.ah* _Last, std.ah* _Dest, std.random_access_iterator_tag destCategory, std._Swap_move_tag _Move_cat, std._Range_checked_iterator_tag rangeChecked)
+    internal static unsafe std.NarrowString* MoveBackward(std.NarrowString* _First, std.NarrowString* _Last, std.NarrowString* _Dest, std.random_access_iterator_tag destCategory, std._Swap_move_tag _Move_cat, std._Range_checked_iterator_tag rangeChecked)
     {
         // The byte span is rounded down to whole 28-byte elements. For example, 84 bytes is 3
         // elements, so the result is _Dest - 84.
-        std.ah* result = (std.ah*)((nint)_Dest - ((nint)_Last - (nint)_First) / 28 * 28);
-        std.ah* current = _Last;
+        std.NarrowString* result = (std.NarrowString*)((nint)_Dest - ((nint)_Last - (nint)_First) / 28 * 28);
+        std.NarrowString* current = _Last;
         // An empty range does no work and returns _Dest.
         if (_First != _Last)
         {
@@ -595,8 +595,8 @@ internal partial class Module1
                 // Walking from the last element down means an overlapping target slot is written
                 // only after the element there has been moved. Going forward would overwrite
                 // elements not yet moved.
-                current = (std.ah*)((nint)current - 28);
-                swap((std.ah*)(offset + (nint)current), current);
+                current = (std.NarrowString*)((nint)current - 28);
+                swap((std.NarrowString*)(offset + (nint)current), current);
             }
             while (current != _First);
         }
@@ -608,7 +608,7 @@ internal partial class Module1
     /// Nothing to do here: the slots hold plain pointers, and the objects they point to are not
     /// released, so whoever owns them must free them elsewhere.
     /// </summary>
-    internal static unsafe void DestroyRange(CSourceTree** _First, CSourceTree** _Last, std.bu* _Al, std._Scalar_ptr_iterator_tag category)
+    internal static unsafe void DestroyRange(CSourceTree** _First, CSourceTree** _Last, std.SourceTreePtrAllocator* _Al, std._Scalar_ptr_iterator_tag category)
     {
     }
 
@@ -616,7 +616,7 @@ internal partial class Module1
     /// Same slot copy as the SSaveEntry overload: returns _Dest plus 4 bytes per slot, and leaves
     /// an empty range untouched.
     /// </summary>
-    internal static unsafe CSourceTree** UninitCopy(CSourceTree** _First, CSourceTree** _Last, CSourceTree** _Dest, std.bu* _Al)
+    internal static unsafe CSourceTree** UninitCopy(CSourceTree** _First, CSourceTree** _Last, CSourceTree** _Dest, std.SourceTreePtrAllocator* _Al)
     {
         uint count = (uint)(int)(((nint)_Last - (nint)_First) >> 2);
         int size = (int)count * 4;
@@ -679,11 +679,11 @@ internal partial class Module1
     /// <summary>
     /// As with the other pointer ranges, only the slots go away; the pointed-to objects stay alive.
     /// </summary>
-    internal static unsafe void DestroyRange(CTargetFile** _First, CTargetFile** _Last, std.bw* _Al, std._Scalar_ptr_iterator_tag category)
+    internal static unsafe void DestroyRange(CTargetFile** _First, CTargetFile** _Last, std.TargetFilePtrAllocator* _Al, std._Scalar_ptr_iterator_tag category)
     {
     }
 
-    internal static unsafe CTargetFile** UninitCopy(CTargetFile** _First, CTargetFile** _Last, CTargetFile** _Dest, std.bw* _Al)
+    internal static unsafe CTargetFile** UninitCopy(CTargetFile** _First, CTargetFile** _Last, CTargetFile** _Dest, std.TargetFilePtrAllocator* _Al)
     {
         uint count = (uint)(int)(((nint)_Last - (nint)_First) >> 2);
         int size = (int)count * 4;
@@ -740,11 +740,11 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe void DestroyRange(CProjectFile** _First, CProjectFile** _Last, std.bz* _Al, std._Scalar_ptr_iterator_tag category)
+    internal static unsafe void DestroyRange(CProjectFile** _First, CProjectFile** _Last, std.ProjectFilePtrAllocator* _Al, std._Scalar_ptr_iterator_tag category)
     {
     }
 
-    internal static unsafe CProjectFile** UninitCopy(CProjectFile** _First, CProjectFile** _Last, CProjectFile** _Dest, std.bz* _Al)
+    internal static unsafe CProjectFile** UninitCopy(CProjectFile** _First, CProjectFile** _Last, CProjectFile** _Dest, std.ProjectFilePtrAllocator* _Al)
     {
         uint count = (uint)(int)(((nint)_Last - (nint)_First) >> 2);
         int size = (int)count * 4;
@@ -806,15 +806,15 @@ internal partial class Module1
         return default(std._Scalar_ptr_iterator_tag);
     }
 
-    internal static unsafe void DestroyRange(CSubTarget** _First, CSubTarget** _Last, std.cb* _Al, std._Scalar_ptr_iterator_tag category)
+    internal static unsafe void DestroyRange(CSubTarget** _First, CSubTarget** _Last, std.SubTargetPtrAllocator* _Al, std._Scalar_ptr_iterator_tag category)
     {
     }
 
-    internal static unsafe void DestroyRange(CSubProject** _First, CSubProject** _Last, std.cd* _Al, std._Scalar_ptr_iterator_tag category)
+    internal static unsafe void DestroyRange(CSubProject** _First, CSubProject** _Last, std.SubProjectPtrAllocator* _Al, std._Scalar_ptr_iterator_tag category)
     {
     }
 
-    internal static unsafe CSubProject** UninitCopy(CSubProject** _First, CSubProject** _Last, CSubProject** _Dest, std.cd* _Al)
+    internal static unsafe CSubProject** UninitCopy(CSubProject** _First, CSubProject** _Last, CSubProject** _Dest, std.SubProjectPtrAllocator* _Al)
     {
         uint count = (uint)(int)(((nint)_Last - (nint)_First) >> 2);
         int size = (int)count * 4;
@@ -871,11 +871,11 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe void DestroyRange(CAccessPath** _First, CAccessPath** _Last, std.cf* _Al, std._Scalar_ptr_iterator_tag category)
+    internal static unsafe void DestroyRange(CAccessPath** _First, CAccessPath** _Last, std.AccessPathPtrAllocator* _Al, std._Scalar_ptr_iterator_tag category)
     {
     }
 
-    internal static unsafe CAccessPath** UninitCopy(CAccessPath** _First, CAccessPath** _Last, CAccessPath** _Dest, std.cf* _Al)
+    internal static unsafe CAccessPath** UninitCopy(CAccessPath** _First, CAccessPath** _Last, CAccessPath** _Dest, std.AccessPathPtrAllocator* _Al)
     {
         uint count = (uint)(int)(((nint)_Last - (nint)_First) >> 2);
         int size = (int)count * 4;
@@ -932,11 +932,11 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe void DestroyRange(CProjectGroup** _First, CProjectGroup** _Last, std.ch* _Al, std._Scalar_ptr_iterator_tag category)
+    internal static unsafe void DestroyRange(CProjectGroup** _First, CProjectGroup** _Last, std.ProjectGroupPtrAllocator* _Al, std._Scalar_ptr_iterator_tag category)
     {
     }
 
-    internal static unsafe CProjectGroup** UninitCopy(CProjectGroup** _First, CProjectGroup** _Last, CProjectGroup** _Dest, std.ch* _Al)
+    internal static unsafe CProjectGroup** UninitCopy(CProjectGroup** _First, CProjectGroup** _Last, CProjectGroup** _Dest, std.ProjectGroupPtrAllocator* _Al)
     {
         uint count = (uint)(int)(((nint)_Last - (nint)_First) >> 2);
         int size = (int)count * 4;
@@ -993,15 +993,15 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe void DestroyRange(CMCPType.SSaveEntry** _First, CMCPType.SSaveEntry** _Last, std.il* _Al, std._Scalar_ptr_iterator_tag category)
+    internal static unsafe void DestroyRange(CMCPType.SSaveEntry** _First, CMCPType.SSaveEntry** _Last, std.SaveEntryPtrAllocator* _Al, std._Scalar_ptr_iterator_tag category)
     {
     }
 
-    internal static unsafe void DestroyRange(CMCPType.NameLookup** _First, CMCPType.NameLookup** _Last, std.io* _Al, std._Scalar_ptr_iterator_tag category)
+    internal static unsafe void DestroyRange(CMCPType.NameLookup** _First, CMCPType.NameLookup** _Last, std.NameLookupPtrAllocator* _Al, std._Scalar_ptr_iterator_tag category)
     {
     }
 
-    internal static unsafe void DestroyRange(CTargetInfo** _First, CTargetInfo** _Last, std.jg* _Al, std._Scalar_ptr_iterator_tag category)
+    internal static unsafe void DestroyRange(CTargetInfo** _First, CTargetInfo** _Last, std.TargetInfoPtrAllocator* _Al, std._Scalar_ptr_iterator_tag category)
     {
     }
 
@@ -1009,14 +1009,14 @@ internal partial class Module1
     /// Calls DestroyString on each 28-byte element in order; an empty range calls nothing. The same
     /// multiple-of-28 rule as in Fill applies.
     /// </summary>
-    internal static unsafe void DestroyRange(std.ah* _First, std.ah* _Last, std.ji* _Al, std._Nonscalar_ptr_iterator_tag category)
+    internal static unsafe void DestroyRange(std.NarrowString* _First, std.NarrowString* _Last, std.NarrowStringAllocator* _Al, std._Nonscalar_ptr_iterator_tag category)
     {
         if (_First != _Last)
         {
             do
             {
                 DestroyString(_First);
-                _First = (std.ah*)((nint)_First + 28);
+                _First = (std.NarrowString*)((nint)_First + 28);
             }
             while (_First != _Last);
         }
@@ -1025,7 +1025,7 @@ internal partial class Module1
     /// <summary>
     /// Builds a copy of *_Val at _Ptr. A null _Ptr skips construction but still counts as success.
     /// </summary>
-    internal static unsafe void Construct(std.ji* allocator, std.ah* _Ptr, std.ah* _Val)
+    internal static unsafe void Construct(std.NarrowStringAllocator* allocator, std.NarrowString* _Ptr, std.NarrowString* _Val)
     {
         // This flag is set only after construction returns, so the finally block acts only when
         // ConstructString throws.

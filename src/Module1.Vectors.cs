@@ -5,7 +5,7 @@ using System.Runtime.InteropServices;
 
 internal partial class Module1
 {
-    internal static unsafe MCPFileInfo** bok(MCPFileInfo** _First, MCPFileInfo** _Last, MCPFileInfo** _Dest, fn* _Al)
+    internal static unsafe MCPFileInfo** bok(MCPFileInfo** _First, MCPFileInfo** _Last, MCPFileInfo** _Dest, FileInfoPtrAllocator* _Al)
     {
         int byteCount;
         uint count = (uint)(_Last - _First);
@@ -27,7 +27,7 @@ internal partial class Module1
         return end;
     }
 
-    internal static unsafe int* bol(int* _First, int* _Last, int* _Dest, fp* _Al)
+    internal static unsafe int* bol(int* _First, int* _Last, int* _Dest, IntAllocator* _Al)
     {
         int byteCount;
         uint count = (uint)(_Last - _First);
@@ -40,7 +40,7 @@ internal partial class Module1
         return end;
     }
 
-    internal static unsafe MWMapEntry** bom(MWMapEntry** _First, MWMapEntry** _Last, MWMapEntry** _Dest, fr* _Al)
+    internal static unsafe MWMapEntry** bom(MWMapEntry** _First, MWMapEntry** _Last, MWMapEntry** _Dest, MapEntryPtrAllocator* _Al)
     {
         int byteCount;
         uint count = (uint)(_Last - _First);
@@ -53,7 +53,7 @@ internal partial class Module1
         return end;
     }
 
-    internal static unsafe CTargetInfo** bon(CTargetInfo** _First, CTargetInfo** _Last, CTargetInfo** _Dest, jg* _Al)
+    internal static unsafe CTargetInfo** bon(CTargetInfo** _First, CTargetInfo** _Last, CTargetInfo** _Dest, TargetInfoPtrAllocator* _Al)
     {
         int byteCount;
         uint count = (uint)(_Last - _First);
@@ -65,13 +65,13 @@ internal partial class Module1
         }
         return end;
     }
-    internal static unsafe void boo(ah* _Left, ah* _Right)
+    internal static unsafe void boo(NarrowString* _Left, NarrowString* _Right)
     {
         // This only forwards both arguments to swap.
         swap(_Left, _Right);
     }
 
-    internal static unsafe CSourceTree** bop(CSourceTree** _First, CSourceTree** _Last, CSourceTree** _Dest, bu* _Al)
+    internal static unsafe CSourceTree** bop(CSourceTree** _First, CSourceTree** _Last, CSourceTree** _Dest, SourceTreePtrAllocator* _Al)
     {
         int byteCount;
         uint count = (uint)(_Last - _First);
@@ -84,7 +84,7 @@ internal partial class Module1
         return end;
     }
 
-    internal static unsafe CTargetFile** boq(CTargetFile** _First, CTargetFile** _Last, CTargetFile** _Dest, bw* _Al)
+    internal static unsafe CTargetFile** boq(CTargetFile** _First, CTargetFile** _Last, CTargetFile** _Dest, TargetFilePtrAllocator* _Al)
     {
         int byteCount;
         uint count = (uint)(_Last - _First);
@@ -97,7 +97,7 @@ internal partial class Module1
         return end;
     }
 
-    internal static unsafe CProjectFile** bor(CProjectFile** _First, CProjectFile** _Last, CProjectFile** _Dest, bz* _Al)
+    internal static unsafe CProjectFile** bor(CProjectFile** _First, CProjectFile** _Last, CProjectFile** _Dest, ProjectFilePtrAllocator* _Al)
     {
         int byteCount;
         uint count = (uint)(_Last - _First);
@@ -110,7 +110,7 @@ internal partial class Module1
         return end;
     }
 
-    internal static unsafe CSubProject** bos(CSubProject** _First, CSubProject** _Last, CSubProject** _Dest, cd* _Al)
+    internal static unsafe CSubProject** bos(CSubProject** _First, CSubProject** _Last, CSubProject** _Dest, SubProjectPtrAllocator* _Al)
     {
         int byteCount;
         uint count = (uint)(_Last - _First);
@@ -123,7 +123,7 @@ internal partial class Module1
         return end;
     }
 
-    internal static unsafe CAccessPath** bot(CAccessPath** _First, CAccessPath** _Last, CAccessPath** _Dest, cf* _Al)
+    internal static unsafe CAccessPath** bot(CAccessPath** _First, CAccessPath** _Last, CAccessPath** _Dest, AccessPathPtrAllocator* _Al)
     {
         int byteCount;
         uint count = (uint)(_Last - _First);
@@ -136,7 +136,7 @@ internal partial class Module1
         return end;
     }
 
-    internal static unsafe CProjectGroup** bou(CProjectGroup** _First, CProjectGroup** _Last, CProjectGroup** _Dest, ch* _Al)
+    internal static unsafe CProjectGroup** bou(CProjectGroup** _First, CProjectGroup** _Last, CProjectGroup** _Dest, ProjectGroupPtrAllocator* _Al)
     {
         int byteCount;
         uint count = (uint)(_Last - _First);
@@ -291,7 +291,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe SSaveEntry** bov(SSaveEntry** _First, SSaveEntry** _Last, SSaveEntry** _Dest, il* __unnamed003, _Scalar_ptr_iterator_tag __unnamed004, _Range_checked_iterator_tag __unnamed005)
+    internal static unsafe SSaveEntry** bov(SSaveEntry** _First, SSaveEntry** _Last, SSaveEntry** _Dest, SaveEntryPtrAllocator* __unnamed003, _Scalar_ptr_iterator_tag __unnamed004, _Range_checked_iterator_tag __unnamed005)
     {
         int byteCount;
         uint count = (uint)(_Last - _First);
@@ -320,7 +320,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe NameLookup** bow(NameLookup** _First, NameLookup** _Last, NameLookup** _Dest, io* __unnamed003, _Scalar_ptr_iterator_tag __unnamed004, _Range_checked_iterator_tag __unnamed005)
+    internal static unsafe NameLookup** bow(NameLookup** _First, NameLookup** _Last, NameLookup** _Dest, NameLookupPtrAllocator* __unnamed003, _Scalar_ptr_iterator_tag __unnamed004, _Range_checked_iterator_tag __unnamed005)
     {
         int byteCount;
         uint count = (uint)(_Last - _First);
@@ -347,7 +347,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe MCPFileInfo** box(MCPFileInfo** _First, MCPFileInfo** _Last, MCPFileInfo** _Dest, fn* __unnamed003, _Scalar_ptr_iterator_tag __unnamed004, _Range_checked_iterator_tag __unnamed005)
+    internal static unsafe MCPFileInfo** box(MCPFileInfo** _First, MCPFileInfo** _Last, MCPFileInfo** _Dest, FileInfoPtrAllocator* __unnamed003, _Scalar_ptr_iterator_tag __unnamed004, _Range_checked_iterator_tag __unnamed005)
     {
         int byteCount;
         uint count = (uint)(_Last - _First);
@@ -360,7 +360,7 @@ internal partial class Module1
         return end;
     }
 
-    internal static unsafe int* boy(int* _First, int* _Last, int* _Dest, fp* __unnamed003, _Scalar_ptr_iterator_tag __unnamed004, _Range_checked_iterator_tag __unnamed005)
+    internal static unsafe int* boy(int* _First, int* _Last, int* _Dest, IntAllocator* __unnamed003, _Scalar_ptr_iterator_tag __unnamed004, _Range_checked_iterator_tag __unnamed005)
     {
         int byteCount;
         uint count = (uint)(_Last - _First);
@@ -373,7 +373,7 @@ internal partial class Module1
         return end;
     }
 
-    internal static unsafe MWMapEntry** boz(MWMapEntry** _First, MWMapEntry** _Last, MWMapEntry** _Dest, fr* __unnamed003, _Scalar_ptr_iterator_tag __unnamed004, _Range_checked_iterator_tag __unnamed005)
+    internal static unsafe MWMapEntry** boz(MWMapEntry** _First, MWMapEntry** _Last, MWMapEntry** _Dest, MapEntryPtrAllocator* __unnamed003, _Scalar_ptr_iterator_tag __unnamed004, _Range_checked_iterator_tag __unnamed005)
     {
         int byteCount;
         uint count = (uint)(_Last - _First);
@@ -386,7 +386,7 @@ internal partial class Module1
         return end;
     }
 
-    internal static unsafe CTargetInfo** bpa(CTargetInfo** _First, CTargetInfo** _Last, CTargetInfo** _Dest, jg* __unnamed003, _Scalar_ptr_iterator_tag __unnamed004, _Range_checked_iterator_tag __unnamed005)
+    internal static unsafe CTargetInfo** bpa(CTargetInfo** _First, CTargetInfo** _Last, CTargetInfo** _Dest, TargetInfoPtrAllocator* __unnamed003, _Scalar_ptr_iterator_tag __unnamed004, _Range_checked_iterator_tag __unnamed005)
     {
         int byteCount;
         uint count = (uint)(_Last - _First);
@@ -399,7 +399,7 @@ internal partial class Module1
         return end;
     }
 
-    internal static unsafe CSourceTree** bpb(CSourceTree** _First, CSourceTree** _Last, CSourceTree** _Dest, bu* __unnamed003, _Scalar_ptr_iterator_tag __unnamed004, _Range_checked_iterator_tag __unnamed005)
+    internal static unsafe CSourceTree** bpb(CSourceTree** _First, CSourceTree** _Last, CSourceTree** _Dest, SourceTreePtrAllocator* __unnamed003, _Scalar_ptr_iterator_tag __unnamed004, _Range_checked_iterator_tag __unnamed005)
     {
         int byteCount;
         uint count = (uint)(_Last - _First);
@@ -412,7 +412,7 @@ internal partial class Module1
         return end;
     }
 
-    internal static unsafe CTargetFile** bpc(CTargetFile** _First, CTargetFile** _Last, CTargetFile** _Dest, bw* __unnamed003, _Scalar_ptr_iterator_tag __unnamed004, _Range_checked_iterator_tag __unnamed005)
+    internal static unsafe CTargetFile** bpc(CTargetFile** _First, CTargetFile** _Last, CTargetFile** _Dest, TargetFilePtrAllocator* __unnamed003, _Scalar_ptr_iterator_tag __unnamed004, _Range_checked_iterator_tag __unnamed005)
     {
         int byteCount;
         uint count = (uint)(_Last - _First);
@@ -425,7 +425,7 @@ internal partial class Module1
         return end;
     }
 
-    internal static unsafe CProjectFile** bpd(CProjectFile** _First, CProjectFile** _Last, CProjectFile** _Dest, bz* __unnamed003, _Scalar_ptr_iterator_tag __unnamed004, _Range_checked_iterator_tag __unnamed005)
+    internal static unsafe CProjectFile** bpd(CProjectFile** _First, CProjectFile** _Last, CProjectFile** _Dest, ProjectFilePtrAllocator* __unnamed003, _Scalar_ptr_iterator_tag __unnamed004, _Range_checked_iterator_tag __unnamed005)
     {
         int byteCount;
         uint count = (uint)(_Last - _First);
@@ -438,7 +438,7 @@ internal partial class Module1
         return end;
     }
 
-    internal static unsafe CSubProject** bpe(CSubProject** _First, CSubProject** _Last, CSubProject** _Dest, cd* __unnamed003, _Scalar_ptr_iterator_tag __unnamed004, _Range_checked_iterator_tag __unnamed005)
+    internal static unsafe CSubProject** bpe(CSubProject** _First, CSubProject** _Last, CSubProject** _Dest, SubProjectPtrAllocator* __unnamed003, _Scalar_ptr_iterator_tag __unnamed004, _Range_checked_iterator_tag __unnamed005)
     {
         int byteCount;
         uint count = (uint)(_Last - _First);
@@ -451,7 +451,7 @@ internal partial class Module1
         return end;
     }
 
-    internal static unsafe CAccessPath** bpf(CAccessPath** _First, CAccessPath** _Last, CAccessPath** _Dest, cf* __unnamed003, _Scalar_ptr_iterator_tag __unnamed004, _Range_checked_iterator_tag __unnamed005)
+    internal static unsafe CAccessPath** bpf(CAccessPath** _First, CAccessPath** _Last, CAccessPath** _Dest, AccessPathPtrAllocator* __unnamed003, _Scalar_ptr_iterator_tag __unnamed004, _Range_checked_iterator_tag __unnamed005)
     {
         int byteCount;
         uint count = (uint)(_Last - _First);
@@ -464,7 +464,7 @@ internal partial class Module1
         return end;
     }
 
-    internal static unsafe CProjectGroup** bpg(CProjectGroup** _First, CProjectGroup** _Last, CProjectGroup** _Dest, ch* __unnamed003, _Scalar_ptr_iterator_tag __unnamed004, _Range_checked_iterator_tag __unnamed005)
+    internal static unsafe CProjectGroup** bpg(CProjectGroup** _First, CProjectGroup** _Last, CProjectGroup** _Dest, ProjectGroupPtrAllocator* __unnamed003, _Scalar_ptr_iterator_tag __unnamed004, _Range_checked_iterator_tag __unnamed005)
     {
         int byteCount;
         uint count = (uint)(_Last - _First);
@@ -484,7 +484,7 @@ internal partial class Module1
         // All four parts must match for the entries to be equal. The parts are the values at
         // offsets 0, 28 and 56, compared by compare with 0 meaning a match, and the int at offset 84.
         // Comparison stops at the first mismatch.
-        if (compare((ap*)left, (ap*)_Right) == 0 && compare((ap*)((int)left + 28), (ap*)((int)_Right + 28)) == 0 && compare((ap*)((int)left + 56), (ap*)((int)_Right + 56)) == 0 && *(int*)((int)left + 84) == *(int*)((int)_Right + 84))
+        if (compare((WideString*)left, (WideString*)_Right) == 0 && compare((WideString*)((int)left + 28), (WideString*)((int)_Right + 28)) == 0 && compare((WideString*)((int)left + 56), (WideString*)((int)_Right + 56)) == 0 && *(int*)((int)left + 84) == *(int*)((int)_Right + 84))
         {
             result = 1;
         }
@@ -530,7 +530,7 @@ internal partial class Module1
         // This checks the values at offsets 36, 64 and 8 with compare, then the byte at offset 0 and
         // the int at offset 4. The entries are equal only if every part matches, and evaluation
         // stops at the first mismatch.
-        if (compare((ap*)((int)left + 36), (ap*)((int)_Right + 36)) == 0 && compare((ap*)((int)left + 64), (ap*)((int)_Right + 64)) == 0 && compare((ap*)((int)left + 8), (ap*)((int)_Right + 8)) == 0 && *(byte*)left == *(byte*)_Right && *(int*)((int)left + 4) == *(int*)((int)_Right + 4))
+        if (compare((WideString*)((int)left + 36), (WideString*)((int)_Right + 36)) == 0 && compare((WideString*)((int)left + 64), (WideString*)((int)_Right + 64)) == 0 && compare((WideString*)((int)left + 8), (WideString*)((int)_Right + 8)) == 0 && *(byte*)left == *(byte*)_Right && *(int*)((int)left + 4) == *(int*)((int)_Right + 4))
         {
             result = 1;
         }
@@ -575,7 +575,7 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe hz* bqi(hz* self)
+    internal static unsafe TargetInfoPtrVector* bqi(TargetInfoPtrVector* self)
     {
         *(int*)((int)self + 4) = 0;
         *(int*)((int)self + 8) = 0;
@@ -583,7 +583,7 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe void bqj(hz* self)
+    internal static unsafe void bqj(TargetInfoPtrVector* self)
     {
         // The buffer starts at offset 4. It is freed only when non-null, and then begin, end and
         // capacity end are reset to zero. A second call therefore finds null and frees nothing.
@@ -597,7 +597,7 @@ internal partial class Module1
         *(int*)((int)self + 12) = 0;
     }
 
-    internal static unsafe ia* bqk(ia* self)
+    internal static unsafe NarrowStringVector* bqk(NarrowStringVector* self)
     {
         *(int*)((int)self + 4) = 0;
         *(int*)((int)self + 8) = 0;
@@ -605,14 +605,14 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe void bql(ia* self)
+    internal static unsafe void bql(NarrowStringVector* self)
     {
         // Releasing goes through bro, which calls DestroyString on each live element before freeing the
         // buffer.
         bro(self);
     }
 
-    internal static unsafe kt* bqm(bj* self, kt* result)
+    internal static unsafe SubTargetPtrIterator* bqm(SubTargetPtrVector* self, SubTargetPtrIterator* result)
     {
         // The begin position must not lie past the end word at offset 8. Otherwise
         // _invalid_parameter_noinfo is called before the iterator is filled in.
@@ -627,7 +627,7 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe kt* bqn(bj* self, kt* result)
+    internal static unsafe SubTargetPtrIterator* bqn(SubTargetPtrVector* self, SubTargetPtrIterator* result)
     {
         CSubTarget** position = (CSubTarget**)(*(int*)((int)self + 8));
         *(int*)result = 0;
@@ -642,7 +642,7 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool bqq(it* left, it* _Right)
+    internal static unsafe bool bqq(IteratorD* left, IteratorD* _Right)
     {
         // Both iterators must refer to the same non-null container, otherwise
         // _invalid_parameter_noinfo is called. The result is true only when the positions at
@@ -656,7 +656,7 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool bqt(iv* left, iv* _Right)
+    internal static unsafe bool bqt(IteratorE* left, IteratorE* _Right)
     {
         uint container = (uint)(*(int*)left);
         if (container == 0 || (int)container != *(int*)_Right)
@@ -667,7 +667,7 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool bqw(ku* left, ku* _Right)
+    internal static unsafe bool bqw(IteratorF* left, IteratorF* _Right)
     {
         uint container = (uint)(*(int*)left);
         if (container == 0 || (int)container != *(int*)_Right)
@@ -678,7 +678,7 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool bqz(iy* left, iy* _Right)
+    internal static unsafe bool bqz(SubProjectPtrIterator* left, SubProjectPtrIterator* _Right)
     {
         uint container = (uint)(*(int*)left);
         if (container == 0 || (int)container != *(int*)_Right)
@@ -689,7 +689,7 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool brc(iw* left, iw* _Right)
+    internal static unsafe bool brc(TargetFilePtrIterator* left, TargetFilePtrIterator* _Right)
     {
         uint container = (uint)(*(int*)left);
         if (container == 0 || (int)container != *(int*)_Right)
@@ -700,7 +700,7 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool brf(ix* left, ix* _Right)
+    internal static unsafe bool brf(ProjectFilePtrIterator* left, ProjectFilePtrIterator* _Right)
     {
         uint container = (uint)(*(int*)left);
         if (container == 0 || (int)container != *(int*)_Right)
@@ -711,7 +711,7 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool bri(iz* left, iz* _Right)
+    internal static unsafe bool bri(ProjectGroupPtrIterator* left, ProjectGroupPtrIterator* _Right)
     {
         uint container = (uint)(*(int*)left);
         if (container == 0 || (int)container != *(int*)_Right)
@@ -722,7 +722,7 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool brj(hz* self, uint _Capacity)
+    internal static unsafe bool brj(TargetInfoPtrVector* self, uint _Capacity)
     {
         *(int*)((int)self + 4) = 0;
         *(int*)((int)self + 8) = 0;
@@ -741,14 +741,14 @@ internal partial class Module1
         }
         // The begin and end words both point at the new buffer, because nothing has been
         // constructed yet.
-        CTargetInfo** buffer = bcg((jg*)self, _Capacity);
+        CTargetInfo** buffer = bcg((TargetInfoPtrAllocator*)self, _Capacity);
         *(int*)((int)self + 4) = (int)buffer;
         *(int*)((int)self + 8) = (int)buffer;
         *(int*)((int)self + 12) = (int)((int)_Capacity * 4 + (nint)buffer);
         return true;
     }
 
-    internal static unsafe void brk(hz* self)
+    internal static unsafe void brk(TargetInfoPtrVector* self)
     {
         // The buffer is freed only when non-null. Resetting all three words afterwards makes
         // repeated calls harmless.
@@ -762,26 +762,26 @@ internal partial class Module1
         *(int*)((int)self + 12) = 0;
     }
 
-    internal static unsafe kv* brl(kv* self, jg* _Al)
+    internal static unsafe TargetInfoPtrReboundAllocator* brl(TargetInfoPtrReboundAllocator* self, TargetInfoPtrAllocator* _Al)
     {
         // The allocator argument is not stored, so this conversion returns self unchanged.
         return self;
     }
 
-    internal static unsafe jg* brm(jg* self)
+    internal static unsafe TargetInfoPtrAllocator* brm(TargetInfoPtrAllocator* self)
     {
         // This holds no state to copy, so it returns self.
         return self;
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    internal static unsafe jg* brm(jg* self, jg* other)
+    internal static unsafe TargetInfoPtrAllocator* brm(TargetInfoPtrAllocator* self, TargetInfoPtrAllocator* other)
     {
         return self;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool brn(ia* self, uint _Capacity)
+    internal static unsafe bool brn(NarrowStringVector* self, uint _Capacity)
     {
         *(int*)((int)self + 4) = 0;
         *(int*)((int)self + 8) = 0;
@@ -796,22 +796,22 @@ internal partial class Module1
         {
             bcj();
         }
-        ah* buffer = (ah*)bcl((ji*)self, _Capacity);
+        NarrowString* buffer = (NarrowString*)bcl((NarrowStringAllocator*)self, _Capacity);
         *(int*)((int)self + 4) = (int)buffer;
         *(int*)((int)self + 8) = (int)buffer;
         *(int*)((int)self + 12) = (int)((int)_Capacity * 28 + (nint)buffer);
         return true;
     }
 
-    internal static unsafe void bro(ia* self)
+    internal static unsafe void bro(NarrowStringVector* self)
     {
-        ah* current;
-        ah* last;
+        NarrowString* current;
+        NarrowString* last;
         uint first = (uint)(*(int*)((int)self + 4));
         if (first != 0)
         {
-            last = (ah*)(*(int*)((int)self + 8));
-            current = (ah*)first;
+            last = (NarrowString*)(*(int*)((int)self + 8));
+            current = (NarrowString*)first;
             // Only the slots from begin up to end are passed to DestroyString. Slots between end and the
             // capacity end are freed without that call.
             if (current != last)
@@ -819,7 +819,7 @@ internal partial class Module1
                 do
                 {
                     DestroyString(current);
-                    current = (ah*)((nint)current + 28);
+                    current = (NarrowString*)((nint)current + 28);
                 }
                 while (current != last);
             }
@@ -832,23 +832,23 @@ internal partial class Module1
         *(int*)((int)self + 12) = 0;
     }
 
-    internal static unsafe kw* brp(kw* self, ji* _Al)
+    internal static unsafe NarrowStringReboundAllocator* brp(NarrowStringReboundAllocator* self, NarrowStringAllocator* _Al)
     {
         return self;
     }
 
-    internal static unsafe ji* brq(ji* self)
+    internal static unsafe NarrowStringAllocator* brq(NarrowStringAllocator* self)
     {
         return self;
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    internal static unsafe ji* brq(ji* self, ji* other)
+    internal static unsafe NarrowStringAllocator* brq(NarrowStringAllocator* self, NarrowStringAllocator* other)
     {
         return self;
     }
 
-    internal static unsafe iw* ayg(bh* self, iw* result)
+    internal static unsafe TargetFilePtrIterator* ayg(TargetFilePtrVector* self, TargetFilePtrIterator* result)
     {
         CTargetFile** position = (CTargetFile**)(*(int*)((int)self + 4));
         *(int*)result = 0;
@@ -863,7 +863,7 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe iw* aur(bh* self, iw* result)
+    internal static unsafe TargetFilePtrIterator* aur(TargetFilePtrVector* self, TargetFilePtrIterator* result)
     {
         CTargetFile** position = (CTargetFile**)(*(int*)((int)self + 8));
         *(int*)result = 0;
@@ -878,7 +878,7 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool brs(it* left, it* _Right)
+    internal static unsafe bool brs(IteratorD* left, IteratorD* _Right)
     {
         // This uses the same owner check, but the result is true only when the positions at offset
         // 4 are equal.
@@ -891,7 +891,7 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool bru(iv* left, iv* _Right)
+    internal static unsafe bool bru(IteratorE* left, IteratorE* _Right)
     {
         uint container = (uint)(*(int*)left);
         if (container == 0 || (int)container != *(int*)_Right)
@@ -901,7 +901,7 @@ internal partial class Module1
         return (*(int*)((int)left + 4) == *(int*)((int)_Right + 4)) ? ((byte)1 != 0) : false;
     }
 
-    internal static unsafe kt* brv(kt* self, CSubTarget** _Ptr, _Container_base* _Pvector)
+    internal static unsafe SubTargetPtrIterator* brv(SubTargetPtrIterator* self, CSubTarget** _Ptr, _Container_base* _Pvector)
     {
         *(int*)self = 0;
         // The owner must be non-null, and _Ptr must lie between the owner's begin at offset 4 and
@@ -917,7 +917,7 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool brx(ku* left, ku* _Right)
+    internal static unsafe bool brx(IteratorF* left, IteratorF* _Right)
     {
         uint container = (uint)(*(int*)left);
         if (container == 0 || (int)container != *(int*)_Right)
@@ -928,7 +928,7 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool brz(iy* left, iy* _Right)
+    internal static unsafe bool brz(SubProjectPtrIterator* left, SubProjectPtrIterator* _Right)
     {
         uint container = (uint)(*(int*)left);
         if (container == 0 || (int)container != *(int*)_Right)
@@ -939,7 +939,7 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool bsb(iw* left, iw* _Right)
+    internal static unsafe bool bsb(TargetFilePtrIterator* left, TargetFilePtrIterator* _Right)
     {
         uint container = (uint)(*(int*)left);
         if (container == 0 || (int)container != *(int*)_Right)

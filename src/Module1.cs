@@ -109,52 +109,52 @@ internal partial class Module1
     [DllImport("win32", EntryPoint = "ConstructString", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe std.ah* ConstructString(std.ah* arg1, sbyte* arg2);
+    public static extern unsafe std.NarrowString* ConstructString(std.NarrowString* arg1, sbyte* arg2);
 
     [DllImport("win32", EntryPoint = "ConstructString_copy", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe std.ah* ConstructString(std.ah* arg1, std.ah* arg2);
+    public static extern unsafe std.NarrowString* ConstructString(std.NarrowString* arg1, std.NarrowString* arg2);
 
     [DllImport("win32", EntryPoint = "DestroyString", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void DestroyString(std.ah* arg1);
+    public static extern unsafe void DestroyString(std.NarrowString* arg1);
 
     [DllImport("win32", EntryPoint = "c_str", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe sbyte* c_str(std.ah* arg1);
+    public static extern unsafe sbyte* c_str(std.NarrowString* arg1);
 
     [DllImport("win32", EntryPoint = "ConstructWideString_default", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe std.ap* ConstructWideString(std.ap* arg1);
+    public static extern unsafe std.WideString* ConstructWideString(std.WideString* arg1);
 
     [DllImport("win32", EntryPoint = "ConstructWideString", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe std.ap* ConstructWideString(std.ap* arg1, ushort* arg2);
+    public static extern unsafe std.WideString* ConstructWideString(std.WideString* arg1, ushort* arg2);
 
     [DllImport("win32", EntryPoint = "ConstructWideString_copy", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe std.ap* ConstructWideString(std.ap* arg1, std.ap* arg2);
+    public static extern unsafe std.WideString* ConstructWideString(std.WideString* arg1, std.WideString* arg2);
 
     [DllImport("win32", EntryPoint = "DestroyWideString", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void DestroyWideString(std.ap* arg1);
+    public static extern unsafe void DestroyWideString(std.WideString* arg1);
 
     [DllImport("win32", EntryPoint = "AssignWideString_str", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe std.ap* AssignWideString(std.ap* arg1, std.ap* arg2);
+    public static extern unsafe std.WideString* AssignWideString(std.WideString* arg1, std.WideString* arg2);
 
     [DllImport("win32", EntryPoint = "c_str_wide", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe ushort* c_str(std.ap* arg1);
+    public static extern unsafe ushort* c_str(std.WideString* arg1);
 
     /// <summary>
     /// The bool argument is marshaled as one byte to match the native parameter.
@@ -386,63 +386,63 @@ internal partial class Module1
     [DllImport("win32", EntryPoint = "data", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe sbyte* data(std.ah* arg1);
+    public static extern unsafe sbyte* data(std.NarrowString* arg1);
 
     [DllImport("win32", EntryPoint = "length", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe uint length(std.ah* arg1);
+    public static extern unsafe uint length(std.NarrowString* arg1);
 
     [DllImport("win32", EntryPoint = "AssignWideString", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe std.ap* AssignWideString(std.ap* arg1, ushort* arg2);
+    public static extern unsafe std.WideString* AssignWideString(std.WideString* arg1, ushort* arg2);
 
     [DllImport("win32", EntryPoint = "AppendWideString", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe std.ap* AppendWideString(std.ap* arg1, ushort* arg2);
+    public static extern unsafe std.WideString* AppendWideString(std.WideString* arg1, ushort* arg2);
 
     [DllImport("win32", EntryPoint = "replace", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe std.ap* replace(std.ap* arg1, uint arg2, uint arg3, ushort* arg4);
+    public static extern unsafe std.WideString* replace(std.WideString* arg1, uint arg2, uint arg3, ushort* arg4);
 
     [DllImport("win32", EntryPoint = "at_wide", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe ushort* at(std.ap* arg1, uint arg2);
+    public static extern unsafe ushort* at(std.WideString* arg1, uint arg2);
 
     [DllImport("win32", EntryPoint = "length_wide", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe uint length(std.ap* arg1);
+    public static extern unsafe uint length(std.WideString* arg1);
 
     [DllImport("win32", EntryPoint = "empty_wide", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     [return: MarshalAs(UnmanagedType.U1)]
-    public static extern unsafe bool empty(std.ap* arg1);
+    public static extern unsafe bool empty(std.WideString* arg1);
 
     [DllImport("win32", EntryPoint = "find_wide", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe uint find(std.ap* arg1, ushort* arg2, uint arg3);
+    public static extern unsafe uint find(std.WideString* arg1, ushort* arg2, uint arg3);
 
     [DllImport("win32", EntryPoint = "rfind_wide", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe uint rfind(std.ap* arg1, ushort* arg2, uint arg3);
+    public static extern unsafe uint rfind(std.WideString* arg1, ushort* arg2, uint arg3);
 
     [DllImport("win32", EntryPoint = "AssignWideString_sub", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe std.ap* AssignWideString(std.ap* arg1, std.ap* arg2, uint arg3, uint arg4);
+    public static extern unsafe std.WideString* AssignWideString(std.WideString* arg1, std.WideString* arg2, uint arg3, uint arg4);
 
     [DllImport("win32", EntryPoint = "swap_wide", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void swap(std.ap* arg1, std.ap* arg2);
+    public static extern unsafe void swap(std.WideString* arg1, std.WideString* arg2);
 
     /// <summary>
     /// The buffer is filled with "key=value" entries, each ending in a zero, with one extra zero
@@ -557,83 +557,83 @@ internal partial class Module1
     [DllImport("win32", EntryPoint = "ConstructString_default", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe std.ah* ConstructString(std.ah* arg1);
+    public static extern unsafe std.NarrowString* ConstructString(std.NarrowString* arg1);
 
     [DllImport("win32", EntryPoint = "AssignString_str", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe std.ah* AssignString(std.ah* arg1, std.ah* arg2);
+    public static extern unsafe std.NarrowString* AssignString(std.NarrowString* arg1, std.NarrowString* arg2);
 
     [DllImport("win32", EntryPoint = "AssignString", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe std.ah* AssignString(std.ah* arg1, sbyte* arg2);
+    public static extern unsafe std.NarrowString* AssignString(std.NarrowString* arg1, sbyte* arg2);
 
     [DllImport("win32", EntryPoint = "append_str", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe std.ah* append(std.ah* arg1, std.ah* arg2);
+    public static extern unsafe std.NarrowString* append(std.NarrowString* arg1, std.NarrowString* arg2);
 
     [DllImport("win32", EntryPoint = "append", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe std.ah* append(std.ah* arg1, sbyte* arg2);
+    public static extern unsafe std.NarrowString* append(std.NarrowString* arg1, sbyte* arg2);
 
     [DllImport("win32", EntryPoint = "erase", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe std.ah* erase(std.ah* arg1, uint arg2, uint arg3);
+    public static extern unsafe std.NarrowString* erase(std.NarrowString* arg1, uint arg2, uint arg3);
 
     [DllImport("win32", EntryPoint = "clear", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void clear(std.ah* arg1);
+    public static extern unsafe void clear(std.NarrowString* arg1);
 
     [DllImport("win32", EntryPoint = "at", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe sbyte* at(std.ah* arg1, uint arg2);
+    public static extern unsafe sbyte* at(std.NarrowString* arg1, uint arg2);
 
     [DllImport("win32", EntryPoint = "size", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe uint size(std.ah* arg1);
+    public static extern unsafe uint size(std.NarrowString* arg1);
 
     [DllImport("win32", EntryPoint = "empty", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     [return: MarshalAs(UnmanagedType.U1)]
-    public static extern unsafe bool empty(std.ah* arg1);
+    public static extern unsafe bool empty(std.NarrowString* arg1);
 
     [DllImport("win32", EntryPoint = "find", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe uint find(std.ah* arg1, sbyte* arg2, uint arg3);
+    public static extern unsafe uint find(std.NarrowString* arg1, sbyte* arg2, uint arg3);
 
     [DllImport("win32", EntryPoint = "rfind", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe uint rfind(std.ah* arg1, sbyte* arg2, uint arg3);
+    public static extern unsafe uint rfind(std.NarrowString* arg1, sbyte* arg2, uint arg3);
 
     [DllImport("win32", EntryPoint = "insert", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe std.ah* insert(std.ah* arg1, std.ah* arg2, uint arg3, uint arg4);
+    public static extern unsafe std.NarrowString* insert(std.NarrowString* arg1, std.NarrowString* arg2, uint arg3, uint arg4);
 
     [DllImport("win32", EntryPoint = "AppendWideString_str", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe std.ap* AppendWideString(std.ap* arg1, std.ap* arg2);
+    public static extern unsafe std.WideString* AppendWideString(std.WideString* arg1, std.WideString* arg2);
 
     [DllImport("win32", EntryPoint = "erase_wide", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe std.ap* erase(std.ap* arg1, uint arg2, uint arg3);
+    public static extern unsafe std.WideString* erase(std.WideString* arg1, uint arg2, uint arg3);
 
     [DllImport("win32", EntryPoint = "clear_wide", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void clear(std.ap* arg1);
+    public static extern unsafe void clear(std.WideString* arg1);
 
     [DllImport("win32", EntryPoint = "assign_am_int", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
@@ -643,7 +643,7 @@ internal partial class Module1
     [DllImport("win32", EntryPoint = "swap", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void swap(std.ah* arg1, std.ah* arg2);
+    public static extern unsafe void swap(std.NarrowString* arg1, std.NarrowString* arg2);
 
     /// <summary>
     /// arg2 is the destination size including the terminator, and the result is always
@@ -784,7 +784,7 @@ internal partial class Module1
     [DllImport("win32", EntryPoint = "compare", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int compare(std.ap* arg1, std.ap* arg2);
+    public static extern unsafe int compare(std.WideString* arg1, std.WideString* arg2);
 
     /// <summary>
     /// A return of zero with last error ERROR_NO_MORE_FILES is the normal end of the listing. Any

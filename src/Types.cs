@@ -5,11 +5,11 @@ using System.Runtime.InteropServices;
 namespace std
 {
     /// <summary>
-    /// Strings: 28 bytes, whose inside only the native side reads. ah and StringEntry are narrow,
-    /// ap and NameString wide (16-bit characters); NameString names a resource.
+    /// Strings: 28 bytes, whose inside only the native side reads. NarrowString and StringEntry
+    /// are narrow, WideString and NameString wide (16-bit characters); NameString names a resource.
     /// </summary>
-    [StructLayout(LayoutKind.Sequential, Size = 28)] internal struct ah { }
-    [StructLayout(LayoutKind.Sequential, Size = 28)] internal struct ap { }
+    [StructLayout(LayoutKind.Sequential, Size = 28)] internal struct NarrowString { }
+    [StructLayout(LayoutKind.Sequential, Size = 28)] internal struct WideString { }
     [StructLayout(LayoutKind.Sequential, Size = 28)] internal struct StringEntry { }
     [StructLayout(LayoutKind.Sequential, Size = 28)] internal struct NameString { }
 
@@ -27,20 +27,16 @@ namespace std
     [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct VectorE { }
     [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct VectorF { }
     [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct AccessPathVector { }
-    [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct hz { }
-    [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct ia { }
-    [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct bg { }
-    [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct bh { }
-    [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct bi { }
-    [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct bj { }
-    [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct bk { }
-    [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct bl { }
-    [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct bm { }
-    [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct fj { }
-    [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct fk { }
-    [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct fl { }
-    [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct ih { }
-    [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct ij { }
+    [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct TargetInfoPtrVector { }
+    [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct NarrowStringVector { }
+    [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct SourceTreePtrVector { }
+    [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct TargetFilePtrVector { }
+    [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct ProjectFilePtrVector { }
+    [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct SubTargetPtrVector { }
+    [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct SubProjectPtrVector { }
+    [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct ProjectGroupPtrVector { }
+    [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct SaveEntryPtrVector { }
+    [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct NameLookupPtrVector { }
 
     /// <summary>
     /// Checked iterators: 8 bytes, the container at 0 and the element pointer at 4.
@@ -54,26 +50,26 @@ namespace std
     [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct IteratorA { }
     [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct IteratorB { }
     [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct IteratorC { }
-    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct ix { }
-    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct iy { }
-    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct iz { }
-    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct it { }
-    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct iv { }
-    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct iw { }
-    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct ku { }
-    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct kt { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct ProjectFilePtrIterator { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct SubProjectPtrIterator { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct ProjectGroupPtrIterator { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct IteratorD { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct IteratorE { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct TargetFilePtrIterator { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct IteratorF { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct SubTargetPtrIterator { }
 
     /// <summary>
     /// Iterator bases: 4 bytes, the container pointer alone.
     /// </summary>
     [StructLayout(LayoutKind.Sequential, Size = 4)] internal struct IteratorBase { }
-    [StructLayout(LayoutKind.Sequential, Size = 4)] internal struct jm { }
-    [StructLayout(LayoutKind.Sequential, Size = 4)] internal struct jn { }
-    [StructLayout(LayoutKind.Sequential, Size = 4)] internal struct jo { }
-    [StructLayout(LayoutKind.Sequential, Size = 4)] internal struct jp { }
-    [StructLayout(LayoutKind.Sequential, Size = 4)] internal struct jq { }
-    [StructLayout(LayoutKind.Sequential, Size = 4)] internal struct jr { }
-    [StructLayout(LayoutKind.Sequential, Size = 4)] internal struct js { }
+    [StructLayout(LayoutKind.Sequential, Size = 4)] internal struct IteratorBaseA { }
+    [StructLayout(LayoutKind.Sequential, Size = 4)] internal struct IteratorBaseB { }
+    [StructLayout(LayoutKind.Sequential, Size = 4)] internal struct IteratorBaseC { }
+    [StructLayout(LayoutKind.Sequential, Size = 4)] internal struct IteratorBaseD { }
+    [StructLayout(LayoutKind.Sequential, Size = 4)] internal struct IteratorBaseE { }
+    [StructLayout(LayoutKind.Sequential, Size = 4)] internal struct IteratorBaseF { }
+    [StructLayout(LayoutKind.Sequential, Size = 4)] internal struct IteratorBaseG { }
 
     /// <summary>
     /// Allocators hold no state, the tags only pick an overload, and the rest are met only in
@@ -83,22 +79,19 @@ namespace std
     internal struct MapEntryPtrAllocator { }
     internal struct StringAllocator { }
     internal struct FileInfoPtrAllocator { }
-    internal struct jg { }
-    internal struct ji { }
-    internal struct fn { }
-    internal struct fp { }
-    internal struct fr { }
-    internal struct bu { }
-    internal struct bw { }
-    internal struct bz { }
-    internal struct cb { }
-    internal struct cd { }
-    internal struct cf { }
-    internal struct ch { }
-    internal struct il { }
-    internal struct io { }
-    internal struct kv { }
-    internal struct kw { }
+    internal struct TargetInfoPtrAllocator { }
+    internal struct NarrowStringAllocator { }
+    internal struct SourceTreePtrAllocator { }
+    internal struct TargetFilePtrAllocator { }
+    internal struct ProjectFilePtrAllocator { }
+    internal struct SubTargetPtrAllocator { }
+    internal struct SubProjectPtrAllocator { }
+    internal struct AccessPathPtrAllocator { }
+    internal struct ProjectGroupPtrAllocator { }
+    internal struct SaveEntryPtrAllocator { }
+    internal struct NameLookupPtrAllocator { }
+    internal struct TargetInfoPtrReboundAllocator { }
+    internal struct NarrowStringReboundAllocator { }
     internal struct _Container_base { }
     internal struct _Nonscalar_ptr_iterator_tag { }
     internal struct _Scalar_ptr_iterator_tag { }
@@ -129,18 +122,12 @@ namespace Buffers
 
     /// <summary>520 bytes.</summary>
     [StructLayout(LayoutKind.Sequential, Size = 520)] internal struct AnsiTextBuffer { }
-}
-
-namespace a
-{
-    /// <summary>260 wide characters.</summary>
-    [StructLayout(LayoutKind.Sequential, Size = 520)] internal struct dz { }
 
     /// <summary>256 bytes.</summary>
-    [StructLayout(LayoutKind.Sequential, Size = 256)] internal struct jt { }
+    [StructLayout(LayoutKind.Sequential, Size = 256)] internal struct AnsiBuffer { }
 
     /// <summary>260 bytes.</summary>
-    [StructLayout(LayoutKind.Sequential, Size = 260)] internal struct jv { }
+    [StructLayout(LayoutKind.Sequential, Size = 260)] internal struct AnsiPathBuffer { }
 }
 
 /// <summary>
@@ -159,7 +146,7 @@ internal unsafe struct CMCPType
     internal void* hFile;
 
     /// <summary>A vector of NameLookup*: the resource names and their name ids.</summary>
-    internal std.ij nameLookups;
+    internal std.NameLookupPtrVector nameLookups;
 
     /// <summary>
     /// A loaded resource: the count of loaded elements at 0, then its data.

@@ -37,7 +37,7 @@ public unsafe class ElementRangeTests : NativeTest
         Module1.bgb(slots, slots, &value);
         Assert.Equal(0, (int)slots[0]);
 
-        std.ah* strings = stackalloc std.ah[1];
+        std.NarrowString* strings = stackalloc std.NarrowString[1];
         Narrow(strings, "kept");
         Module1.Fill(strings, strings, strings);
         Module1.UninitializedFill((std.StringEntry*)strings, (std.StringEntry*)strings, (std.StringEntry*)strings);
@@ -49,9 +49,9 @@ public unsafe class ElementRangeTests : NativeTest
     {
         // Catches a string fill that copies the 28 bytes of the value instead of assigning or
         // constructing each element, which would leave every element sharing the value's text.
-        std.ah value;
+        std.NarrowString value;
         Narrow(&value, "value");
-        std.ah* strings = stackalloc std.ah[3];
+        std.NarrowString* strings = stackalloc std.NarrowString[3];
         Narrow(strings, "a");
         Narrow(strings + 1, "b");
         Narrow(strings + 2, "c");
@@ -66,7 +66,7 @@ public unsafe class ElementRangeTests : NativeTest
         std.StringEntry* raw = stackalloc std.StringEntry[2];
         Module1.UninitializedFill(raw, raw + 2, (std.StringEntry*)&value);
         Assert.Equal("value", Text(raw + 1));
-        Assert.NotEqual((int)Module1.c_str(&value), (int)Module1.c_str((std.ah*)raw + 1));
+        Assert.NotEqual((int)Module1.c_str(&value), (int)Module1.c_str((std.NarrowString*)raw + 1));
     }
 
     [Fact]
@@ -101,17 +101,17 @@ public unsafe class ElementRangeTests : NativeTest
         Assert.Equal((int)(ints + 1), (int)Module1.CopyBackward(ints, ints + 3, ints + 4, default, default, default));
         Assert.Equal(new[] { 1, 1, 2, 3 }, new[] { ints[0], ints[1], ints[2], ints[3] });
 
-        std.ah* strings = stackalloc std.ah[4];
+        std.NarrowString* strings = stackalloc std.NarrowString[4];
         string[] texts = { "a", "b", "c", "d" };
         for (int mover = 0; mover < 4; mover++)
         {
             for (int i = 0; i < 4; i++)
                 Narrow(strings + i, texts[i]);
-            std.ah* start =
+            std.NarrowString* start =
                 mover == 0 ? Module1.MoveBackward(strings, strings + 3, strings + 4, default, default, default) :
                 mover == 1 ? Module1.bgf(strings, strings + 3, strings + 4) :
-                mover == 2 ? (std.ah*)Module1.CopyStringsBackward((std.StringEntry*)strings, (std.StringEntry*)strings + 3, (std.StringEntry*)strings + 4) :
-                (std.ah*)Module1.CopyStringsBackward((std.StringEntry*)strings, (std.StringEntry*)strings + 3, (std.StringEntry*)strings + 4, default(std.forward_iterator_tag), default, default);
+                mover == 2 ? (std.NarrowString*)Module1.CopyStringsBackward((std.StringEntry*)strings, (std.StringEntry*)strings + 3, (std.StringEntry*)strings + 4) :
+                (std.NarrowString*)Module1.CopyStringsBackward((std.StringEntry*)strings, (std.StringEntry*)strings + 3, (std.StringEntry*)strings + 4, default(std.forward_iterator_tag), default, default);
             Assert.Equal((int)(strings + 1), (int)start);
             Assert.Equal(new[] { "a", "b", "c" }, new[] { Text(strings + 1), Text(strings + 2), Text(strings + 3) });
             Module1.DestroyStringRange((std.StringEntry*)strings, (std.StringEntry*)strings + 4, null);
@@ -122,7 +122,7 @@ public unsafe class ElementRangeTests : NativeTest
     public void DestroyingAStringRangeEndsEachStringInItAndNoOther()
     {
         // Catches a destroy loop that stops early, or runs on past its last element.
-        std.ah* strings = stackalloc std.ah[4];
+        std.NarrowString* strings = stackalloc std.NarrowString[4];
         for (int destroyer = 0; destroyer < 3; destroyer++)
         {
             for (int i = 0; i < 4; i++)

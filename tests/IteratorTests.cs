@@ -9,9 +9,9 @@ public unsafe class IteratorTests : NativeTest
         // Catches begin/end reading the wrong word, a wrong element size in a difference, and
         // equal and unequal answering the wrong way.
         CTargetFile** targets = stackalloc CTargetFile*[3];
-        std.bh vector;
+        std.TargetFilePtrVector vector;
         Span(&vector, targets, 12, 12);
-        std.iw begin, end;
+        std.TargetFilePtrIterator begin, end;
         Module1.ayg(&vector, &begin);
         Module1.aur(&vector, &end);
         Assert.Equal((int)&vector, Word(&begin, 0));
@@ -22,9 +22,9 @@ public unsafe class IteratorTests : NativeTest
         Assert.True(Module1.bsb(&end, &end));
 
         CProjectFile** files = stackalloc CProjectFile*[3];
-        std.bi fileVector;
+        std.ProjectFilePtrVector fileVector;
         Span(&fileVector, files, 12, 12);
-        std.ix third, first;
+        std.ProjectFilePtrIterator third, first;
         Module1.bds(&third, files + 2, (std._Container_base*)&fileVector);
         Module1.bds(&first, files, (std._Container_base*)&fileVector);
         Assert.Equal(2, Module1.bdt(&third, &first));
@@ -46,10 +46,10 @@ public unsafe class IteratorTests : NativeTest
         // Catches a comparison or a difference that skips the check that both iterators belong
         // to the same container.
         CTargetFile** slots = stackalloc CTargetFile*[2];
-        std.bh one, other;
+        std.TargetFilePtrVector one, other;
         Span(&one, slots, 4, 4);
         Span(&other, slots + 1, 4, 4);
-        std.iw a, b;
+        std.TargetFilePtrIterator a, b;
         Module1.ayg(&one, &a);
         Module1.ayg(&other, &b);
         Module1.brc(&a, &b);
@@ -74,9 +74,9 @@ public unsafe class IteratorTests : NativeTest
         // Catches an off-by-one in the range checks: the end position must pass, one slot either
         // side of [first, last] must not, and neither may a missing container.
         CProjectFile** files = stackalloc CProjectFile*[5];
-        std.bi vector;
+        std.ProjectFilePtrVector vector;
         Span(&vector, files + 1, 12, 12);
-        std.ix it;
+        std.ProjectFilePtrIterator it;
         Module1.bds(&it, files + 4, (std._Container_base*)&vector);
         Assert.Equal(0, Reported);
         Module1.bds(&it, files, (std._Container_base*)&vector);

@@ -49,19 +49,19 @@ public abstract unsafe class NativeTest
     protected static void Narrow(void* s, string text)
     {
         fixed (byte* chars = Encoding.ASCII.GetBytes(text + "\0"))
-            Module1.ConstructString((std.ah*)s, (sbyte*)chars);
+            Module1.ConstructString((std.NarrowString*)s, (sbyte*)chars);
     }
 
     protected static string Text(void* s)
     {
-        sbyte* chars = Module1.c_str((std.ah*)s);
+        sbyte* chars = Module1.c_str((std.NarrowString*)s);
         return chars == null ? null : new string(chars);
     }
 
     protected static void Wide(void* s, string text)
     {
         fixed (char* chars = text)
-            Module1.ConstructWideString((std.ap*)s, (ushort*)chars);
+            Module1.ConstructWideString((std.WideString*)s, (ushort*)chars);
     }
 
     protected static int Word(void* p, int offset) => *(int*)((byte*)p + offset);

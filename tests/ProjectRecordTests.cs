@@ -42,7 +42,7 @@ public unsafe class ProjectRecordTests : NativeTest
         // last release that leaves the file, or one of its strings, allocated.
         string text = new string('t', Big / 2);
         CProjectFile* p = ProjectFile(text, text, text, 0, Big);
-        ushort* first = Module1.c_str((std.ap*)p), second = Module1.c_str((std.ap*)((byte*)p + 28)), third = Module1.c_str((std.ap*)((byte*)p + 56));
+        ushort* first = Module1.c_str((std.WideString*)p), second = Module1.c_str((std.WideString*)((byte*)p + 28)), third = Module1.c_str((std.WideString*)((byte*)p + 56));
         CTargetFile* one = TargetFile(p), other = TargetFile(p);
         Module1.bpt(one, 1u);
         Assert.False(Freed(p) || Freed(first), "freed while a target still holds it");

@@ -10,7 +10,7 @@ public unsafe class VectorStorageTests : NativeTest
     {
         // Catches a layout that is not 32-bit: begin, end and capacity end at 4, 8 and 12.
         Assert.Equal(4, IntPtr.Size);
-        std.hz v;
+        std.TargetInfoPtrVector v;
         Assert.True(Module1.brj(&v, 3));
         int first = *(int*)((byte*)&v + 4);
         Assert.NotEqual(0, first);
@@ -24,7 +24,7 @@ public unsafe class VectorStorageTests : NativeTest
     public void ReserveOfStringsLeavesRoomForTwentyEightBytesEach()
     {
         // Catches a string reserve that counts 4-byte slots, or moves last off first.
-        std.ia v;
+        std.NarrowStringVector v;
         Assert.True(Module1.brn(&v, 3));
         Assert.NotEqual(0, Word(&v, 4));
         Assert.Equal(Word(&v, 4), Word(&v, 8));
@@ -36,8 +36,8 @@ public unsafe class VectorStorageTests : NativeTest
     public void AZeroRequestAllocatesNothingAndReturnsFalse()
     {
         // Catches a reserve that allocates for a zero count, or leaves the old words behind.
-        std.hz pointers;
-        std.ia strings;
+        std.TargetInfoPtrVector pointers;
+        std.NarrowStringVector strings;
         Span(&pointers, (void*)64, 4, 8);
         Span(&strings, (void*)64, 28, 56);
         Assert.False(Module1.brj(&pointers, 0));
@@ -53,8 +53,8 @@ public unsafe class VectorStorageTests : NativeTest
     public void ARequestPastTheMaxSizeThrowsTheLengthErrorBeforeAllocating()
     {
         // Catches a limit off by one, or a byte size that wraps past 32 bits and is allocated.
-        std.hz* pointers = (std.hz*)Marshal.AllocHGlobal(16);
-        std.ia* strings = (std.ia*)Marshal.AllocHGlobal(16);
+        std.TargetInfoPtrVector* pointers = (std.TargetInfoPtrVector*)Marshal.AllocHGlobal(16);
+        std.NarrowStringVector* strings = (std.NarrowStringVector*)Marshal.AllocHGlobal(16);
         var error = Assert.Throws<SEHException>(() => Module1.brj(pointers, 1073741824u));
         Assert.Equal("vector<T> too long", error.Message);
         Assert.Throws<SEHException>(() => Module1.brn(strings, 153391690u));
@@ -69,13 +69,13 @@ public unsafe class VectorStorageTests : NativeTest
     {
         // Catches a release that frees the block but leaks the strings' own storage, or leaves
         // the words behind.
-        std.ia v;
+        std.NarrowStringVector v;
         Module1.brn(&v, Big / 28);
-        std.ah* first = (std.ah*)Word(&v, 4);
+        std.NarrowString* first = (std.NarrowString*)Word(&v, 4);
         for (int i = 0; i < 3; i++)
             Narrow(first + i, new string('s', Big));
         sbyte* text0 = Module1.c_str(first), text1 = Module1.c_str(first + 1), text2 = Module1.c_str(first + 2);
-        *(std.ah**)((byte*)&v + 8) = first + 3;
+        *(std.NarrowString**)((byte*)&v + 8) = first + 3;
         Module1.bql(&v);
         Assert.True(Freed(first), "the block");
         Assert.True(Freed(text0) && Freed(text1) && Freed(text2), "the strings");
@@ -93,7 +93,7 @@ public unsafe class VectorStorageTests : NativeTest
         Span(&a, Module1.@new(8), 0, 8);
         Module1.TidyVector(&a);
         Module1.TidyVector(&a);
-        std.hz v;
+        std.TargetInfoPtrVector v;
         Module1.brj(&v, 2);
         Module1.bqj(&v);
         Module1.bqj(&v);
