@@ -24,7 +24,7 @@ internal partial class Module1
     [DllImport("win32", EntryPoint = "swap", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void StringAssign(std.StringEntry* arg1, std.StringEntry* arg2);
+    public static extern unsafe void StringSwap(std.StringEntry* arg1, std.StringEntry* arg2);
 
     /// <summary>
     /// The C runtime's strchr and memchr. Both return null when there is no match; memchr looks at
@@ -68,7 +68,7 @@ internal partial class Module1
     /// returns the count left. The last release destroys the three wide strings (at 0, 28 and 56)
     /// and frees the project file.
     /// </summary>
-    internal static unsafe int aor(int _File)
+    internal static unsafe int ProjectFileRelease(int _File)
     {
         CProjectFile* p = (CProjectFile*)_File;
         int nRef = --p->nRef;
@@ -90,11 +90,11 @@ internal partial class Module1
     {
     }
 
-    internal static unsafe void bqh(CProjectGroup* p)
+    internal static unsafe void ProjectGroupDestroy(CProjectGroup* p)
     {
     }
 
-    internal static unsafe void bpv(CLinkerInfo* p)
+    internal static unsafe void LinkerInfoDestroy(CLinkerInfo* p)
     {
     }
 
@@ -102,12 +102,7 @@ internal partial class Module1
     /// A vector asked for more than its max size: the C++ length error, which reaches a managed
     /// caller as an SEHException. It does not return.
     /// </summary>
-    internal static void bce()
-    {
-        throw new SEHException("vector<T> too long");
-    }
-
-    internal static void bcj()
+    internal static void ThrowLengthError()
     {
         throw new SEHException("vector<T> too long");
     }
@@ -115,7 +110,7 @@ internal partial class Module1
     /// <summary>
     /// Storage for _Count pointer slots of 4 bytes.
     /// </summary>
-    internal static unsafe CTargetInfo** bcg(std.TargetInfoPtrAllocator* p, uint _Count)
+    internal static unsafe CTargetInfo** TargetInfoPtrAllocatorAllocate(std.TargetInfoPtrAllocator* p, uint _Count)
     {
         return (CTargetInfo**)@new(_Count * 4u);
     }
@@ -123,7 +118,7 @@ internal partial class Module1
     /// <summary>
     /// Storage for _Count strings of 28 bytes.
     /// </summary>
-    internal static unsafe std.NarrowString* bcl(std.NarrowStringAllocator* p, uint _Count)
+    internal static unsafe std.NarrowString* NarrowStringAllocatorAllocate(std.NarrowStringAllocator* p, uint _Count)
     {
         return (std.NarrowString*)@new(_Count * 28u);
     }

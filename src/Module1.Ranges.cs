@@ -8,7 +8,7 @@ internal partial class Module1
 	/// Builds a checked iterator with the container pointer at offset 0 and the element pointer at
 	/// offset 4.
 	/// </summary>
-	internal static unsafe std.ProjectFilePtrIterator* bds(std.ProjectFilePtrIterator* p, CProjectFile** _Ptr, std._Container_base* _Pvector)
+	internal static unsafe std.ProjectFilePtrIterator* ProjectFilePtrIteratorConstruct(std.ProjectFilePtrIterator* p, CProjectFile** _Ptr, std._Container_base* _Pvector)
 	{
 		*(int*)p = 0;
 		// A position equal to the container's upper bound (offset 8) is accepted, so a
@@ -23,7 +23,7 @@ internal partial class Module1
 		return p;
 	}
 
-	internal static unsafe int bdt(std.ProjectFilePtrIterator* p, std.ProjectFilePtrIterator* _Right)
+	internal static unsafe int ProjectFilePtrIteratorDifference(std.ProjectFilePtrIterator* p, std.ProjectFilePtrIterator* _Right)
 	{
 		// Both iterators must be attached to a container, and to the same one. Distances between
 		// positions in different containers have no meaning.
@@ -36,7 +36,7 @@ internal partial class Module1
 		return (*(int*)((byte*)p + 4) - *(int*)((byte*)_Right + 4)) >> 2;
 	}
 
-	internal static unsafe std.SubProjectPtrIterator* bdv(std.SubProjectPtrIterator* p, CSubProject** _Ptr, std._Container_base* _Pvector)
+	internal static unsafe std.SubProjectPtrIterator* SubProjectPtrIteratorConstruct(std.SubProjectPtrIterator* p, CSubProject** _Ptr, std._Container_base* _Pvector)
 	{
 		*(int*)p = 0;
 		if (_Pvector == null || _Ptr < *(void**)((byte*)_Pvector + 4) || *(void**)((byte*)_Pvector + 8) < _Ptr)
@@ -48,7 +48,7 @@ internal partial class Module1
 		return p;
 	}
 
-	internal static unsafe int bdw(std.SubProjectPtrIterator* p, std.SubProjectPtrIterator* _Right)
+	internal static unsafe int SubProjectPtrIteratorDifference(std.SubProjectPtrIterator* p, std.SubProjectPtrIterator* _Right)
 	{
 		if (*(uint*)p == 0U || *(int*)p != *(int*)_Right)
 		{
@@ -57,7 +57,7 @@ internal partial class Module1
 		return (*(int*)((byte*)p + 4) - *(int*)((byte*)_Right + 4)) >> 2;
 	}
 
-	internal static unsafe std.ProjectGroupPtrIterator* bdy(std.ProjectGroupPtrIterator* p, CProjectGroup** _Ptr, std._Container_base* _Pvector)
+	internal static unsafe std.ProjectGroupPtrIterator* ProjectGroupPtrIteratorConstruct(std.ProjectGroupPtrIterator* p, CProjectGroup** _Ptr, std._Container_base* _Pvector)
 	{
 		*(int*)p = 0;
 		if (_Pvector == null || _Ptr < *(void**)((byte*)_Pvector + 4) || *(void**)((byte*)_Pvector + 8) < _Ptr)
@@ -69,7 +69,7 @@ internal partial class Module1
 		return p;
 	}
 
-	internal static unsafe int bdz(std.ProjectGroupPtrIterator* p, std.ProjectGroupPtrIterator* _Right)
+	internal static unsafe int ProjectGroupPtrIteratorDifference(std.ProjectGroupPtrIterator* p, std.ProjectGroupPtrIterator* _Right)
 	{
 		if (*(uint*)p == 0U || *(int*)p != *(int*)_Right)
 		{
@@ -81,56 +81,56 @@ internal partial class Module1
 	/// <summary>
 	/// Only the first 4 bytes are zeroed; the rest of the object is left as it was.
 	/// </summary>
-	internal static unsafe std.IteratorBaseA* bea(std.IteratorBaseA* p)
+	internal static unsafe std.IteratorBaseA* IteratorBaseConstruct(std.IteratorBaseA* p)
 	{
 		*(int*)p = 0;
 		return p;
 	}
 
-	internal static unsafe std.IteratorBaseB* beb(std.IteratorBaseB* p)
+	internal static unsafe std.IteratorBaseB* IteratorBaseConstruct(std.IteratorBaseB* p)
 	{
 		*(int*)p = 0;
 		return p;
 	}
 
-	internal static unsafe std.IteratorBaseC* bec(std.IteratorBaseC* p)
+	internal static unsafe std.IteratorBaseC* IteratorBaseConstruct(std.IteratorBaseC* p)
 	{
 		*(int*)p = 0;
 		return p;
 	}
 
-	internal static unsafe std.IteratorBaseD* bed(std.IteratorBaseD* p)
+	internal static unsafe std.IteratorBaseD* IteratorBaseConstruct(std.IteratorBaseD* p)
 	{
 		*(int*)p = 0;
 		return p;
 	}
 
-	internal static unsafe std.IteratorBaseE* bee(std.IteratorBaseE* p)
+	internal static unsafe std.IteratorBaseE* IteratorBaseConstruct(std.IteratorBaseE* p)
 	{
 		*(int*)p = 0;
 		return p;
 	}
 
-	internal static unsafe std.IteratorBaseF* bef(std.IteratorBaseF* p)
+	internal static unsafe std.IteratorBaseF* IteratorBaseConstruct(std.IteratorBaseF* p)
 	{
 		*(int*)p = 0;
 		return p;
 	}
 
-	internal static unsafe std.IteratorBaseG* beg(std.IteratorBaseG* p)
+	internal static unsafe std.IteratorBaseG* IteratorBaseConstruct(std.IteratorBaseG* p)
 	{
 		*(int*)p = 0;
 		return p;
 	}
 
-	internal static unsafe uint beh(std.TargetInfoPtrAllocator* p)
+	internal static unsafe uint TargetInfoPtrAllocatorMaxSize(std.TargetInfoPtrAllocator* p)
 	{
 		// 1073741823 is 4294967295 divided by 4. It is the largest count of 4-byte elements whose
 		// byte size still fits in 32 bits.
 		return 1073741823U;
 	}
 
-	internal static unsafe uint bei(std.NarrowStringAllocator* p)
+	internal static unsafe uint NarrowStringAllocatorMaxSize(std.NarrowStringAllocator* p)
 	{
 		// 153391689 is 4294967295 divided by 28 with the remainder dropped (28 × 153391689 =
 		// 4294967292). It is the largest count of 28-byte elements whose total byte size fits in
@@ -138,7 +138,7 @@ internal partial class Module1
 		return 153391689U;
 	}
 
-	internal static unsafe int beu(Buffers.WidePathBuffer* _Dest, ushort* _Source)
+	internal static unsafe int CopyWidePath(Buffers.WidePathBuffer* _Dest, ushort* _Source)
 	{
 		// The destination holds 260 wide characters, terminator included. A source that does not
 		// fit makes wcscpy_s report an error instead of writing past the buffer. Zero means
@@ -146,16 +146,16 @@ internal partial class Module1
 		return wcscpy_s((ushort*)_Dest, 260U, _Source);
 	}
 
-	internal static unsafe int bev(Buffers.AnsiBuffer* _Dest, sbyte* _Source, uint _Count)
+	internal static unsafe int CopyAnsi(Buffers.AnsiBuffer* _Dest, sbyte* _Source, uint _Count)
 	{
 		// At most _Count bytes are copied into a 256-byte destination and the result is
 		// terminated. A copy that would not fit is reported as an error, not silently cut short.
 		return strncpy_s((sbyte*)_Dest, 256U, _Source, _Count);
 	}
 
-	internal static unsafe int bew(Buffers.AnsiPathBuffer* _Dest, sbyte* _Source, uint _Count)
+	internal static unsafe int CopyAnsi(Buffers.AnsiPathBuffer* _Dest, sbyte* _Source, uint _Count)
 	{
-		// Same as bev, but the destination holds 260 bytes.
+		// Same as the AnsiBuffer overload, but the destination holds 260 bytes.
 		return strncpy_s((sbyte*)_Dest, 260U, _Source, _Count);
 	}
 
@@ -163,7 +163,7 @@ internal partial class Module1
 	/// Writes the pointer held in *_Val into _Count consecutive slots. A count of zero writes
 	/// nothing, and the allocator argument is not read.
 	/// </summary>
-	internal static unsafe void bex(CMCPType.MCPFileInfo** _First, uint _Count, CMCPType.MCPFileInfo** _Val, std.FileInfoPtrAllocator* _Al)
+	internal static unsafe void UninitFillN(CMCPType.MCPFileInfo** _First, uint _Count, CMCPType.MCPFileInfo** _Val, std.FileInfoPtrAllocator* _Al)
 	{
 		uint num = _Count;
 		CMCPType.MCPFileInfo** ptr = _First;
@@ -181,7 +181,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe int* bey(int* _First, int* _Last, int* _Dest)
+	internal static unsafe int* Copy(int* _First, int* _Last, int* _Dest)
 	{
 		// The element count comes from the byte distance: 40 bytes apart gives 10 ints.
 		int num = (int)((byte*)_Last - (byte*)_First) >> 2;
@@ -198,7 +198,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe void bez(int* _First, uint _Count, int* _Val, std.IntAllocator* _Al)
+	internal static unsafe void UninitFillN(int* _First, uint _Count, int* _Val, std.IntAllocator* _Al)
 	{
 		uint num = _Count;
 		int* ptr = _First;
@@ -214,7 +214,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void bfa(CMCPType.MWMapEntry** _First, uint _Count, CMCPType.MWMapEntry** _Val, std.MapEntryPtrAllocator* _Al)
+	internal static unsafe void UninitFillN(CMCPType.MWMapEntry** _First, uint _Count, CMCPType.MWMapEntry** _Val, std.MapEntryPtrAllocator* _Al)
 	{
 		uint num = _Count;
 		CMCPType.MWMapEntry** ptr = _First;
@@ -230,7 +230,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void bfb(CTargetInfo** _First, uint _Count, CTargetInfo** _Val, std.TargetInfoPtrAllocator* _Al)
+	internal static unsafe void UninitFillN(CTargetInfo** _First, uint _Count, CTargetInfo** _Val, std.TargetInfoPtrAllocator* _Al)
 	{
 		uint num = _Count;
 		CTargetInfo** ptr = _First;
@@ -246,7 +246,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void bfd(CSourceTree** _First, uint _Count, CSourceTree** _Val, std.SourceTreePtrAllocator* _Al)
+	internal static unsafe void UninitFillN(CSourceTree** _First, uint _Count, CSourceTree** _Val, std.SourceTreePtrAllocator* _Al)
 	{
 		uint num = _Count;
 		CSourceTree** ptr = _First;
@@ -262,7 +262,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void bfe(CTargetFile** _First, uint _Count, CTargetFile** _Val, std.TargetFilePtrAllocator* _Al)
+	internal static unsafe void UninitFillN(CTargetFile** _First, uint _Count, CTargetFile** _Val, std.TargetFilePtrAllocator* _Al)
 	{
 		uint num = _Count;
 		CTargetFile** ptr = _First;
@@ -278,7 +278,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void bff(CProjectFile** _First, uint _Count, CProjectFile** _Val, std.ProjectFilePtrAllocator* _Al)
+	internal static unsafe void UninitFillN(CProjectFile** _First, uint _Count, CProjectFile** _Val, std.ProjectFilePtrAllocator* _Al)
 	{
 		uint num = _Count;
 		CProjectFile** ptr = _First;
@@ -294,7 +294,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void bfg(CSubProject** _First, uint _Count, CSubProject** _Val, std.SubProjectPtrAllocator* _Al)
+	internal static unsafe void UninitFillN(CSubProject** _First, uint _Count, CSubProject** _Val, std.SubProjectPtrAllocator* _Al)
 	{
 		uint num = _Count;
 		CSubProject** ptr = _First;
@@ -310,7 +310,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void bfh(CAccessPath** _First, uint _Count, CAccessPath** _Val, std.AccessPathPtrAllocator* _Al)
+	internal static unsafe void UninitFillN(CAccessPath** _First, uint _Count, CAccessPath** _Val, std.AccessPathPtrAllocator* _Al)
 	{
 		uint num = _Count;
 		CAccessPath** ptr = _First;
@@ -326,7 +326,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void bfi(CProjectGroup** _First, uint _Count, CProjectGroup** _Val, std.ProjectGroupPtrAllocator* _Al)
+	internal static unsafe void UninitFillN(CProjectGroup** _First, uint _Count, CProjectGroup** _Val, std.ProjectGroupPtrAllocator* _Al)
 	{
 		uint num = _Count;
 		CProjectGroup** ptr = _First;
@@ -346,7 +346,7 @@ internal partial class Module1
 	/// Copies [_First, _Last) to _Ptr and returns the end of the copy; p is not read. Three entries
 	/// (12 bytes) give _Ptr plus 12.
 	/// </summary>
-	internal unsafe static CMCPType.SSaveEntry** bfj(std.SaveEntryPtrVector* p, CMCPType.SSaveEntry** _First, CMCPType.SSaveEntry** _Last, CMCPType.SSaveEntry** _Ptr)
+	internal unsafe static CMCPType.SSaveEntry** VectorUninitCopy(std.SaveEntryPtrVector* p, CMCPType.SSaveEntry** _First, CMCPType.SSaveEntry** _Last, CMCPType.SSaveEntry** _Ptr)
 	{
 		uint num = (uint)((int)((byte*)_Last - (byte*)_First) >> 2);
 		uint num2 = num * 4U;
@@ -362,7 +362,7 @@ internal partial class Module1
 	/// Assigns *_Val to every slot in [_First, _Last), and equal bounds write nothing. The loop
 	/// stops only on reaching _Last exactly, so _Last must be reachable from _First in whole slots.
 	/// </summary>
-	internal static unsafe void bfk(CMCPType.SSaveEntry** _First, CMCPType.SSaveEntry** _Last, CMCPType.SSaveEntry** _Val)
+	internal static unsafe void FillUnchecked(CMCPType.SSaveEntry** _First, CMCPType.SSaveEntry** _Last, CMCPType.SSaveEntry** _Val)
 	{
 		CMCPType.SSaveEntry** ptr = _First;
 		if (_First != _Last)
@@ -381,7 +381,7 @@ internal partial class Module1
 	/// bytes) give _Dest minus 12. memmove_s keeps this correct when the target overlaps the
 	/// source, as when a range is shifted toward the end of its block.
 	/// </summary>
-	internal static unsafe CMCPType.SSaveEntry** bfl(CMCPType.SSaveEntry** _First, CMCPType.SSaveEntry** _Last, CMCPType.SSaveEntry** _Dest)
+	internal static unsafe CMCPType.SSaveEntry** CopyBackward(CMCPType.SSaveEntry** _First, CMCPType.SSaveEntry** _Last, CMCPType.SSaveEntry** _Dest)
 	{
 		int num = (int)((byte*)_Last - (byte*)_First) >> 2;
 		int num2 = num * 4;
@@ -393,7 +393,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe void bfm(CMCPType.SSaveEntry** _First, uint _Count, CMCPType.SSaveEntry** _Val, std.SaveEntryPtrAllocator* _Al)
+	internal static unsafe void UninitFillN(CMCPType.SSaveEntry** _First, uint _Count, CMCPType.SSaveEntry** _Val, std.SaveEntryPtrAllocator* _Al)
 	{
 		uint num = _Count;
 		CMCPType.SSaveEntry** ptr = _First;
@@ -409,7 +409,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static CMCPType.NameLookup** bfn(std.NameLookupPtrVector* p, CMCPType.NameLookup** _First, CMCPType.NameLookup** _Last, CMCPType.NameLookup** _Ptr)
+	internal unsafe static CMCPType.NameLookup** VectorUninitCopy(std.NameLookupPtrVector* p, CMCPType.NameLookup** _First, CMCPType.NameLookup** _Last, CMCPType.NameLookup** _Ptr)
 	{
 		uint num = (uint)((int)((byte*)_Last - (byte*)_First) >> 2);
 		uint num2 = num * 4U;
@@ -421,7 +421,7 @@ internal partial class Module1
 		return (CMCPType.NameLookup**)result;
 	}
 
-	internal static unsafe void bfo(CMCPType.NameLookup** _First, CMCPType.NameLookup** _Last, CMCPType.NameLookup** _Val)
+	internal static unsafe void FillUnchecked(CMCPType.NameLookup** _First, CMCPType.NameLookup** _Last, CMCPType.NameLookup** _Val)
 	{
 		CMCPType.NameLookup** ptr = _First;
 		if (_First != _Last)
@@ -435,7 +435,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe CMCPType.NameLookup** bfp(CMCPType.NameLookup** _First, CMCPType.NameLookup** _Last, CMCPType.NameLookup** _Dest)
+	internal static unsafe CMCPType.NameLookup** CopyBackward(CMCPType.NameLookup** _First, CMCPType.NameLookup** _Last, CMCPType.NameLookup** _Dest)
 	{
 		int num = (int)((byte*)_Last - (byte*)_First) >> 2;
 		int num2 = num * 4;
@@ -447,7 +447,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe void bfq(CMCPType.NameLookup** _First, uint _Count, CMCPType.NameLookup** _Val, std.NameLookupPtrAllocator* _Al)
+	internal static unsafe void UninitFillN(CMCPType.NameLookup** _First, uint _Count, CMCPType.NameLookup** _Val, std.NameLookupPtrAllocator* _Al)
 	{
 		uint num = _Count;
 		CMCPType.NameLookup** ptr = _First;
@@ -463,7 +463,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static CMCPType.MCPFileInfo** bfr(std.FileInfoPtrVector* p, CMCPType.MCPFileInfo** _First, CMCPType.MCPFileInfo** _Last, CMCPType.MCPFileInfo** _Ptr)
+	internal unsafe static CMCPType.MCPFileInfo** VectorUninitCopy(std.FileInfoPtrVector* p, CMCPType.MCPFileInfo** _First, CMCPType.MCPFileInfo** _Last, CMCPType.MCPFileInfo** _Ptr)
 	{
 		uint num = (uint)((int)((byte*)_Last - (byte*)_First) >> 2);
 		uint num2 = num * 4U;
@@ -475,7 +475,7 @@ internal partial class Module1
 		return (CMCPType.MCPFileInfo**)result;
 	}
 
-	internal static unsafe void bfs(CMCPType.MCPFileInfo** _First, CMCPType.MCPFileInfo** _Last, CMCPType.MCPFileInfo** _Val)
+	internal static unsafe void FillUnchecked(CMCPType.MCPFileInfo** _First, CMCPType.MCPFileInfo** _Last, CMCPType.MCPFileInfo** _Val)
 	{
 		CMCPType.MCPFileInfo** ptr = _First;
 		if (_First != _Last)
@@ -489,7 +489,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe CMCPType.MCPFileInfo** bft(CMCPType.MCPFileInfo** _First, CMCPType.MCPFileInfo** _Last, CMCPType.MCPFileInfo** _Dest)
+	internal static unsafe CMCPType.MCPFileInfo** CopyBackward(CMCPType.MCPFileInfo** _First, CMCPType.MCPFileInfo** _Last, CMCPType.MCPFileInfo** _Dest)
 	{
 		int num = (int)((byte*)_Last - (byte*)_First) >> 2;
 		int num2 = num * 4;
@@ -501,7 +501,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static int* bfu(std.IntVector* p, int* _First, int* _Last, int* _Ptr)
+	internal unsafe static int* VectorUninitCopy(std.IntVector* p, int* _First, int* _Last, int* _Ptr)
 	{
 		uint num = (uint)((int)((byte*)_Last - (byte*)_First) >> 2);
 		uint num2 = num * 4U;
@@ -513,7 +513,7 @@ internal partial class Module1
 		return (int*)result;
 	}
 
-	internal static unsafe void bfv(int* _First, int* _Last, int* _Val)
+	internal static unsafe void FillUnchecked(int* _First, int* _Last, int* _Val)
 	{
 		int* ptr = _First;
 		if (_First != _Last)
@@ -527,7 +527,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe int* bfw(int* _First, int* _Last, int* _Dest)
+	internal static unsafe int* CopyBackward(int* _First, int* _Last, int* _Dest)
 	{
 		int num = (int)((byte*)_Last - (byte*)_First) >> 2;
 		int num2 = num * 4;
@@ -539,7 +539,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static CMCPType.MWMapEntry** bfx(std.MapEntryPtrVector* p, CMCPType.MWMapEntry** _First, CMCPType.MWMapEntry** _Last, CMCPType.MWMapEntry** _Ptr)
+	internal unsafe static CMCPType.MWMapEntry** VectorUninitCopy(std.MapEntryPtrVector* p, CMCPType.MWMapEntry** _First, CMCPType.MWMapEntry** _Last, CMCPType.MWMapEntry** _Ptr)
 	{
 		uint num = (uint)((int)((byte*)_Last - (byte*)_First) >> 2);
 		uint num2 = num * 4U;
@@ -551,7 +551,7 @@ internal partial class Module1
 		return (CMCPType.MWMapEntry**)result;
 	}
 
-	internal static unsafe void bfy(CMCPType.MWMapEntry** _First, CMCPType.MWMapEntry** _Last, CMCPType.MWMapEntry** _Val)
+	internal static unsafe void FillUnchecked(CMCPType.MWMapEntry** _First, CMCPType.MWMapEntry** _Last, CMCPType.MWMapEntry** _Val)
 	{
 		CMCPType.MWMapEntry** ptr = _First;
 		if (_First != _Last)
@@ -565,7 +565,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe CMCPType.MWMapEntry** bfz(CMCPType.MWMapEntry** _First, CMCPType.MWMapEntry** _Last, CMCPType.MWMapEntry** _Dest)
+	internal static unsafe CMCPType.MWMapEntry** CopyBackward(CMCPType.MWMapEntry** _First, CMCPType.MWMapEntry** _Last, CMCPType.MWMapEntry** _Dest)
 	{
 		int num = (int)((byte*)_Last - (byte*)_First) >> 2;
 		int num2 = num * 4;
@@ -577,7 +577,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static CTargetInfo** bga(std.TargetInfoPtrVector* p, CTargetInfo** _First, CTargetInfo** _Last, CTargetInfo** _Ptr)
+	internal unsafe static CTargetInfo** VectorUninitCopy(std.TargetInfoPtrVector* p, CTargetInfo** _First, CTargetInfo** _Last, CTargetInfo** _Ptr)
 	{
 		uint num = (uint)((int)((byte*)_Last - (byte*)_First) >> 2);
 		uint num2 = num * 4U;
@@ -589,7 +589,7 @@ internal partial class Module1
 		return (CTargetInfo**)result;
 	}
 
-	internal static unsafe void bgb(CTargetInfo** _First, CTargetInfo** _Last, CTargetInfo** _Val)
+	internal static unsafe void FillUnchecked(CTargetInfo** _First, CTargetInfo** _Last, CTargetInfo** _Val)
 	{
 		CTargetInfo** ptr = _First;
 		if (_First != _Last)
@@ -603,7 +603,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe CTargetInfo** bgc(CTargetInfo** _First, CTargetInfo** _Last, CTargetInfo** _Dest)
+	internal static unsafe CTargetInfo** CopyBackward(CTargetInfo** _First, CTargetInfo** _Last, CTargetInfo** _Dest)
 	{
 		int num = (int)((byte*)_Last - (byte*)_First) >> 2;
 		int num2 = num * 4;
@@ -616,10 +616,10 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Each 28-byte element is assigned from *_Val through AssignString, one at a time, instead of having
-	/// raw bits copied as the pointer fills do.
+	/// Each 28-byte element is assigned from *_Val through AssignString, one at a time, instead of
+	/// having raw bits copied as the pointer fills do.
 	/// </summary>
-	internal static unsafe void bge(std.NarrowString* _First, std.NarrowString* _Last, std.NarrowString* _Val)
+	internal static unsafe void FillUnchecked(std.NarrowString* _First, std.NarrowString* _Last, std.NarrowString* _Val)
 	{
 		std.NarrowString* ptr = _First;
 		if (_First != _Last)
@@ -633,7 +633,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe std.NarrowString* bgf(std.NarrowString* _First, std.NarrowString* _Last, std.NarrowString* _Dest)
+	internal static unsafe std.NarrowString* MoveBackward(std.NarrowString* _First, std.NarrowString* _Last, std.NarrowString* _Dest)
 	{
 		// The returned start is _Dest minus the range size rounded down to whole 28-byte elements.
 		// Two elements (56 bytes) ending at _Dest give _Dest minus 56.
@@ -662,11 +662,11 @@ internal partial class Module1
 	/// Intentionally empty. The elements are plain pointers, so nothing is done per element, and
 	/// the objects they point to are not touched.
 	/// </summary>
-	internal static unsafe void bgg(CSourceTree** _First, CSourceTree** _Last, std.SourceTreePtrAllocator* _Al)
+	internal static unsafe void DestroyRange(CSourceTree** _First, CSourceTree** _Last, std.SourceTreePtrAllocator* _Al)
 	{
 	}
 
-	internal unsafe static CSourceTree** bgh(std.SourceTreePtrVector* p, CSourceTree** _First, CSourceTree** _Last, CSourceTree** _Ptr)
+	internal unsafe static CSourceTree** VectorUninitCopy(std.SourceTreePtrVector* p, CSourceTree** _First, CSourceTree** _Last, CSourceTree** _Ptr)
 	{
 		uint num = (uint)((int)((byte*)_Last - (byte*)_First) >> 2);
 		uint num2 = num * 4U;
@@ -678,7 +678,7 @@ internal partial class Module1
 		return (CSourceTree**)result;
 	}
 
-	internal static unsafe void bgi(CSourceTree** _First, CSourceTree** _Last, CSourceTree** _Val)
+	internal static unsafe void FillUnchecked(CSourceTree** _First, CSourceTree** _Last, CSourceTree** _Val)
 	{
 		CSourceTree** ptr = _First;
 		if (_First != _Last)
@@ -692,7 +692,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe CSourceTree** bgj(CSourceTree** _First, CSourceTree** _Last, CSourceTree** _Dest)
+	internal static unsafe CSourceTree** CopyBackward(CSourceTree** _First, CSourceTree** _Last, CSourceTree** _Dest)
 	{
 		int num = (int)((byte*)_Last - (byte*)_First) >> 2;
 		int num2 = num * 4;
@@ -704,11 +704,11 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe void bgl(CTargetFile** _First, CTargetFile** _Last, std.TargetFilePtrAllocator* _Al)
+	internal static unsafe void DestroyRange(CTargetFile** _First, CTargetFile** _Last, std.TargetFilePtrAllocator* _Al)
 	{
 	}
 
-	internal unsafe static CTargetFile** bgm(std.TargetFilePtrVector* p, CTargetFile** _First, CTargetFile** _Last, CTargetFile** _Ptr)
+	internal unsafe static CTargetFile** VectorUninitCopy(std.TargetFilePtrVector* p, CTargetFile** _First, CTargetFile** _Last, CTargetFile** _Ptr)
 	{
 		uint num = (uint)((int)((byte*)_Last - (byte*)_First) >> 2);
 		uint num2 = num * 4U;
@@ -720,7 +720,7 @@ internal partial class Module1
 		return (CTargetFile**)result;
 	}
 
-	internal static unsafe void bgn(CTargetFile** _First, CTargetFile** _Last, CTargetFile** _Val)
+	internal static unsafe void FillUnchecked(CTargetFile** _First, CTargetFile** _Last, CTargetFile** _Val)
 	{
 		CTargetFile** ptr = _First;
 		if (_First != _Last)
@@ -734,7 +734,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe CTargetFile** bgo(CTargetFile** _First, CTargetFile** _Last, CTargetFile** _Dest)
+	internal static unsafe CTargetFile** CopyBackward(CTargetFile** _First, CTargetFile** _Last, CTargetFile** _Dest)
 	{
 		int num = (int)((byte*)_Last - (byte*)_First) >> 2;
 		int num2 = num * 4;
@@ -746,11 +746,11 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe void bgq(CProjectFile** _First, CProjectFile** _Last, std.ProjectFilePtrAllocator* _Al)
+	internal static unsafe void DestroyRange(CProjectFile** _First, CProjectFile** _Last, std.ProjectFilePtrAllocator* _Al)
 	{
 	}
 
-	internal unsafe static CProjectFile** bgr(std.ProjectFilePtrVector* p, CProjectFile** _First, CProjectFile** _Last, CProjectFile** _Ptr)
+	internal unsafe static CProjectFile** VectorUninitCopy(std.ProjectFilePtrVector* p, CProjectFile** _First, CProjectFile** _Last, CProjectFile** _Ptr)
 	{
 		uint num = (uint)((int)((byte*)_Last - (byte*)_First) >> 2);
 		uint num2 = num * 4U;
@@ -762,7 +762,7 @@ internal partial class Module1
 		return (CProjectFile**)result;
 	}
 
-	internal static unsafe void bgs(CProjectFile** _First, CProjectFile** _Last, CProjectFile** _Val)
+	internal static unsafe void FillUnchecked(CProjectFile** _First, CProjectFile** _Last, CProjectFile** _Val)
 	{
 		CProjectFile** ptr = _First;
 		if (_First != _Last)
@@ -776,7 +776,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe CProjectFile** bgt(CProjectFile** _First, CProjectFile** _Last, CProjectFile** _Dest)
+	internal static unsafe CProjectFile** CopyBackward(CProjectFile** _First, CProjectFile** _Last, CProjectFile** _Dest)
 	{
 		int num = (int)((byte*)_Last - (byte*)_First) >> 2;
 		int num2 = num * 4;
@@ -788,15 +788,15 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe void bgv(CSubTarget** _First, CSubTarget** _Last, std.SubTargetPtrAllocator* _Al)
+	internal static unsafe void DestroyRange(CSubTarget** _First, CSubTarget** _Last, std.SubTargetPtrAllocator* _Al)
 	{
 	}
 
-	internal static unsafe void bgx(CSubProject** _First, CSubProject** _Last, std.SubProjectPtrAllocator* _Al)
+	internal static unsafe void DestroyRange(CSubProject** _First, CSubProject** _Last, std.SubProjectPtrAllocator* _Al)
 	{
 	}
 
-	internal unsafe static CSubProject** bgy(std.SubProjectPtrVector* p, CSubProject** _First, CSubProject** _Last, CSubProject** _Ptr)
+	internal unsafe static CSubProject** VectorUninitCopy(std.SubProjectPtrVector* p, CSubProject** _First, CSubProject** _Last, CSubProject** _Ptr)
 	{
 		uint num = (uint)((int)((byte*)_Last - (byte*)_First) >> 2);
 		uint num2 = num * 4U;
@@ -808,7 +808,7 @@ internal partial class Module1
 		return (CSubProject**)result;
 	}
 
-	internal static unsafe void bgz(CSubProject** _First, CSubProject** _Last, CSubProject** _Val)
+	internal static unsafe void FillUnchecked(CSubProject** _First, CSubProject** _Last, CSubProject** _Val)
 	{
 		CSubProject** ptr = _First;
 		if (_First != _Last)
@@ -822,7 +822,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe CSubProject** bha(CSubProject** _First, CSubProject** _Last, CSubProject** _Dest)
+	internal static unsafe CSubProject** CopyBackward(CSubProject** _First, CSubProject** _Last, CSubProject** _Dest)
 	{
 		int num = (int)((byte*)_Last - (byte*)_First) >> 2;
 		int num2 = num * 4;
@@ -834,11 +834,11 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe void bhc(CAccessPath** _First, CAccessPath** _Last, std.AccessPathPtrAllocator* _Al)
+	internal static unsafe void DestroyRange(CAccessPath** _First, CAccessPath** _Last, std.AccessPathPtrAllocator* _Al)
 	{
 	}
 
-	internal unsafe static CAccessPath** bhd(std.AccessPathVector* p, CAccessPath** _First, CAccessPath** _Last, CAccessPath** _Ptr)
+	internal unsafe static CAccessPath** VectorUninitCopy(std.AccessPathVector* p, CAccessPath** _First, CAccessPath** _Last, CAccessPath** _Ptr)
 	{
 		uint num = (uint)((int)((byte*)_Last - (byte*)_First) >> 2);
 		uint num2 = num * 4U;
@@ -850,7 +850,7 @@ internal partial class Module1
 		return (CAccessPath**)result;
 	}
 
-	internal static unsafe void bhe(CAccessPath** _First, CAccessPath** _Last, CAccessPath** _Val)
+	internal static unsafe void FillUnchecked(CAccessPath** _First, CAccessPath** _Last, CAccessPath** _Val)
 	{
 		CAccessPath** ptr = _First;
 		if (_First != _Last)
@@ -864,7 +864,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe CAccessPath** bhf(CAccessPath** _First, CAccessPath** _Last, CAccessPath** _Dest)
+	internal static unsafe CAccessPath** CopyBackward(CAccessPath** _First, CAccessPath** _Last, CAccessPath** _Dest)
 	{
 		int num = (int)((byte*)_Last - (byte*)_First) >> 2;
 		int num2 = num * 4;
@@ -876,11 +876,11 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe void bhh(CProjectGroup** _First, CProjectGroup** _Last, std.ProjectGroupPtrAllocator* _Al)
+	internal static unsafe void DestroyRange(CProjectGroup** _First, CProjectGroup** _Last, std.ProjectGroupPtrAllocator* _Al)
 	{
 	}
 
-	internal unsafe static CProjectGroup** bhi(std.ProjectGroupPtrVector* p, CProjectGroup** _First, CProjectGroup** _Last, CProjectGroup** _Ptr)
+	internal unsafe static CProjectGroup** VectorUninitCopy(std.ProjectGroupPtrVector* p, CProjectGroup** _First, CProjectGroup** _Last, CProjectGroup** _Ptr)
 	{
 		uint num = (uint)((int)((byte*)_Last - (byte*)_First) >> 2);
 		uint num2 = num * 4U;
@@ -892,7 +892,7 @@ internal partial class Module1
 		return (CProjectGroup**)result;
 	}
 
-	internal static unsafe void bhj(CProjectGroup** _First, CProjectGroup** _Last, CProjectGroup** _Val)
+	internal static unsafe void FillUnchecked(CProjectGroup** _First, CProjectGroup** _Last, CProjectGroup** _Val)
 	{
 		CProjectGroup** ptr = _First;
 		if (_First != _Last)
@@ -906,7 +906,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe CProjectGroup** bhk(CProjectGroup** _First, CProjectGroup** _Last, CProjectGroup** _Dest)
+	internal static unsafe CProjectGroup** CopyBackward(CProjectGroup** _First, CProjectGroup** _Last, CProjectGroup** _Dest)
 	{
 		int num = (int)((byte*)_Last - (byte*)_First) >> 2;
 		int num2 = num * 4;
@@ -918,23 +918,23 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe void bhm(CMCPType.SSaveEntry** _First, CMCPType.SSaveEntry** _Last, std.SaveEntryPtrAllocator* _Al)
+	internal static unsafe void DestroyRange(CMCPType.SSaveEntry** _First, CMCPType.SSaveEntry** _Last, std.SaveEntryPtrAllocator* _Al)
 	{
 	}
 
-	internal static unsafe void bho(CMCPType.NameLookup** _First, CMCPType.NameLookup** _Last, std.NameLookupPtrAllocator* _Al)
+	internal static unsafe void DestroyRange(CMCPType.NameLookup** _First, CMCPType.NameLookup** _Last, std.NameLookupPtrAllocator* _Al)
 	{
 	}
 
-	internal static unsafe void bhq(CTargetInfo** _First, CTargetInfo** _Last, std.TargetInfoPtrAllocator* _Al)
+	internal static unsafe void DestroyRange(CTargetInfo** _First, CTargetInfo** _Last, std.TargetInfoPtrAllocator* _Al)
 	{
 	}
 
 	/// <summary>
-	/// Unlike the pointer ranges, each std.NarrowString element has DestroyString run on it, one by one from _First up
-	/// to _Last.
+	/// Unlike the pointer ranges, each std.NarrowString element has DestroyString run on it, one by
+	/// one from _First up to _Last.
 	/// </summary>
-	internal static unsafe void bhs(std.NarrowString* _First, std.NarrowString* _Last, std.NarrowStringAllocator* _Al)
+	internal static unsafe void DestroyRange(std.NarrowString* _First, std.NarrowString* _Last, std.NarrowStringAllocator* _Al)
 	{
 		std.NarrowString* ptr = _First;
 		if (_First != _Last)
@@ -949,9 +949,9 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Same fill as bex. The tag parameters only pick this overload and are never read.
+	/// Same fill as the four-argument UninitFillN. The tag parameters only pick this overload and are never read.
 	/// </summary>
-	internal unsafe static void bhu(CMCPType.MCPFileInfo** _First, uint _Count, CMCPType.MCPFileInfo** _Val, std.FileInfoPtrAllocator* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
+	internal unsafe static void UninitFillN(CMCPType.MCPFileInfo** _First, uint _Count, CMCPType.MCPFileInfo** _Val, std.FileInfoPtrAllocator* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
 	{
 		uint num = _Count;
 		CMCPType.MCPFileInfo** ptr = _First;
@@ -970,7 +970,7 @@ internal partial class Module1
 	/// <summary>
 	/// Returns the raw element pointer held in the iterator slot.
 	/// </summary>
-	internal static unsafe int* bhv(int** _It)
+	internal static unsafe int* ValueOf(int** _It)
 	{
 		return *_It;
 	}
@@ -978,15 +978,15 @@ internal partial class Module1
 	/// <summary>
 	/// Returns p unchanged; the iterator arguments are not read.
 	/// </summary>
-	internal unsafe static std.random_access_iterator_tag* bhw(std.random_access_iterator_tag* p, int** __unnamed001, int** __unnamed002)
+	internal unsafe static std.random_access_iterator_tag* IterCategory(std.random_access_iterator_tag* p, int** __unnamed001, int** __unnamed002)
 	{
 		return p;
 	}
 
 	/// <summary>
-	/// Same copy as bey, with unread tag parameters.
+	/// Same copy as the three-argument Copy, with unread tag parameters.
 	/// </summary>
-	internal static unsafe int* bhx(int* _First, int* _Last, int* _Dest, std.random_access_iterator_tag __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
+	internal static unsafe int* Copy(int* _First, int* _Last, int* _Dest, std.random_access_iterator_tag __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
 	{
 		int num = (int)((byte*)_Last - (byte*)_First) >> 2;
 		int num2 = num * 4;
@@ -998,7 +998,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe void bhy(int* _First, uint _Count, int* _Val, std.IntAllocator* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
+	internal static unsafe void UninitFillN(int* _First, uint _Count, int* _Val, std.IntAllocator* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
 	{
 		uint num = _Count;
 		int* ptr = _First;
@@ -1014,7 +1014,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void bhz(CMCPType.MWMapEntry** _First, uint _Count, CMCPType.MWMapEntry** _Val, std.MapEntryPtrAllocator* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
+	internal static unsafe void UninitFillN(CMCPType.MWMapEntry** _First, uint _Count, CMCPType.MWMapEntry** _Val, std.MapEntryPtrAllocator* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
 	{
 		uint num = _Count;
 		CMCPType.MWMapEntry** ptr = _First;
@@ -1033,12 +1033,12 @@ internal partial class Module1
 	/// <summary>
 	/// Pointer elements get the scalar tag, which lets the range helpers move them as raw bytes.
 	/// </summary>
-	internal static unsafe std._Scalar_ptr_iterator_tag bia(CTargetInfo*** __unnamed000, CTargetInfo*** __unnamed001)
+	internal static unsafe std._Scalar_ptr_iterator_tag PtrCategory(CTargetInfo*** __unnamed000, CTargetInfo*** __unnamed001)
 	{
 		return default(std._Scalar_ptr_iterator_tag);
 	}
 
-	internal static unsafe void bib(CTargetInfo** _First, uint _Count, CTargetInfo** _Val, std.TargetInfoPtrAllocator* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
+	internal static unsafe void UninitFillN(CTargetInfo** _First, uint _Count, CTargetInfo** _Val, std.TargetInfoPtrAllocator* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
 	{
 		uint num = _Count;
 		CTargetInfo** ptr = _First;
@@ -1055,20 +1055,20 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// std.NarrowString gets the nonscalar tag, so its ranges are handled element by element, as bge, bgf and
-	/// bhs do.
+	/// std.NarrowString gets the nonscalar tag, so its ranges are handled element by element, as
+	/// FillUnchecked, MoveBackward and DestroyRange do.
 	/// </summary>
-	internal static unsafe std._Nonscalar_ptr_iterator_tag bic(std.NarrowString** to, std.NarrowString** from)
+	internal static unsafe std._Nonscalar_ptr_iterator_tag PtrCategory(std.NarrowString** to, std.NarrowString** from)
 	{
 		return default(std._Nonscalar_ptr_iterator_tag);
 	}
 
-	internal static unsafe std._Scalar_ptr_iterator_tag bie(CSourceTree*** __unnamed000, CSourceTree*** __unnamed001)
+	internal static unsafe std._Scalar_ptr_iterator_tag PtrCategory(CSourceTree*** __unnamed000, CSourceTree*** __unnamed001)
 	{
 		return default(std._Scalar_ptr_iterator_tag);
 	}
 
-	internal unsafe static void bif(CSourceTree** _First, uint _Count, CSourceTree** _Val, std.SourceTreePtrAllocator* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
+	internal unsafe static void UninitFillN(CSourceTree** _First, uint _Count, CSourceTree** _Val, std.SourceTreePtrAllocator* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
 	{
 		uint num = _Count;
 		CSourceTree** ptr = _First;

@@ -245,7 +245,7 @@ internal unsafe partial class Module1
             do
             {
                 ptr2 = (std.StringEntry*)((nint)ptr2 - 28);
-                StringAssign((std.StringEntry*)((nint)ptr2 + num), ptr2);
+                StringSwap((std.StringEntry*)((nint)ptr2 + num), ptr2);
             } while ((nint)ptr2 != (nint)_First);
         }
         return ptr;
@@ -350,7 +350,7 @@ internal unsafe partial class Module1
             do
             {
                 ptr2 = (std.StringEntry*)((nint)ptr2 - 28);
-                StringAssign((std.StringEntry*)((nint)ptr2 + num), ptr2);
+                StringSwap((std.StringEntry*)((nint)ptr2 + num), ptr2);
             } while ((nint)ptr2 != (nint)_First);
         }
         return ptr;
@@ -410,7 +410,7 @@ internal unsafe partial class Module1
             {
                 _Last = (std.StringEntry*)((nint)_Last - 28);
                 _Dest = (std.StringEntry*)((nint)_Dest - 28);
-                StringAssign(_Dest, _Last);
+                StringSwap(_Dest, _Last);
             } while ((nint)_Last != (nint)_First);
         }
         return _Dest;
@@ -459,9 +459,9 @@ internal unsafe partial class Module1
         return p;
     }
 
-    internal static void AssignElement(std.StringEntry* _Left, std.StringEntry* _Right)
+    internal static void SwapElements(std.StringEntry* _Left, std.StringEntry* _Right)
     {
-        StringAssign(_Left, _Right);
+        StringSwap(_Left, _Right);
     }
 
     internal static sbyte* strchr(sbyte* _Str, int _Ch)

@@ -5,7 +5,7 @@ using System.Runtime.InteropServices;
 
 internal partial class Module1
 {
-    internal static unsafe MCPFileInfo** bok(MCPFileInfo** _First, MCPFileInfo** _Last, MCPFileInfo** _Dest, FileInfoPtrAllocator* _Al)
+    internal static unsafe MCPFileInfo** UninitCopyUnchecked(MCPFileInfo** _First, MCPFileInfo** _Last, MCPFileInfo** _Dest, FileInfoPtrAllocator* _Al)
     {
         int byteCount;
         uint count = (uint)(_Last - _First);
@@ -27,7 +27,7 @@ internal partial class Module1
         return end;
     }
 
-    internal static unsafe int* bol(int* _First, int* _Last, int* _Dest, IntAllocator* _Al)
+    internal static unsafe int* UninitCopyUnchecked(int* _First, int* _Last, int* _Dest, IntAllocator* _Al)
     {
         int byteCount;
         uint count = (uint)(_Last - _First);
@@ -40,7 +40,7 @@ internal partial class Module1
         return end;
     }
 
-    internal static unsafe MWMapEntry** bom(MWMapEntry** _First, MWMapEntry** _Last, MWMapEntry** _Dest, MapEntryPtrAllocator* _Al)
+    internal static unsafe MWMapEntry** UninitCopyUnchecked(MWMapEntry** _First, MWMapEntry** _Last, MWMapEntry** _Dest, MapEntryPtrAllocator* _Al)
     {
         int byteCount;
         uint count = (uint)(_Last - _First);
@@ -53,7 +53,7 @@ internal partial class Module1
         return end;
     }
 
-    internal static unsafe CTargetInfo** bon(CTargetInfo** _First, CTargetInfo** _Last, CTargetInfo** _Dest, TargetInfoPtrAllocator* _Al)
+    internal static unsafe CTargetInfo** UninitCopyUnchecked(CTargetInfo** _First, CTargetInfo** _Last, CTargetInfo** _Dest, TargetInfoPtrAllocator* _Al)
     {
         int byteCount;
         uint count = (uint)(_Last - _First);
@@ -65,13 +65,13 @@ internal partial class Module1
         }
         return end;
     }
-    internal static unsafe void boo(NarrowString* _Left, NarrowString* _Right)
+    internal static unsafe void SwapElements(NarrowString* _Left, NarrowString* _Right)
     {
         // This only forwards both arguments to swap.
         swap(_Left, _Right);
     }
 
-    internal static unsafe CSourceTree** bop(CSourceTree** _First, CSourceTree** _Last, CSourceTree** _Dest, SourceTreePtrAllocator* _Al)
+    internal static unsafe CSourceTree** UninitCopyUnchecked(CSourceTree** _First, CSourceTree** _Last, CSourceTree** _Dest, SourceTreePtrAllocator* _Al)
     {
         int byteCount;
         uint count = (uint)(_Last - _First);
@@ -84,7 +84,7 @@ internal partial class Module1
         return end;
     }
 
-    internal static unsafe CTargetFile** boq(CTargetFile** _First, CTargetFile** _Last, CTargetFile** _Dest, TargetFilePtrAllocator* _Al)
+    internal static unsafe CTargetFile** UninitCopyUnchecked(CTargetFile** _First, CTargetFile** _Last, CTargetFile** _Dest, TargetFilePtrAllocator* _Al)
     {
         int byteCount;
         uint count = (uint)(_Last - _First);
@@ -97,7 +97,7 @@ internal partial class Module1
         return end;
     }
 
-    internal static unsafe CProjectFile** bor(CProjectFile** _First, CProjectFile** _Last, CProjectFile** _Dest, ProjectFilePtrAllocator* _Al)
+    internal static unsafe CProjectFile** UninitCopyUnchecked(CProjectFile** _First, CProjectFile** _Last, CProjectFile** _Dest, ProjectFilePtrAllocator* _Al)
     {
         int byteCount;
         uint count = (uint)(_Last - _First);
@@ -110,7 +110,7 @@ internal partial class Module1
         return end;
     }
 
-    internal static unsafe CSubProject** bos(CSubProject** _First, CSubProject** _Last, CSubProject** _Dest, SubProjectPtrAllocator* _Al)
+    internal static unsafe CSubProject** UninitCopyUnchecked(CSubProject** _First, CSubProject** _Last, CSubProject** _Dest, SubProjectPtrAllocator* _Al)
     {
         int byteCount;
         uint count = (uint)(_Last - _First);
@@ -123,7 +123,7 @@ internal partial class Module1
         return end;
     }
 
-    internal static unsafe CAccessPath** bot(CAccessPath** _First, CAccessPath** _Last, CAccessPath** _Dest, AccessPathPtrAllocator* _Al)
+    internal static unsafe CAccessPath** UninitCopyUnchecked(CAccessPath** _First, CAccessPath** _Last, CAccessPath** _Dest, AccessPathPtrAllocator* _Al)
     {
         int byteCount;
         uint count = (uint)(_Last - _First);
@@ -136,7 +136,7 @@ internal partial class Module1
         return end;
     }
 
-    internal static unsafe CProjectGroup** bou(CProjectGroup** _First, CProjectGroup** _Last, CProjectGroup** _Dest, ProjectGroupPtrAllocator* _Al)
+    internal static unsafe CProjectGroup** UninitCopyUnchecked(CProjectGroup** _First, CProjectGroup** _Last, CProjectGroup** _Dest, ProjectGroupPtrAllocator* _Al)
     {
         int byteCount;
         uint count = (uint)(_Last - _First);
@@ -149,7 +149,7 @@ internal partial class Module1
         return end;
     }
 
-    internal static unsafe void bnl(MCPFileInfo** _First, uint _Count, MCPFileInfo** _Val, _Range_checked_iterator_tag __unnamed003)
+    internal static unsafe void FillN(MCPFileInfo** _First, uint _Count, MCPFileInfo** _Val, _Range_checked_iterator_tag __unnamed003)
     {
         // A zero count writes nothing. Otherwise every one of _Count slots from _First receives
         // the value at _Val.
@@ -165,7 +165,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void bnn(int* _First, uint _Count, int* _Val, _Range_checked_iterator_tag __unnamed003)
+    internal static unsafe void FillN(int* _First, uint _Count, int* _Val, _Range_checked_iterator_tag __unnamed003)
     {
         if (0u < _Count)
         {
@@ -179,7 +179,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void bnp(MWMapEntry** _First, uint _Count, MWMapEntry** _Val, _Range_checked_iterator_tag __unnamed003)
+    internal static unsafe void FillN(MWMapEntry** _First, uint _Count, MWMapEntry** _Val, _Range_checked_iterator_tag __unnamed003)
     {
         if (0u < _Count)
         {
@@ -193,7 +193,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void bnr(CTargetInfo** _First, uint _Count, CTargetInfo** _Val, _Range_checked_iterator_tag __unnamed003)
+    internal static unsafe void FillN(CTargetInfo** _First, uint _Count, CTargetInfo** _Val, _Range_checked_iterator_tag __unnamed003)
     {
         if (0u < _Count)
         {
@@ -207,7 +207,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void bnt(CSourceTree** _First, uint _Count, CSourceTree** _Val, _Range_checked_iterator_tag __unnamed003)
+    internal static unsafe void FillN(CSourceTree** _First, uint _Count, CSourceTree** _Val, _Range_checked_iterator_tag __unnamed003)
     {
         if (0u < _Count)
         {
@@ -221,7 +221,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void bnv(CTargetFile** _First, uint _Count, CTargetFile** _Val, _Range_checked_iterator_tag __unnamed003)
+    internal static unsafe void FillN(CTargetFile** _First, uint _Count, CTargetFile** _Val, _Range_checked_iterator_tag __unnamed003)
     {
         if (0u < _Count)
         {
@@ -235,7 +235,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void bnx(CProjectFile** _First, uint _Count, CProjectFile** _Val, _Range_checked_iterator_tag __unnamed003)
+    internal static unsafe void FillN(CProjectFile** _First, uint _Count, CProjectFile** _Val, _Range_checked_iterator_tag __unnamed003)
     {
         if (0u < _Count)
         {
@@ -249,7 +249,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void bnz(CSubProject** _First, uint _Count, CSubProject** _Val, _Range_checked_iterator_tag __unnamed003)
+    internal static unsafe void FillN(CSubProject** _First, uint _Count, CSubProject** _Val, _Range_checked_iterator_tag __unnamed003)
     {
         if (0u < _Count)
         {
@@ -263,7 +263,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void bob(CAccessPath** _First, uint _Count, CAccessPath** _Val, _Range_checked_iterator_tag __unnamed003)
+    internal static unsafe void FillN(CAccessPath** _First, uint _Count, CAccessPath** _Val, _Range_checked_iterator_tag __unnamed003)
     {
         if (0u < _Count)
         {
@@ -277,7 +277,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void bod(CProjectGroup** _First, uint _Count, CProjectGroup** _Val, _Range_checked_iterator_tag __unnamed003)
+    internal static unsafe void FillN(CProjectGroup** _First, uint _Count, CProjectGroup** _Val, _Range_checked_iterator_tag __unnamed003)
     {
         if (0u < _Count)
         {
@@ -291,7 +291,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe SSaveEntry** bov(SSaveEntry** _First, SSaveEntry** _Last, SSaveEntry** _Dest, SaveEntryPtrAllocator* __unnamed003, _Scalar_ptr_iterator_tag __unnamed004, _Range_checked_iterator_tag __unnamed005)
+    internal static unsafe SSaveEntry** UninitCopy(SSaveEntry** _First, SSaveEntry** _Last, SSaveEntry** _Dest, SaveEntryPtrAllocator* __unnamed003, _Scalar_ptr_iterator_tag __unnamed004, _Range_checked_iterator_tag __unnamed005)
     {
         int byteCount;
         uint count = (uint)(_Last - _First);
@@ -306,7 +306,7 @@ internal partial class Module1
         return end;
     }
 
-    internal static unsafe void bog(SSaveEntry** _First, uint _Count, SSaveEntry** _Val, _Range_checked_iterator_tag __unnamed003)
+    internal static unsafe void FillN(SSaveEntry** _First, uint _Count, SSaveEntry** _Val, _Range_checked_iterator_tag __unnamed003)
     {
         if (0u < _Count)
         {
@@ -320,7 +320,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe NameLookup** bow(NameLookup** _First, NameLookup** _Last, NameLookup** _Dest, NameLookupPtrAllocator* __unnamed003, _Scalar_ptr_iterator_tag __unnamed004, _Range_checked_iterator_tag __unnamed005)
+    internal static unsafe NameLookup** UninitCopy(NameLookup** _First, NameLookup** _Last, NameLookup** _Dest, NameLookupPtrAllocator* __unnamed003, _Scalar_ptr_iterator_tag __unnamed004, _Range_checked_iterator_tag __unnamed005)
     {
         int byteCount;
         uint count = (uint)(_Last - _First);
@@ -333,7 +333,7 @@ internal partial class Module1
         return end;
     }
 
-    internal static unsafe void boj(NameLookup** _First, uint _Count, NameLookup** _Val, _Range_checked_iterator_tag __unnamed003)
+    internal static unsafe void FillN(NameLookup** _First, uint _Count, NameLookup** _Val, _Range_checked_iterator_tag __unnamed003)
     {
         if (0u < _Count)
         {
@@ -347,7 +347,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe MCPFileInfo** box(MCPFileInfo** _First, MCPFileInfo** _Last, MCPFileInfo** _Dest, FileInfoPtrAllocator* __unnamed003, _Scalar_ptr_iterator_tag __unnamed004, _Range_checked_iterator_tag __unnamed005)
+    internal static unsafe MCPFileInfo** UninitCopy(MCPFileInfo** _First, MCPFileInfo** _Last, MCPFileInfo** _Dest, FileInfoPtrAllocator* __unnamed003, _Scalar_ptr_iterator_tag __unnamed004, _Range_checked_iterator_tag __unnamed005)
     {
         int byteCount;
         uint count = (uint)(_Last - _First);
@@ -360,7 +360,7 @@ internal partial class Module1
         return end;
     }
 
-    internal static unsafe int* boy(int* _First, int* _Last, int* _Dest, IntAllocator* __unnamed003, _Scalar_ptr_iterator_tag __unnamed004, _Range_checked_iterator_tag __unnamed005)
+    internal static unsafe int* UninitCopy(int* _First, int* _Last, int* _Dest, IntAllocator* __unnamed003, _Scalar_ptr_iterator_tag __unnamed004, _Range_checked_iterator_tag __unnamed005)
     {
         int byteCount;
         uint count = (uint)(_Last - _First);
@@ -373,7 +373,7 @@ internal partial class Module1
         return end;
     }
 
-    internal static unsafe MWMapEntry** boz(MWMapEntry** _First, MWMapEntry** _Last, MWMapEntry** _Dest, MapEntryPtrAllocator* __unnamed003, _Scalar_ptr_iterator_tag __unnamed004, _Range_checked_iterator_tag __unnamed005)
+    internal static unsafe MWMapEntry** UninitCopy(MWMapEntry** _First, MWMapEntry** _Last, MWMapEntry** _Dest, MapEntryPtrAllocator* __unnamed003, _Scalar_ptr_iterator_tag __unnamed004, _Range_checked_iterator_tag __unnamed005)
     {
         int byteCount;
         uint count = (uint)(_Last - _First);
@@ -386,7 +386,7 @@ internal partial class Module1
         return end;
     }
 
-    internal static unsafe CTargetInfo** bpa(CTargetInfo** _First, CTargetInfo** _Last, CTargetInfo** _Dest, TargetInfoPtrAllocator* __unnamed003, _Scalar_ptr_iterator_tag __unnamed004, _Range_checked_iterator_tag __unnamed005)
+    internal static unsafe CTargetInfo** UninitCopy(CTargetInfo** _First, CTargetInfo** _Last, CTargetInfo** _Dest, TargetInfoPtrAllocator* __unnamed003, _Scalar_ptr_iterator_tag __unnamed004, _Range_checked_iterator_tag __unnamed005)
     {
         int byteCount;
         uint count = (uint)(_Last - _First);
@@ -399,7 +399,7 @@ internal partial class Module1
         return end;
     }
 
-    internal static unsafe CSourceTree** bpb(CSourceTree** _First, CSourceTree** _Last, CSourceTree** _Dest, SourceTreePtrAllocator* __unnamed003, _Scalar_ptr_iterator_tag __unnamed004, _Range_checked_iterator_tag __unnamed005)
+    internal static unsafe CSourceTree** UninitCopy(CSourceTree** _First, CSourceTree** _Last, CSourceTree** _Dest, SourceTreePtrAllocator* __unnamed003, _Scalar_ptr_iterator_tag __unnamed004, _Range_checked_iterator_tag __unnamed005)
     {
         int byteCount;
         uint count = (uint)(_Last - _First);
@@ -412,7 +412,7 @@ internal partial class Module1
         return end;
     }
 
-    internal static unsafe CTargetFile** bpc(CTargetFile** _First, CTargetFile** _Last, CTargetFile** _Dest, TargetFilePtrAllocator* __unnamed003, _Scalar_ptr_iterator_tag __unnamed004, _Range_checked_iterator_tag __unnamed005)
+    internal static unsafe CTargetFile** UninitCopy(CTargetFile** _First, CTargetFile** _Last, CTargetFile** _Dest, TargetFilePtrAllocator* __unnamed003, _Scalar_ptr_iterator_tag __unnamed004, _Range_checked_iterator_tag __unnamed005)
     {
         int byteCount;
         uint count = (uint)(_Last - _First);
@@ -425,7 +425,7 @@ internal partial class Module1
         return end;
     }
 
-    internal static unsafe CProjectFile** bpd(CProjectFile** _First, CProjectFile** _Last, CProjectFile** _Dest, ProjectFilePtrAllocator* __unnamed003, _Scalar_ptr_iterator_tag __unnamed004, _Range_checked_iterator_tag __unnamed005)
+    internal static unsafe CProjectFile** UninitCopy(CProjectFile** _First, CProjectFile** _Last, CProjectFile** _Dest, ProjectFilePtrAllocator* __unnamed003, _Scalar_ptr_iterator_tag __unnamed004, _Range_checked_iterator_tag __unnamed005)
     {
         int byteCount;
         uint count = (uint)(_Last - _First);
@@ -438,7 +438,7 @@ internal partial class Module1
         return end;
     }
 
-    internal static unsafe CSubProject** bpe(CSubProject** _First, CSubProject** _Last, CSubProject** _Dest, SubProjectPtrAllocator* __unnamed003, _Scalar_ptr_iterator_tag __unnamed004, _Range_checked_iterator_tag __unnamed005)
+    internal static unsafe CSubProject** UninitCopy(CSubProject** _First, CSubProject** _Last, CSubProject** _Dest, SubProjectPtrAllocator* __unnamed003, _Scalar_ptr_iterator_tag __unnamed004, _Range_checked_iterator_tag __unnamed005)
     {
         int byteCount;
         uint count = (uint)(_Last - _First);
@@ -451,7 +451,7 @@ internal partial class Module1
         return end;
     }
 
-    internal static unsafe CAccessPath** bpf(CAccessPath** _First, CAccessPath** _Last, CAccessPath** _Dest, AccessPathPtrAllocator* __unnamed003, _Scalar_ptr_iterator_tag __unnamed004, _Range_checked_iterator_tag __unnamed005)
+    internal static unsafe CAccessPath** UninitCopy(CAccessPath** _First, CAccessPath** _Last, CAccessPath** _Dest, AccessPathPtrAllocator* __unnamed003, _Scalar_ptr_iterator_tag __unnamed004, _Range_checked_iterator_tag __unnamed005)
     {
         int byteCount;
         uint count = (uint)(_Last - _First);
@@ -464,7 +464,7 @@ internal partial class Module1
         return end;
     }
 
-    internal static unsafe CProjectGroup** bpg(CProjectGroup** _First, CProjectGroup** _Last, CProjectGroup** _Dest, ProjectGroupPtrAllocator* __unnamed003, _Scalar_ptr_iterator_tag __unnamed004, _Range_checked_iterator_tag __unnamed005)
+    internal static unsafe CProjectGroup** UninitCopy(CProjectGroup** _First, CProjectGroup** _Last, CProjectGroup** _Dest, ProjectGroupPtrAllocator* __unnamed003, _Scalar_ptr_iterator_tag __unnamed004, _Range_checked_iterator_tag __unnamed005)
     {
         int byteCount;
         uint count = (uint)(_Last - _First);
@@ -478,7 +478,7 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool bph(CProjectFile* left, CProjectFile* _Right)
+    internal static unsafe bool ProjectFileEquals(CProjectFile* left, CProjectFile* _Right)
     {
         int result;
         // All four parts must match for the entries to be equal. The parts are the values at
@@ -495,13 +495,13 @@ internal partial class Module1
         return (byte)result != 0;
     }
 
-    internal static unsafe void bpi(CTargetFile* self)
+    internal static unsafe void TargetFileDestroy(CTargetFile* self)
     {
-        aor(*(int*)self);
+        ProjectFileRelease(*(int*)self);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool bpj(CTargetFile* left, CTargetFile* _Right)
+    internal static unsafe bool TargetFileEquals(CTargetFile* left, CTargetFile* _Right)
     {
         int result = 0;
         // The byte at offset 4 must match before the pointed-to project entries are compared.
@@ -514,7 +514,7 @@ internal partial class Module1
             if (leftProject != 0)
             {
                 rightProject = (uint)(*(int*)_Right);
-                if (rightProject != 0 && bph((CProjectFile*)leftProject, (CProjectFile*)rightProject))
+                if (rightProject != 0 && ProjectFileEquals((CProjectFile*)leftProject, (CProjectFile*)rightProject))
                 {
                     result = 1;
                 }
@@ -524,7 +524,7 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool bpk(CAccessPath* left, CAccessPath* _Right)
+    internal static unsafe bool AccessPathEquals(CAccessPath* left, CAccessPath* _Right)
     {
         int result;
         // This checks the values at offsets 36, 64 and 8 with compare, then the byte at offset 0 and
@@ -541,9 +541,9 @@ internal partial class Module1
         return (byte)result != 0;
     }
 
-    internal static unsafe void* bpp(CProjectGroup* self, uint flags)
+    internal static unsafe void* ProjectGroupDeletingDestructor(CProjectGroup* self, uint flags)
     {
-        bqh(self);
+        ProjectGroupDestroy(self);
         // Bit 0 of flags decides whether the storage is freed after the contents are released. The
         // pointer returned is the same one passed in, so if that bit was set, the caller must not
         // use it.
@@ -554,9 +554,9 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe void* bps(CLinkerInfo* self, uint flags)
+    internal static unsafe void* LinkerInfoDeletingDestructor(CLinkerInfo* self, uint flags)
     {
-        bpv(self);
+        LinkerInfoDestroy(self);
         if ((flags & 1) != 0)
         {
             delete((void*)self);
@@ -564,10 +564,10 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe void* bpt(CTargetFile* self, uint flags)
+    internal static unsafe void* TargetFileDeletingDestructor(CTargetFile* self, uint flags)
     {
-        // The first word of the entry is passed to aor before any freeing.
-        aor(*(int*)self);
+        // The first word of the entry is passed to ProjectFileRelease before any freeing.
+        ProjectFileRelease(*(int*)self);
         if ((flags & 1) != 0)
         {
             delete((void*)self);
@@ -575,7 +575,7 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe TargetInfoPtrVector* bqi(TargetInfoPtrVector* self)
+    internal static unsafe TargetInfoPtrVector* ConstructVector(TargetInfoPtrVector* self)
     {
         *(int*)((int)self + 4) = 0;
         *(int*)((int)self + 8) = 0;
@@ -583,7 +583,7 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe void bqj(TargetInfoPtrVector* self)
+    internal static unsafe void DestroyVector(TargetInfoPtrVector* self)
     {
         // The buffer starts at offset 4. It is freed only when non-null, and then begin, end and
         // capacity end are reset to zero. A second call therefore finds null and frees nothing.
@@ -597,7 +597,7 @@ internal partial class Module1
         *(int*)((int)self + 12) = 0;
     }
 
-    internal static unsafe NarrowStringVector* bqk(NarrowStringVector* self)
+    internal static unsafe NarrowStringVector* ConstructVector(NarrowStringVector* self)
     {
         *(int*)((int)self + 4) = 0;
         *(int*)((int)self + 8) = 0;
@@ -605,14 +605,14 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe void bql(NarrowStringVector* self)
+    internal static unsafe void DestroyVector(NarrowStringVector* self)
     {
-        // Releasing goes through bro, which calls DestroyString on each live element before freeing the
-        // buffer.
-        bro(self);
+        // Releasing goes through TidyVector, which calls DestroyString on each live element before
+        // freeing the buffer.
+        TidyVector(self);
     }
 
-    internal static unsafe SubTargetPtrIterator* bqm(SubTargetPtrVector* self, SubTargetPtrIterator* result)
+    internal static unsafe SubTargetPtrIterator* SubTargetPtrVectorBegin(SubTargetPtrVector* self, SubTargetPtrIterator* result)
     {
         // The begin position must not lie past the end word at offset 8. Otherwise
         // _invalid_parameter_noinfo is called before the iterator is filled in.
@@ -627,7 +627,7 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe SubTargetPtrIterator* bqn(SubTargetPtrVector* self, SubTargetPtrIterator* result)
+    internal static unsafe SubTargetPtrIterator* SubTargetPtrVectorEnd(SubTargetPtrVector* self, SubTargetPtrIterator* result)
     {
         CSubTarget** position = (CSubTarget**)(*(int*)((int)self + 8));
         *(int*)result = 0;
@@ -642,7 +642,7 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool bqq(IteratorD* left, IteratorD* _Right)
+    internal static unsafe bool IteratorsDiffer(IteratorD* left, IteratorD* _Right)
     {
         // Both iterators must refer to the same non-null container, otherwise
         // _invalid_parameter_noinfo is called. The result is true only when the positions at
@@ -656,7 +656,7 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool bqt(IteratorE* left, IteratorE* _Right)
+    internal static unsafe bool IteratorsDiffer(IteratorE* left, IteratorE* _Right)
     {
         uint container = (uint)(*(int*)left);
         if (container == 0 || (int)container != *(int*)_Right)
@@ -667,7 +667,7 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool bqw(IteratorF* left, IteratorF* _Right)
+    internal static unsafe bool IteratorsDiffer(IteratorF* left, IteratorF* _Right)
     {
         uint container = (uint)(*(int*)left);
         if (container == 0 || (int)container != *(int*)_Right)
@@ -678,7 +678,7 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool bqz(SubProjectPtrIterator* left, SubProjectPtrIterator* _Right)
+    internal static unsafe bool IteratorsDiffer(SubProjectPtrIterator* left, SubProjectPtrIterator* _Right)
     {
         uint container = (uint)(*(int*)left);
         if (container == 0 || (int)container != *(int*)_Right)
@@ -689,7 +689,7 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool brc(TargetFilePtrIterator* left, TargetFilePtrIterator* _Right)
+    internal static unsafe bool IteratorsDiffer(TargetFilePtrIterator* left, TargetFilePtrIterator* _Right)
     {
         uint container = (uint)(*(int*)left);
         if (container == 0 || (int)container != *(int*)_Right)
@@ -700,7 +700,7 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool brf(ProjectFilePtrIterator* left, ProjectFilePtrIterator* _Right)
+    internal static unsafe bool IteratorsDiffer(ProjectFilePtrIterator* left, ProjectFilePtrIterator* _Right)
     {
         uint container = (uint)(*(int*)left);
         if (container == 0 || (int)container != *(int*)_Right)
@@ -711,7 +711,7 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool bri(ProjectGroupPtrIterator* left, ProjectGroupPtrIterator* _Right)
+    internal static unsafe bool IteratorsDiffer(ProjectGroupPtrIterator* left, ProjectGroupPtrIterator* _Right)
     {
         uint container = (uint)(*(int*)left);
         if (container == 0 || (int)container != *(int*)_Right)
@@ -722,7 +722,7 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool brj(TargetInfoPtrVector* self, uint _Capacity)
+    internal static unsafe bool AllocateVector(TargetInfoPtrVector* self, uint _Capacity)
     {
         *(int*)((int)self + 4) = 0;
         *(int*)((int)self + 8) = 0;
@@ -734,21 +734,21 @@ internal partial class Module1
             return false;
         }
         // 1073741823 is the largest count whose byte size still fits in 32 bits: 1073741823 * 4 =
-        // 4294967292. A larger request goes to bce before anything is allocated.
+        // 4294967292. A larger request goes to ThrowLengthError before anything is allocated.
         if (1073741823 < _Capacity)
         {
-            bce();
+            ThrowLengthError();
         }
         // The begin and end words both point at the new buffer, because nothing has been
         // constructed yet.
-        CTargetInfo** buffer = bcg((TargetInfoPtrAllocator*)self, _Capacity);
+        CTargetInfo** buffer = TargetInfoPtrAllocatorAllocate((TargetInfoPtrAllocator*)self, _Capacity);
         *(int*)((int)self + 4) = (int)buffer;
         *(int*)((int)self + 8) = (int)buffer;
         *(int*)((int)self + 12) = (int)((int)_Capacity * 4 + (nint)buffer);
         return true;
     }
 
-    internal static unsafe void brk(TargetInfoPtrVector* self)
+    internal static unsafe void TidyVector(TargetInfoPtrVector* self)
     {
         // The buffer is freed only when non-null. Resetting all three words afterwards makes
         // repeated calls harmless.
@@ -762,26 +762,26 @@ internal partial class Module1
         *(int*)((int)self + 12) = 0;
     }
 
-    internal static unsafe TargetInfoPtrReboundAllocator* brl(TargetInfoPtrReboundAllocator* self, TargetInfoPtrAllocator* _Al)
+    internal static unsafe TargetInfoPtrReboundAllocator* ConstructAllocator(TargetInfoPtrReboundAllocator* self, TargetInfoPtrAllocator* _Al)
     {
         // The allocator argument is not stored, so this conversion returns self unchanged.
         return self;
     }
 
-    internal static unsafe TargetInfoPtrAllocator* brm(TargetInfoPtrAllocator* self)
+    internal static unsafe TargetInfoPtrAllocator* ConstructAllocator(TargetInfoPtrAllocator* self)
     {
         // This holds no state to copy, so it returns self.
         return self;
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    internal static unsafe TargetInfoPtrAllocator* brm(TargetInfoPtrAllocator* self, TargetInfoPtrAllocator* other)
+    internal static unsafe TargetInfoPtrAllocator* AssignAllocator(TargetInfoPtrAllocator* self, TargetInfoPtrAllocator* other)
     {
         return self;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool brn(NarrowStringVector* self, uint _Capacity)
+    internal static unsafe bool AllocateVector(NarrowStringVector* self, uint _Capacity)
     {
         *(int*)((int)self + 4) = 0;
         *(int*)((int)self + 8) = 0;
@@ -791,19 +791,19 @@ internal partial class Module1
             return false;
         }
         // 153391689 is the largest count of 28-byte elements whose byte size fits in 32 bits:
-        // 153391689 * 28 = 4294967292. A larger request goes to bcj first.
+        // 153391689 * 28 = 4294967292. A larger request goes to ThrowLengthError first.
         if (153391689 < _Capacity)
         {
-            bcj();
+            ThrowLengthError();
         }
-        NarrowString* buffer = (NarrowString*)bcl((NarrowStringAllocator*)self, _Capacity);
+        NarrowString* buffer = (NarrowString*)NarrowStringAllocatorAllocate((NarrowStringAllocator*)self, _Capacity);
         *(int*)((int)self + 4) = (int)buffer;
         *(int*)((int)self + 8) = (int)buffer;
         *(int*)((int)self + 12) = (int)((int)_Capacity * 28 + (nint)buffer);
         return true;
     }
 
-    internal static unsafe void bro(NarrowStringVector* self)
+    internal static unsafe void TidyVector(NarrowStringVector* self)
     {
         NarrowString* current;
         NarrowString* last;
@@ -832,23 +832,23 @@ internal partial class Module1
         *(int*)((int)self + 12) = 0;
     }
 
-    internal static unsafe NarrowStringReboundAllocator* brp(NarrowStringReboundAllocator* self, NarrowStringAllocator* _Al)
+    internal static unsafe NarrowStringReboundAllocator* ConstructAllocator(NarrowStringReboundAllocator* self, NarrowStringAllocator* _Al)
     {
         return self;
     }
 
-    internal static unsafe NarrowStringAllocator* brq(NarrowStringAllocator* self)
+    internal static unsafe NarrowStringAllocator* ConstructAllocator(NarrowStringAllocator* self)
     {
         return self;
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    internal static unsafe NarrowStringAllocator* brq(NarrowStringAllocator* self, NarrowStringAllocator* other)
+    internal static unsafe NarrowStringAllocator* AssignAllocator(NarrowStringAllocator* self, NarrowStringAllocator* other)
     {
         return self;
     }
 
-    internal static unsafe TargetFilePtrIterator* ayg(TargetFilePtrVector* self, TargetFilePtrIterator* result)
+    internal static unsafe TargetFilePtrIterator* TargetFilePtrVectorBegin(TargetFilePtrVector* self, TargetFilePtrIterator* result)
     {
         CTargetFile** position = (CTargetFile**)(*(int*)((int)self + 4));
         *(int*)result = 0;
@@ -863,7 +863,7 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe TargetFilePtrIterator* aur(TargetFilePtrVector* self, TargetFilePtrIterator* result)
+    internal static unsafe TargetFilePtrIterator* TargetFilePtrVectorEnd(TargetFilePtrVector* self, TargetFilePtrIterator* result)
     {
         CTargetFile** position = (CTargetFile**)(*(int*)((int)self + 8));
         *(int*)result = 0;
@@ -878,7 +878,7 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool brs(IteratorD* left, IteratorD* _Right)
+    internal static unsafe bool IteratorsEqual(IteratorD* left, IteratorD* _Right)
     {
         // This uses the same owner check, but the result is true only when the positions at offset
         // 4 are equal.
@@ -891,7 +891,7 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool bru(IteratorE* left, IteratorE* _Right)
+    internal static unsafe bool IteratorsEqual(IteratorE* left, IteratorE* _Right)
     {
         uint container = (uint)(*(int*)left);
         if (container == 0 || (int)container != *(int*)_Right)
@@ -901,7 +901,7 @@ internal partial class Module1
         return (*(int*)((int)left + 4) == *(int*)((int)_Right + 4)) ? ((byte)1 != 0) : false;
     }
 
-    internal static unsafe SubTargetPtrIterator* brv(SubTargetPtrIterator* self, CSubTarget** _Ptr, _Container_base* _Pvector)
+    internal static unsafe SubTargetPtrIterator* SubTargetPtrIteratorConstruct(SubTargetPtrIterator* self, CSubTarget** _Ptr, _Container_base* _Pvector)
     {
         *(int*)self = 0;
         // The owner must be non-null, and _Ptr must lie between the owner's begin at offset 4 and
@@ -917,7 +917,7 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool brx(IteratorF* left, IteratorF* _Right)
+    internal static unsafe bool IteratorsEqual(IteratorF* left, IteratorF* _Right)
     {
         uint container = (uint)(*(int*)left);
         if (container == 0 || (int)container != *(int*)_Right)
@@ -928,7 +928,7 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool brz(SubProjectPtrIterator* left, SubProjectPtrIterator* _Right)
+    internal static unsafe bool IteratorsEqual(SubProjectPtrIterator* left, SubProjectPtrIterator* _Right)
     {
         uint container = (uint)(*(int*)left);
         if (container == 0 || (int)container != *(int*)_Right)
@@ -939,7 +939,7 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool bsb(TargetFilePtrIterator* left, TargetFilePtrIterator* _Right)
+    internal static unsafe bool IteratorsEqual(TargetFilePtrIterator* left, TargetFilePtrIterator* _Right)
     {
         uint container = (uint)(*(int*)left);
         if (container == 0 || (int)container != *(int*)_Right)

@@ -30,11 +30,11 @@ public unsafe class ElementRangeTests : NativeTest
         CTargetInfo* value = (CTargetInfo*)0x1000;
         CTargetInfo** slots = stackalloc CTargetInfo*[1];
         slots[0] = null;
-        Module1.bfb(slots, 0u, &value, null);
-        Module1.bib(slots, 0u, &value, null, default, default);
-        Module1.bnr(slots, 0u, &value, default);
+        Module1.UninitFillN(slots, 0u, &value, null);
+        Module1.UninitFillN(slots, 0u, &value, null, default, default);
+        Module1.FillN(slots, 0u, &value, default);
         Module1.Fill(slots, slots, &value);
-        Module1.bgb(slots, slots, &value);
+        Module1.FillUnchecked(slots, slots, &value);
         Assert.Equal(0, (int)slots[0]);
 
         std.NarrowString* strings = stackalloc std.NarrowString[1];
@@ -56,7 +56,7 @@ public unsafe class ElementRangeTests : NativeTest
         Narrow(strings + 1, "b");
         Narrow(strings + 2, "c");
         Module1.Fill(strings, strings + 2, &value);
-        Module1.bge(strings + 2, strings + 3, &value);
+        Module1.FillUnchecked(strings + 2, strings + 3, &value);
         for (int i = 0; i < 3; i++)
         {
             Assert.Equal("value", Text(strings + i));
@@ -79,8 +79,8 @@ public unsafe class ElementRangeTests : NativeTest
             source[i] = i + 1;
         target[3] = -1;
         Assert.Equal((int)(target + 3), (int)Module1.UninitCopy(source, source + 3, target, null));
-        Assert.Equal((int)(target + 3), (int)Module1.bol(source, source + 3, target, null));
-        Assert.Equal((int)(target + 3), (int)Module1.bfu(null, source, source + 3, target));
+        Assert.Equal((int)(target + 3), (int)Module1.UninitCopyUnchecked(source, source + 3, target, null));
+        Assert.Equal((int)(target + 3), (int)Module1.VectorUninitCopy(null, source, source + 3, target));
         Assert.Equal(new[] { 1, 2, 3, -1 }, new[] { target[0], target[1], target[2], target[3] });
 
         // Catches a move that does not fit and still writes: it is reported and copies nothing,
@@ -109,7 +109,7 @@ public unsafe class ElementRangeTests : NativeTest
                 Narrow(strings + i, texts[i]);
             std.NarrowString* start =
                 mover == 0 ? Module1.MoveBackward(strings, strings + 3, strings + 4, default, default, default) :
-                mover == 1 ? Module1.bgf(strings, strings + 3, strings + 4) :
+                mover == 1 ? Module1.MoveBackward(strings, strings + 3, strings + 4) :
                 mover == 2 ? (std.NarrowString*)Module1.CopyStringsBackward((std.StringEntry*)strings, (std.StringEntry*)strings + 3, (std.StringEntry*)strings + 4) :
                 (std.NarrowString*)Module1.CopyStringsBackward((std.StringEntry*)strings, (std.StringEntry*)strings + 3, (std.StringEntry*)strings + 4, default(std.forward_iterator_tag), default, default);
             Assert.Equal((int)(strings + 1), (int)start);
@@ -130,7 +130,7 @@ public unsafe class ElementRangeTests : NativeTest
             if (destroyer == 0)
                 Module1.DestroyRange(strings, strings + 3, null, default);
             else if (destroyer == 1)
-                Module1.bhs(strings, strings + 3, null);
+                Module1.DestroyRange(strings, strings + 3, null);
             else
                 Module1.DestroyStringRange((std.StringEntry*)strings, (std.StringEntry*)strings + 3, null, default);
             Assert.Equal(new string[] { null, null, null, "s3" }, new[] { Text(strings), Text(strings + 1), Text(strings + 2), Text(strings + 3) });

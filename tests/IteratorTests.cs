@@ -12,23 +12,23 @@ public unsafe class IteratorTests : NativeTest
         std.TargetFilePtrVector vector;
         Span(&vector, targets, 12, 12);
         std.TargetFilePtrIterator begin, end;
-        Module1.ayg(&vector, &begin);
-        Module1.aur(&vector, &end);
+        Module1.TargetFilePtrVectorBegin(&vector, &begin);
+        Module1.TargetFilePtrVectorEnd(&vector, &end);
         Assert.Equal((int)&vector, Word(&begin, 0));
         Assert.Equal((int)targets, Word(&begin, 4));
         Assert.Equal((int)(targets + 3), Word(&end, 4));
-        Assert.True(Module1.brc(&begin, &end));
-        Assert.False(Module1.bsb(&begin, &end));
-        Assert.True(Module1.bsb(&end, &end));
+        Assert.True(Module1.IteratorsDiffer(&begin, &end));
+        Assert.False(Module1.IteratorsEqual(&begin, &end));
+        Assert.True(Module1.IteratorsEqual(&end, &end));
 
         CProjectFile** files = stackalloc CProjectFile*[3];
         std.ProjectFilePtrVector fileVector;
         Span(&fileVector, files, 12, 12);
         std.ProjectFilePtrIterator third, first;
-        Module1.bds(&third, files + 2, (std._Container_base*)&fileVector);
-        Module1.bds(&first, files, (std._Container_base*)&fileVector);
-        Assert.Equal(2, Module1.bdt(&third, &first));
-        Assert.Equal(-2, Module1.bdt(&first, &third));
+        Module1.ProjectFilePtrIteratorConstruct(&third, files + 2, (std._Container_base*)&fileVector);
+        Module1.ProjectFilePtrIteratorConstruct(&first, files, (std._Container_base*)&fileVector);
+        Assert.Equal(2, Module1.ProjectFilePtrIteratorDifference(&third, &first));
+        Assert.Equal(-2, Module1.ProjectFilePtrIteratorDifference(&first, &third));
 
         std.StringEntry* strings = stackalloc std.StringEntry[2];
         std.StringVector stringVector;
@@ -50,11 +50,11 @@ public unsafe class IteratorTests : NativeTest
         Span(&one, slots, 4, 4);
         Span(&other, slots + 1, 4, 4);
         std.TargetFilePtrIterator a, b;
-        Module1.ayg(&one, &a);
-        Module1.ayg(&other, &b);
-        Module1.brc(&a, &b);
+        Module1.TargetFilePtrVectorBegin(&one, &a);
+        Module1.TargetFilePtrVectorBegin(&other, &b);
+        Module1.IteratorsDiffer(&a, &b);
         Assert.Equal(1, Reported);
-        Module1.bsb(&a, &b);
+        Module1.IteratorsEqual(&a, &b);
         Assert.Equal(2, Reported);
 
         std.IteratorA detached = default, attached;
@@ -77,13 +77,13 @@ public unsafe class IteratorTests : NativeTest
         std.ProjectFilePtrVector vector;
         Span(&vector, files + 1, 12, 12);
         std.ProjectFilePtrIterator it;
-        Module1.bds(&it, files + 4, (std._Container_base*)&vector);
+        Module1.ProjectFilePtrIteratorConstruct(&it, files + 4, (std._Container_base*)&vector);
         Assert.Equal(0, Reported);
-        Module1.bds(&it, files, (std._Container_base*)&vector);
+        Module1.ProjectFilePtrIteratorConstruct(&it, files, (std._Container_base*)&vector);
         Assert.Equal(1, Reported);
-        Module1.bds(&it, files + 5, (std._Container_base*)&vector);
+        Module1.ProjectFilePtrIteratorConstruct(&it, files + 5, (std._Container_base*)&vector);
         Assert.Equal(2, Reported);
-        Module1.bds(&it, files + 1, null);
+        Module1.ProjectFilePtrIteratorConstruct(&it, files + 1, null);
         Assert.Equal(3, Reported);
 
         std.StringEntry* strings = stackalloc std.StringEntry[4];

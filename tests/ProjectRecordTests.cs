@@ -28,11 +28,11 @@ public unsafe class ProjectRecordTests : NativeTest
         Assert.Equal(0, first->bUserExcluded);
         Assert.Equal(2, p->nRef);
         Assert.Equal(3, Module1.ProjectFileAddRef(p));
-        Module1.bpt(first, 1u);
+        Module1.TargetFileDeletingDestructor(first, 1u);
         Assert.Equal(2, p->nRef);
-        Module1.bpi(second);
+        Module1.TargetFileDestroy(second);
         Assert.Equal(1, p->nRef);
-        Assert.True(Module1.bph(p, p));
+        Assert.True(Module1.ProjectFileEquals(p, p));
     }
 
     [Fact]
@@ -44,9 +44,9 @@ public unsafe class ProjectRecordTests : NativeTest
         CProjectFile* p = ProjectFile(text, text, text, 0, Big);
         ushort* first = Module1.c_str((std.WideString*)p), second = Module1.c_str((std.WideString*)((byte*)p + 28)), third = Module1.c_str((std.WideString*)((byte*)p + 56));
         CTargetFile* one = TargetFile(p), other = TargetFile(p);
-        Module1.bpt(one, 1u);
+        Module1.TargetFileDeletingDestructor(one, 1u);
         Assert.False(Freed(p) || Freed(first), "freed while a target still holds it");
-        Module1.bpt(other, 1u);
+        Module1.TargetFileDeletingDestructor(other, 1u);
         Assert.True(Freed(p), "the project file");
         Assert.True(Freed(first) && Freed(second) && Freed(third), "its strings");
     }
@@ -56,11 +56,11 @@ public unsafe class ProjectRecordTests : NativeTest
     {
         // Catches a comparison that skips a string, or the int at 84.
         CProjectFile* p = ProjectFile("a", "b", "c", 1);
-        Assert.True(Module1.bph(p, ProjectFile("a", "b", "c", 1)));
-        Assert.False(Module1.bph(p, ProjectFile("x", "b", "c", 1)));
-        Assert.False(Module1.bph(p, ProjectFile("a", "x", "c", 1)));
-        Assert.False(Module1.bph(p, ProjectFile("a", "b", "x", 1)));
-        Assert.False(Module1.bph(p, ProjectFile("a", "b", "c", 2)));
+        Assert.True(Module1.ProjectFileEquals(p, ProjectFile("a", "b", "c", 1)));
+        Assert.False(Module1.ProjectFileEquals(p, ProjectFile("x", "b", "c", 1)));
+        Assert.False(Module1.ProjectFileEquals(p, ProjectFile("a", "x", "c", 1)));
+        Assert.False(Module1.ProjectFileEquals(p, ProjectFile("a", "b", "x", 1)));
+        Assert.False(Module1.ProjectFileEquals(p, ProjectFile("a", "b", "c", 2)));
     }
 
     [Fact]
@@ -70,14 +70,14 @@ public unsafe class ProjectRecordTests : NativeTest
         // instead of project files, or calls two targets without a project equal.
         CProjectFile* p = ProjectFile("a", "b", "c", 1);
         CTargetFile* target = TargetFile(p);
-        Assert.True(Module1.bpj(target, TargetFile(ProjectFile("a", "b", "c", 1))));
-        Assert.False(Module1.bpj(target, TargetFile(ProjectFile("a", "b", "c", 2))));
+        Assert.True(Module1.TargetFileEquals(target, TargetFile(ProjectFile("a", "b", "c", 1))));
+        Assert.False(Module1.TargetFileEquals(target, TargetFile(ProjectFile("a", "b", "c", 2))));
         CTargetFile* excluded = TargetFile(p);
         excluded->bUserExcluded = 1;
-        Assert.False(Module1.bpj(target, excluded));
+        Assert.False(Module1.TargetFileEquals(target, excluded));
         CTargetFile none = default, alsoNone = default;
-        Assert.False(Module1.bpj(&none, &alsoNone));
-        Assert.False(Module1.bpj(&none, target));
+        Assert.False(Module1.TargetFileEquals(&none, &alsoNone));
+        Assert.False(Module1.TargetFileEquals(&none, target));
     }
 
     [Fact]
@@ -95,9 +95,9 @@ public unsafe class ProjectRecordTests : NativeTest
             Wide(path + 36, i == 5 ? "x" : "b");
             Wide(path + 64, i == 6 ? "x" : "c");
         }
-        Assert.True(Module1.bpk(paths, paths + 1));
+        Assert.True(Module1.AccessPathEquals(paths, paths + 1));
         for (int i = 2; i < 7; i++)
-            Assert.False(Module1.bpk(paths, paths + i), "part " + i);
+            Assert.False(Module1.AccessPathEquals(paths, paths + i), "part " + i);
     }
 
     [Fact]
@@ -107,8 +107,8 @@ public unsafe class ProjectRecordTests : NativeTest
         // nothing: each is asked to delete an object of Big bytes.
         Func<IntPtr, uint, IntPtr>[] destructors =
         {
-            (o, flags) => (IntPtr)Module1.bpp((CProjectGroup*)o, flags),
-            (o, flags) => (IntPtr)Module1.bps((CLinkerInfo*)o, flags),
+            (o, flags) => (IntPtr)Module1.ProjectGroupDeletingDestructor((CProjectGroup*)o, flags),
+            (o, flags) => (IntPtr)Module1.LinkerInfoDeletingDestructor((CLinkerInfo*)o, flags),
             (o, flags) => (IntPtr)Module1.TargetInfoDeletingDestructor((CTargetInfo*)o, flags),
             (o, flags) =>
             {

@@ -11,7 +11,7 @@ public unsafe class TextBufferTests : NativeTest
         Buffers.WidePathBuffer path;
         fixed (char* folder = "C:/data", name = "/file.txt")
         {
-            Assert.Equal(0, Module1.beu(&path, (ushort*)folder));
+            Assert.Equal(0, Module1.CopyWidePath(&path, (ushort*)folder));
             Assert.Equal(0, Module1.AppendWidePath((Buffers.WidePathBuffer*)&path, (ushort*)name));
         }
         Assert.Equal("C:/data/file.txt", new string((char*)&path));
@@ -27,15 +27,15 @@ public unsafe class TextBufferTests : NativeTest
         buffer[260] = 0xBEEF;
         fixed (char* fits = new string('f', 259), tooLong = new string('t', 260), three = "abc", rest = new string('r', 256), restTooLong = new string('r', 257))
         {
-            Assert.Equal(0, Module1.beu((Buffers.WidePathBuffer*)buffer, (ushort*)fits));
-            Assert.Equal(34, Module1.beu((Buffers.WidePathBuffer*)buffer, (ushort*)tooLong));
+            Assert.Equal(0, Module1.CopyWidePath((Buffers.WidePathBuffer*)buffer, (ushort*)fits));
+            Assert.Equal(34, Module1.CopyWidePath((Buffers.WidePathBuffer*)buffer, (ushort*)tooLong));
             Assert.Equal(1, Reported);
             Assert.Equal(0, buffer[0]);
 
-            Module1.beu((Buffers.WidePathBuffer*)buffer, (ushort*)three);
+            Module1.CopyWidePath((Buffers.WidePathBuffer*)buffer, (ushort*)three);
             Assert.Equal(34, Module1.AppendWidePath((Buffers.WidePathBuffer*)buffer, (ushort*)restTooLong));
             Assert.Equal(2, Reported);
-            Module1.beu((Buffers.WidePathBuffer*)buffer, (ushort*)three);
+            Module1.CopyWidePath((Buffers.WidePathBuffer*)buffer, (ushort*)three);
             Assert.Equal(0, Module1.AppendWidePath((Buffers.WidePathBuffer*)buffer, (ushort*)rest));
         }
         Assert.Equal(0xBEEF, buffer[260]);
@@ -44,19 +44,19 @@ public unsafe class TextBufferTests : NativeTest
     [Fact]
     public void NarrowCopiesKeepToTheirCountAndTheirBuffer()
     {
-        // Catches bev and bew swapping their sizes (256 and 260), or copying past the count.
+        // Catches the two CopyAnsi overloads swapping their sizes (256 and 260), or copying past the count.
         byte* buffer = stackalloc byte[261];
         buffer[256] = 0x7F;
         buffer[260] = 0x7F;
         fixed (byte* source = Encoding.ASCII.GetBytes(new string('x', 300) + "\0"))
         {
-            Assert.Equal(0, Module1.bev((Buffers.AnsiBuffer*)buffer, (sbyte*)source, 3u));
+            Assert.Equal(0, Module1.CopyAnsi((Buffers.AnsiBuffer*)buffer, (sbyte*)source, 3u));
             Assert.Equal("xxx", new string((sbyte*)buffer));
-            Assert.Equal(0, Module1.bev((Buffers.AnsiBuffer*)buffer, (sbyte*)source, 255u));
-            Assert.Equal(34, Module1.bev((Buffers.AnsiBuffer*)buffer, (sbyte*)source, 256u));
+            Assert.Equal(0, Module1.CopyAnsi((Buffers.AnsiBuffer*)buffer, (sbyte*)source, 255u));
+            Assert.Equal(34, Module1.CopyAnsi((Buffers.AnsiBuffer*)buffer, (sbyte*)source, 256u));
             Assert.Equal(0x7F, buffer[256]);
-            Assert.Equal(0, Module1.bew((Buffers.AnsiPathBuffer*)buffer, (sbyte*)source, 259u));
-            Assert.Equal(34, Module1.bew((Buffers.AnsiPathBuffer*)buffer, (sbyte*)source, 260u));
+            Assert.Equal(0, Module1.CopyAnsi((Buffers.AnsiPathBuffer*)buffer, (sbyte*)source, 259u));
+            Assert.Equal(34, Module1.CopyAnsi((Buffers.AnsiPathBuffer*)buffer, (sbyte*)source, 260u));
             Assert.Equal(0x7F, buffer[260]);
         }
         Assert.Equal(2, Reported);

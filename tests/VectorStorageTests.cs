@@ -11,12 +11,12 @@ public unsafe class VectorStorageTests : NativeTest
         // Catches a layout that is not 32-bit: begin, end and capacity end at 4, 8 and 12.
         Assert.Equal(4, IntPtr.Size);
         std.TargetInfoPtrVector v;
-        Assert.True(Module1.brj(&v, 3));
+        Assert.True(Module1.AllocateVector(&v, 3));
         int first = *(int*)((byte*)&v + 4);
         Assert.NotEqual(0, first);
         Assert.Equal(first, *(int*)((byte*)&v + 8));
         Assert.Equal(first + 12, *(int*)((byte*)&v + 12));
-        Module1.brk(&v);
+        Module1.TidyVector(&v);
         Assert.Equal(0, *(int*)((byte*)&v + 4));
     }
 
@@ -25,11 +25,11 @@ public unsafe class VectorStorageTests : NativeTest
     {
         // Catches a string reserve that counts 4-byte slots, or moves last off first.
         std.NarrowStringVector v;
-        Assert.True(Module1.brn(&v, 3));
+        Assert.True(Module1.AllocateVector(&v, 3));
         Assert.NotEqual(0, Word(&v, 4));
         Assert.Equal(Word(&v, 4), Word(&v, 8));
         Assert.Equal(Word(&v, 4) + 84, Word(&v, 12));
-        Module1.bro(&v);
+        Module1.TidyVector(&v);
     }
 
     [Fact]
@@ -40,8 +40,8 @@ public unsafe class VectorStorageTests : NativeTest
         std.NarrowStringVector strings;
         Span(&pointers, (void*)64, 4, 8);
         Span(&strings, (void*)64, 28, 56);
-        Assert.False(Module1.brj(&pointers, 0));
-        Assert.False(Module1.brn(&strings, 0));
+        Assert.False(Module1.AllocateVector(&pointers, 0));
+        Assert.False(Module1.AllocateVector(&strings, 0));
         for (int offset = 4; offset <= 12; offset += 4)
         {
             Assert.Equal(0, Word(&pointers, offset));
@@ -55,9 +55,9 @@ public unsafe class VectorStorageTests : NativeTest
         // Catches a limit off by one, or a byte size that wraps past 32 bits and is allocated.
         std.TargetInfoPtrVector* pointers = (std.TargetInfoPtrVector*)Marshal.AllocHGlobal(16);
         std.NarrowStringVector* strings = (std.NarrowStringVector*)Marshal.AllocHGlobal(16);
-        var error = Assert.Throws<SEHException>(() => Module1.brj(pointers, 1073741824u));
+        var error = Assert.Throws<SEHException>(() => Module1.AllocateVector(pointers, 1073741824u));
         Assert.Equal("vector<T> too long", error.Message);
-        Assert.Throws<SEHException>(() => Module1.brn(strings, 153391690u));
+        Assert.Throws<SEHException>(() => Module1.AllocateVector(strings, 153391690u));
         Assert.Equal(0, Word(pointers, 4));
         Assert.Equal(0, Word(strings, 4));
         Marshal.FreeHGlobal((IntPtr)pointers);
@@ -70,13 +70,13 @@ public unsafe class VectorStorageTests : NativeTest
         // Catches a release that frees the block but leaks the strings' own storage, or leaves
         // the words behind.
         std.NarrowStringVector v;
-        Module1.brn(&v, Big / 28);
+        Module1.AllocateVector(&v, Big / 28);
         std.NarrowString* first = (std.NarrowString*)Word(&v, 4);
         for (int i = 0; i < 3; i++)
             Narrow(first + i, new string('s', Big));
         sbyte* text0 = Module1.c_str(first), text1 = Module1.c_str(first + 1), text2 = Module1.c_str(first + 2);
         *(std.NarrowString**)((byte*)&v + 8) = first + 3;
-        Module1.bql(&v);
+        Module1.DestroyVector(&v);
         Assert.True(Freed(first), "the block");
         Assert.True(Freed(text0) && Freed(text1) && Freed(text2), "the strings");
         for (int offset = 4; offset <= 12; offset += 4)
@@ -94,12 +94,12 @@ public unsafe class VectorStorageTests : NativeTest
         Module1.TidyVector(&a);
         Module1.TidyVector(&a);
         std.TargetInfoPtrVector v;
-        Module1.brj(&v, 2);
-        Module1.bqj(&v);
-        Module1.bqj(&v);
-        Module1.brj(&v, 2);
-        Module1.brk(&v);
-        Module1.brk(&v);
+        Module1.AllocateVector(&v, 2);
+        Module1.DestroyVector(&v);
+        Module1.DestroyVector(&v);
+        Module1.AllocateVector(&v, 2);
+        Module1.TidyVector(&v);
+        Module1.TidyVector(&v);
         Assert.Equal(0, Word(&a, 4) | Word(&v, 4) | Word(&v, 8) | Word(&v, 12));
     }
 
