@@ -951,7 +951,7 @@ internal partial class Module1
 	/// <summary>
 	/// Same fill as the four-argument UninitFillN. The tag parameters only pick this overload and are never read.
 	/// </summary>
-	internal unsafe static void UninitFillN(CMCPType.MCPFileInfo** _First, uint _Count, CMCPType.MCPFileInfo** _Val, std.FileInfoPtrAllocator* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
+	internal unsafe static void UninitFillN(CMCPType.MCPFileInfo** _First, uint _Count, CMCPType.MCPFileInfo** _Val, std.FileInfoPtrAllocator* allocator, std._Scalar_ptr_iterator_tag category, std._Range_checked_iterator_tag rangeChecked)
 	{
 		uint num = _Count;
 		CMCPType.MCPFileInfo** ptr = _First;
@@ -978,7 +978,7 @@ internal partial class Module1
 	/// <summary>
 	/// Returns p unchanged; the iterator arguments are not read.
 	/// </summary>
-	internal unsafe static std.random_access_iterator_tag* IterCategory(std.random_access_iterator_tag* p, int** __unnamed001, int** __unnamed002)
+	internal unsafe static std.random_access_iterator_tag* IterCategory(std.random_access_iterator_tag* p, int** first, int** last)
 	{
 		return p;
 	}
@@ -986,7 +986,7 @@ internal partial class Module1
 	/// <summary>
 	/// Same copy as the three-argument Copy, with unread tag parameters.
 	/// </summary>
-	internal static unsafe int* Copy(int* _First, int* _Last, int* _Dest, std.random_access_iterator_tag __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
+	internal static unsafe int* Copy(int* _First, int* _Last, int* _Dest, std.random_access_iterator_tag iteratorCategory, std._Scalar_ptr_iterator_tag category, std._Range_checked_iterator_tag rangeChecked)
 	{
 		int num = (int)((byte*)_Last - (byte*)_First) >> 2;
 		int num2 = num * 4;
@@ -998,7 +998,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe void UninitFillN(int* _First, uint _Count, int* _Val, std.IntAllocator* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
+	internal static unsafe void UninitFillN(int* _First, uint _Count, int* _Val, std.IntAllocator* allocator, std._Scalar_ptr_iterator_tag category, std._Range_checked_iterator_tag rangeChecked)
 	{
 		uint num = _Count;
 		int* ptr = _First;
@@ -1014,7 +1014,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void UninitFillN(CMCPType.MWMapEntry** _First, uint _Count, CMCPType.MWMapEntry** _Val, std.MapEntryPtrAllocator* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
+	internal static unsafe void UninitFillN(CMCPType.MWMapEntry** _First, uint _Count, CMCPType.MWMapEntry** _Val, std.MapEntryPtrAllocator* allocator, std._Scalar_ptr_iterator_tag category, std._Range_checked_iterator_tag rangeChecked)
 	{
 		uint num = _Count;
 		CMCPType.MWMapEntry** ptr = _First;
@@ -1033,12 +1033,12 @@ internal partial class Module1
 	/// <summary>
 	/// Pointer elements get the scalar tag, which lets the range helpers move them as raw bytes.
 	/// </summary>
-	internal static unsafe std._Scalar_ptr_iterator_tag PtrCategory(CTargetInfo*** __unnamed000, CTargetInfo*** __unnamed001)
+	internal static unsafe std._Scalar_ptr_iterator_tag PtrCategory(CTargetInfo*** first, CTargetInfo*** dest)
 	{
 		return default(std._Scalar_ptr_iterator_tag);
 	}
 
-	internal static unsafe void UninitFillN(CTargetInfo** _First, uint _Count, CTargetInfo** _Val, std.TargetInfoPtrAllocator* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
+	internal static unsafe void UninitFillN(CTargetInfo** _First, uint _Count, CTargetInfo** _Val, std.TargetInfoPtrAllocator* allocator, std._Scalar_ptr_iterator_tag category, std._Range_checked_iterator_tag rangeChecked)
 	{
 		uint num = _Count;
 		CTargetInfo** ptr = _First;
@@ -1063,12 +1063,12 @@ internal partial class Module1
 		return default(std._Nonscalar_ptr_iterator_tag);
 	}
 
-	internal static unsafe std._Scalar_ptr_iterator_tag PtrCategory(CSourceTree*** __unnamed000, CSourceTree*** __unnamed001)
+	internal static unsafe std._Scalar_ptr_iterator_tag PtrCategory(CSourceTree*** first, CSourceTree*** dest)
 	{
 		return default(std._Scalar_ptr_iterator_tag);
 	}
 
-	internal unsafe static void UninitFillN(CSourceTree** _First, uint _Count, CSourceTree** _Val, std.SourceTreePtrAllocator* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
+	internal unsafe static void UninitFillN(CSourceTree** _First, uint _Count, CSourceTree** _Val, std.SourceTreePtrAllocator* allocator, std._Scalar_ptr_iterator_tag category, std._Range_checked_iterator_tag rangeChecked)
 	{
 		uint num = _Count;
 		CSourceTree** ptr = _First;

@@ -149,7 +149,7 @@ internal partial class Module1
         return end;
     }
 
-    internal static unsafe void FillN(MCPFileInfo** _First, uint _Count, MCPFileInfo** _Val, _Range_checked_iterator_tag __unnamed003)
+    internal static unsafe void FillN(MCPFileInfo** _First, uint _Count, MCPFileInfo** _Val, _Range_checked_iterator_tag rangeChecked)
     {
         // A zero count writes nothing. Otherwise every one of _Count slots from _First receives
         // the value at _Val.
@@ -165,7 +165,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void FillN(int* _First, uint _Count, int* _Val, _Range_checked_iterator_tag __unnamed003)
+    internal static unsafe void FillN(int* _First, uint _Count, int* _Val, _Range_checked_iterator_tag rangeChecked)
     {
         if (0u < _Count)
         {
@@ -179,7 +179,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void FillN(MWMapEntry** _First, uint _Count, MWMapEntry** _Val, _Range_checked_iterator_tag __unnamed003)
+    internal static unsafe void FillN(MWMapEntry** _First, uint _Count, MWMapEntry** _Val, _Range_checked_iterator_tag rangeChecked)
     {
         if (0u < _Count)
         {
@@ -193,7 +193,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void FillN(CTargetInfo** _First, uint _Count, CTargetInfo** _Val, _Range_checked_iterator_tag __unnamed003)
+    internal static unsafe void FillN(CTargetInfo** _First, uint _Count, CTargetInfo** _Val, _Range_checked_iterator_tag rangeChecked)
     {
         if (0u < _Count)
         {
@@ -207,7 +207,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void FillN(CSourceTree** _First, uint _Count, CSourceTree** _Val, _Range_checked_iterator_tag __unnamed003)
+    internal static unsafe void FillN(CSourceTree** _First, uint _Count, CSourceTree** _Val, _Range_checked_iterator_tag rangeChecked)
     {
         if (0u < _Count)
         {
@@ -221,7 +221,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void FillN(CTargetFile** _First, uint _Count, CTargetFile** _Val, _Range_checked_iterator_tag __unnamed003)
+    internal static unsafe void FillN(CTargetFile** _First, uint _Count, CTargetFile** _Val, _Range_checked_iterator_tag rangeChecked)
     {
         if (0u < _Count)
         {
@@ -235,7 +235,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void FillN(CProjectFile** _First, uint _Count, CProjectFile** _Val, _Range_checked_iterator_tag __unnamed003)
+    internal static unsafe void FillN(CProjectFile** _First, uint _Count, CProjectFile** _Val, _Range_checked_iterator_tag rangeChecked)
     {
         if (0u < _Count)
         {
@@ -249,7 +249,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void FillN(CSubProject** _First, uint _Count, CSubProject** _Val, _Range_checked_iterator_tag __unnamed003)
+    internal static unsafe void FillN(CSubProject** _First, uint _Count, CSubProject** _Val, _Range_checked_iterator_tag rangeChecked)
     {
         if (0u < _Count)
         {
@@ -263,7 +263,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void FillN(CAccessPath** _First, uint _Count, CAccessPath** _Val, _Range_checked_iterator_tag __unnamed003)
+    internal static unsafe void FillN(CAccessPath** _First, uint _Count, CAccessPath** _Val, _Range_checked_iterator_tag rangeChecked)
     {
         if (0u < _Count)
         {
@@ -277,7 +277,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void FillN(CProjectGroup** _First, uint _Count, CProjectGroup** _Val, _Range_checked_iterator_tag __unnamed003)
+    internal static unsafe void FillN(CProjectGroup** _First, uint _Count, CProjectGroup** _Val, _Range_checked_iterator_tag rangeChecked)
     {
         if (0u < _Count)
         {
@@ -291,7 +291,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe SSaveEntry** UninitCopy(SSaveEntry** _First, SSaveEntry** _Last, SSaveEntry** _Dest, SaveEntryPtrAllocator* __unnamed003, _Scalar_ptr_iterator_tag __unnamed004, _Range_checked_iterator_tag __unnamed005)
+    internal static unsafe SSaveEntry** UninitCopy(SSaveEntry** _First, SSaveEntry** _Last, SSaveEntry** _Dest, SaveEntryPtrAllocator* allocator, _Scalar_ptr_iterator_tag category, _Range_checked_iterator_tag rangeChecked)
     {
         int byteCount;
         uint count = (uint)(_Last - _First);
@@ -306,7 +306,7 @@ internal partial class Module1
         return end;
     }
 
-    internal static unsafe void FillN(SSaveEntry** _First, uint _Count, SSaveEntry** _Val, _Range_checked_iterator_tag __unnamed003)
+    internal static unsafe void FillN(SSaveEntry** _First, uint _Count, SSaveEntry** _Val, _Range_checked_iterator_tag rangeChecked)
     {
         if (0u < _Count)
         {
@@ -320,7 +320,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe NameLookup** UninitCopy(NameLookup** _First, NameLookup** _Last, NameLookup** _Dest, NameLookupPtrAllocator* __unnamed003, _Scalar_ptr_iterator_tag __unnamed004, _Range_checked_iterator_tag __unnamed005)
+    internal static unsafe NameLookup** UninitCopy(NameLookup** _First, NameLookup** _Last, NameLookup** _Dest, NameLookupPtrAllocator* allocator, _Scalar_ptr_iterator_tag category, _Range_checked_iterator_tag rangeChecked)
     {
         int byteCount;
         uint count = (uint)(_Last - _First);
@@ -333,7 +333,7 @@ internal partial class Module1
         return end;
     }
 
-    internal static unsafe void FillN(NameLookup** _First, uint _Count, NameLookup** _Val, _Range_checked_iterator_tag __unnamed003)
+    internal static unsafe void FillN(NameLookup** _First, uint _Count, NameLookup** _Val, _Range_checked_iterator_tag rangeChecked)
     {
         if (0u < _Count)
         {
@@ -347,7 +347,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe MCPFileInfo** UninitCopy(MCPFileInfo** _First, MCPFileInfo** _Last, MCPFileInfo** _Dest, FileInfoPtrAllocator* __unnamed003, _Scalar_ptr_iterator_tag __unnamed004, _Range_checked_iterator_tag __unnamed005)
+    internal static unsafe MCPFileInfo** UninitCopy(MCPFileInfo** _First, MCPFileInfo** _Last, MCPFileInfo** _Dest, FileInfoPtrAllocator* allocator, _Scalar_ptr_iterator_tag category, _Range_checked_iterator_tag rangeChecked)
     {
         int byteCount;
         uint count = (uint)(_Last - _First);
@@ -360,7 +360,7 @@ internal partial class Module1
         return end;
     }
 
-    internal static unsafe int* UninitCopy(int* _First, int* _Last, int* _Dest, IntAllocator* __unnamed003, _Scalar_ptr_iterator_tag __unnamed004, _Range_checked_iterator_tag __unnamed005)
+    internal static unsafe int* UninitCopy(int* _First, int* _Last, int* _Dest, IntAllocator* allocator, _Scalar_ptr_iterator_tag category, _Range_checked_iterator_tag rangeChecked)
     {
         int byteCount;
         uint count = (uint)(_Last - _First);
@@ -373,7 +373,7 @@ internal partial class Module1
         return end;
     }
 
-    internal static unsafe MWMapEntry** UninitCopy(MWMapEntry** _First, MWMapEntry** _Last, MWMapEntry** _Dest, MapEntryPtrAllocator* __unnamed003, _Scalar_ptr_iterator_tag __unnamed004, _Range_checked_iterator_tag __unnamed005)
+    internal static unsafe MWMapEntry** UninitCopy(MWMapEntry** _First, MWMapEntry** _Last, MWMapEntry** _Dest, MapEntryPtrAllocator* allocator, _Scalar_ptr_iterator_tag category, _Range_checked_iterator_tag rangeChecked)
     {
         int byteCount;
         uint count = (uint)(_Last - _First);
@@ -386,7 +386,7 @@ internal partial class Module1
         return end;
     }
 
-    internal static unsafe CTargetInfo** UninitCopy(CTargetInfo** _First, CTargetInfo** _Last, CTargetInfo** _Dest, TargetInfoPtrAllocator* __unnamed003, _Scalar_ptr_iterator_tag __unnamed004, _Range_checked_iterator_tag __unnamed005)
+    internal static unsafe CTargetInfo** UninitCopy(CTargetInfo** _First, CTargetInfo** _Last, CTargetInfo** _Dest, TargetInfoPtrAllocator* allocator, _Scalar_ptr_iterator_tag category, _Range_checked_iterator_tag rangeChecked)
     {
         int byteCount;
         uint count = (uint)(_Last - _First);
@@ -399,7 +399,7 @@ internal partial class Module1
         return end;
     }
 
-    internal static unsafe CSourceTree** UninitCopy(CSourceTree** _First, CSourceTree** _Last, CSourceTree** _Dest, SourceTreePtrAllocator* __unnamed003, _Scalar_ptr_iterator_tag __unnamed004, _Range_checked_iterator_tag __unnamed005)
+    internal static unsafe CSourceTree** UninitCopy(CSourceTree** _First, CSourceTree** _Last, CSourceTree** _Dest, SourceTreePtrAllocator* allocator, _Scalar_ptr_iterator_tag category, _Range_checked_iterator_tag rangeChecked)
     {
         int byteCount;
         uint count = (uint)(_Last - _First);
@@ -412,7 +412,7 @@ internal partial class Module1
         return end;
     }
 
-    internal static unsafe CTargetFile** UninitCopy(CTargetFile** _First, CTargetFile** _Last, CTargetFile** _Dest, TargetFilePtrAllocator* __unnamed003, _Scalar_ptr_iterator_tag __unnamed004, _Range_checked_iterator_tag __unnamed005)
+    internal static unsafe CTargetFile** UninitCopy(CTargetFile** _First, CTargetFile** _Last, CTargetFile** _Dest, TargetFilePtrAllocator* allocator, _Scalar_ptr_iterator_tag category, _Range_checked_iterator_tag rangeChecked)
     {
         int byteCount;
         uint count = (uint)(_Last - _First);
@@ -425,7 +425,7 @@ internal partial class Module1
         return end;
     }
 
-    internal static unsafe CProjectFile** UninitCopy(CProjectFile** _First, CProjectFile** _Last, CProjectFile** _Dest, ProjectFilePtrAllocator* __unnamed003, _Scalar_ptr_iterator_tag __unnamed004, _Range_checked_iterator_tag __unnamed005)
+    internal static unsafe CProjectFile** UninitCopy(CProjectFile** _First, CProjectFile** _Last, CProjectFile** _Dest, ProjectFilePtrAllocator* allocator, _Scalar_ptr_iterator_tag category, _Range_checked_iterator_tag rangeChecked)
     {
         int byteCount;
         uint count = (uint)(_Last - _First);
@@ -438,7 +438,7 @@ internal partial class Module1
         return end;
     }
 
-    internal static unsafe CSubProject** UninitCopy(CSubProject** _First, CSubProject** _Last, CSubProject** _Dest, SubProjectPtrAllocator* __unnamed003, _Scalar_ptr_iterator_tag __unnamed004, _Range_checked_iterator_tag __unnamed005)
+    internal static unsafe CSubProject** UninitCopy(CSubProject** _First, CSubProject** _Last, CSubProject** _Dest, SubProjectPtrAllocator* allocator, _Scalar_ptr_iterator_tag category, _Range_checked_iterator_tag rangeChecked)
     {
         int byteCount;
         uint count = (uint)(_Last - _First);
@@ -451,7 +451,7 @@ internal partial class Module1
         return end;
     }
 
-    internal static unsafe CAccessPath** UninitCopy(CAccessPath** _First, CAccessPath** _Last, CAccessPath** _Dest, AccessPathPtrAllocator* __unnamed003, _Scalar_ptr_iterator_tag __unnamed004, _Range_checked_iterator_tag __unnamed005)
+    internal static unsafe CAccessPath** UninitCopy(CAccessPath** _First, CAccessPath** _Last, CAccessPath** _Dest, AccessPathPtrAllocator* allocator, _Scalar_ptr_iterator_tag category, _Range_checked_iterator_tag rangeChecked)
     {
         int byteCount;
         uint count = (uint)(_Last - _First);
@@ -464,7 +464,7 @@ internal partial class Module1
         return end;
     }
 
-    internal static unsafe CProjectGroup** UninitCopy(CProjectGroup** _First, CProjectGroup** _Last, CProjectGroup** _Dest, ProjectGroupPtrAllocator* __unnamed003, _Scalar_ptr_iterator_tag __unnamed004, _Range_checked_iterator_tag __unnamed005)
+    internal static unsafe CProjectGroup** UninitCopy(CProjectGroup** _First, CProjectGroup** _Last, CProjectGroup** _Dest, ProjectGroupPtrAllocator* allocator, _Scalar_ptr_iterator_tag category, _Range_checked_iterator_tag rangeChecked)
     {
         int byteCount;
         uint count = (uint)(_Last - _First);
