@@ -480,19 +480,10 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool ProjectFileEquals(CProjectFile* left, CProjectFile* _Right)
     {
-        int result;
         // All four parts must match for the entries to be equal. The parts are the values at
         // offsets 0, 28 and 56, compared by compare with 0 meaning a match, and the int at offset 84.
         // Comparison stops at the first mismatch.
-        if (compare((WideString*)left, (WideString*)_Right) == 0 && compare((WideString*)((int)left + 28), (WideString*)((int)_Right + 28)) == 0 && compare((WideString*)((int)left + 56), (WideString*)((int)_Right + 56)) == 0 && *(int*)((int)left + 84) == *(int*)((int)_Right + 84))
-        {
-            result = 1;
-        }
-        else
-        {
-            result = 0;
-        }
-        return (byte)result != 0;
+        return compare((WideString*)left, (WideString*)_Right) == 0 && compare((WideString*)((int)left + 28), (WideString*)((int)_Right + 28)) == 0 && compare((WideString*)((int)left + 56), (WideString*)((int)_Right + 56)) == 0 && *(int*)((int)left + 84) == *(int*)((int)_Right + 84);
     }
 
     internal static unsafe void TargetFileDestroy(CTargetFile* self)
@@ -503,7 +494,7 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool TargetFileEquals(CTargetFile* left, CTargetFile* _Right)
     {
-        int result = 0;
+        bool result = false;
         // The byte at offset 4 must match before the pointed-to project entries are compared.
         if (*(byte*)((int)left + 4) == *(byte*)((int)_Right + 4))
         {
@@ -516,29 +507,20 @@ internal partial class Module1
                 rightProject = (uint)(*(int*)_Right);
                 if (rightProject != 0 && ProjectFileEquals((CProjectFile*)leftProject, (CProjectFile*)rightProject))
                 {
-                    result = 1;
+                    result = true;
                 }
             }
         }
-        return (byte)result != 0;
+        return result;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool AccessPathEquals(CAccessPath* left, CAccessPath* _Right)
     {
-        int result;
         // This checks the values at offsets 36, 64 and 8 with compare, then the byte at offset 0 and
         // the int at offset 4. The entries are equal only if every part matches, and evaluation
         // stops at the first mismatch.
-        if (compare((WideString*)((int)left + 36), (WideString*)((int)_Right + 36)) == 0 && compare((WideString*)((int)left + 64), (WideString*)((int)_Right + 64)) == 0 && compare((WideString*)((int)left + 8), (WideString*)((int)_Right + 8)) == 0 && *(byte*)left == *(byte*)_Right && *(int*)((int)left + 4) == *(int*)((int)_Right + 4))
-        {
-            result = 1;
-        }
-        else
-        {
-            result = 0;
-        }
-        return (byte)result != 0;
+        return compare((WideString*)((int)left + 36), (WideString*)((int)_Right + 36)) == 0 && compare((WideString*)((int)left + 64), (WideString*)((int)_Right + 64)) == 0 && compare((WideString*)((int)left + 8), (WideString*)((int)_Right + 8)) == 0 && *(byte*)left == *(byte*)_Right && *(int*)((int)left + 4) == *(int*)((int)_Right + 4);
     }
 
     internal static unsafe void* ProjectGroupDeletingDestructor(CProjectGroup* self, uint flags)
@@ -652,7 +634,7 @@ internal partial class Module1
         {
             _invalid_parameter_noinfo();
         }
-        return (*(int*)((int)left + 4) == *(int*)((int)_Right + 4)) ? (byte)0 != 0 : ((byte)1 != 0);
+        return *(int*)((int)left + 4) != *(int*)((int)_Right + 4);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -663,7 +645,7 @@ internal partial class Module1
         {
             _invalid_parameter_noinfo();
         }
-        return (*(int*)((int)left + 4) == *(int*)((int)_Right + 4)) ? (byte)0 != 0 : ((byte)1 != 0);
+        return *(int*)((int)left + 4) != *(int*)((int)_Right + 4);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -674,7 +656,7 @@ internal partial class Module1
         {
             _invalid_parameter_noinfo();
         }
-        return (*(int*)((int)left + 4) == *(int*)((int)_Right + 4)) ? (byte)0 != 0 : ((byte)1 != 0);
+        return *(int*)((int)left + 4) != *(int*)((int)_Right + 4);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -685,7 +667,7 @@ internal partial class Module1
         {
             _invalid_parameter_noinfo();
         }
-        return (*(int*)((int)left + 4) == *(int*)((int)_Right + 4)) ? (byte)0 != 0 : ((byte)1 != 0);
+        return *(int*)((int)left + 4) != *(int*)((int)_Right + 4);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -696,7 +678,7 @@ internal partial class Module1
         {
             _invalid_parameter_noinfo();
         }
-        return (*(int*)((int)left + 4) == *(int*)((int)_Right + 4)) ? (byte)0 != 0 : ((byte)1 != 0);
+        return *(int*)((int)left + 4) != *(int*)((int)_Right + 4);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -707,7 +689,7 @@ internal partial class Module1
         {
             _invalid_parameter_noinfo();
         }
-        return (*(int*)((int)left + 4) == *(int*)((int)_Right + 4)) ? (byte)0 != 0 : ((byte)1 != 0);
+        return *(int*)((int)left + 4) != *(int*)((int)_Right + 4);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -718,7 +700,7 @@ internal partial class Module1
         {
             _invalid_parameter_noinfo();
         }
-        return (*(int*)((int)left + 4) == *(int*)((int)_Right + 4)) ? (byte)0 != 0 : ((byte)1 != 0);
+        return *(int*)((int)left + 4) != *(int*)((int)_Right + 4);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -887,7 +869,7 @@ internal partial class Module1
         {
             _invalid_parameter_noinfo();
         }
-        return (*(int*)((int)left + 4) == *(int*)((int)_Right + 4)) ? ((byte)1 != 0) : false;
+        return *(int*)((int)left + 4) == *(int*)((int)_Right + 4);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -898,7 +880,7 @@ internal partial class Module1
         {
             _invalid_parameter_noinfo();
         }
-        return (*(int*)((int)left + 4) == *(int*)((int)_Right + 4)) ? ((byte)1 != 0) : false;
+        return *(int*)((int)left + 4) == *(int*)((int)_Right + 4);
     }
 
     internal static unsafe SubTargetPtrIterator* SubTargetPtrIteratorConstruct(SubTargetPtrIterator* self, CSubTarget** _Ptr, _Container_base* _Pvector)
@@ -924,7 +906,7 @@ internal partial class Module1
         {
             _invalid_parameter_noinfo();
         }
-        return (*(int*)((int)left + 4) == *(int*)((int)_Right + 4)) ? ((byte)1 != 0) : false;
+        return *(int*)((int)left + 4) == *(int*)((int)_Right + 4);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -935,7 +917,7 @@ internal partial class Module1
         {
             _invalid_parameter_noinfo();
         }
-        return (*(int*)((int)left + 4) == *(int*)((int)_Right + 4)) ? ((byte)1 != 0) : false;
+        return *(int*)((int)left + 4) == *(int*)((int)_Right + 4);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -946,6 +928,6 @@ internal partial class Module1
         {
             _invalid_parameter_noinfo();
         }
-        return (*(int*)((int)left + 4) == *(int*)((int)_Right + 4)) ? ((byte)1 != 0) : false;
+        return *(int*)((int)left + 4) == *(int*)((int)_Right + 4);
     }
 }
