@@ -253,14 +253,12 @@ internal unsafe partial class Module1
 
     internal static std._Nonscalar_ptr_iterator_tag StringPtrCategory(std.StringEntry** p, std.StringEntry** other)
     {
-        std._Nonscalar_ptr_iterator_tag result = default(std._Nonscalar_ptr_iterator_tag);
-        return result;
+        return default(std._Nonscalar_ptr_iterator_tag);
     }
 
     internal static std._Scalar_ptr_iterator_tag FileInfoPtrCategory(MCPFileInfo*** p, MCPFileInfo*** other)
     {
-        std._Scalar_ptr_iterator_tag result = default(std._Scalar_ptr_iterator_tag);
-        return result;
+        return default(std._Scalar_ptr_iterator_tag);
     }
 
     internal static void DestroyFileInfoPtrRange(MCPFileInfo** _First, MCPFileInfo** _Last, std.FileInfoPtrAllocator* _Al, std._Scalar_ptr_iterator_tag tag)
@@ -269,8 +267,7 @@ internal unsafe partial class Module1
 
     internal static std._Scalar_ptr_iterator_tag IntPtrCategory(int** p, int** other)
     {
-        std._Scalar_ptr_iterator_tag result = default(std._Scalar_ptr_iterator_tag);
-        return result;
+        return default(std._Scalar_ptr_iterator_tag);
     }
 
     internal static void DestroyIntRange(int* _First, int* _Last, std.IntAllocator* _Al, std._Scalar_ptr_iterator_tag tag)
@@ -279,8 +276,7 @@ internal unsafe partial class Module1
 
     internal static std._Scalar_ptr_iterator_tag MapEntryPtrCategory(MWMapEntry*** p, MWMapEntry*** other)
     {
-        std._Scalar_ptr_iterator_tag result = default(std._Scalar_ptr_iterator_tag);
-        return result;
+        return default(std._Scalar_ptr_iterator_tag);
     }
 
     internal static void DestroyMapEntryPtrRange(MWMapEntry** _First, MWMapEntry** _Last, std.MapEntryPtrAllocator* _Al, std._Scalar_ptr_iterator_tag tag)
@@ -329,8 +325,7 @@ internal unsafe partial class Module1
 
     internal static std._Swap_move_tag StringMoveCategory(std.StringEntry** p)
     {
-        std._Swap_move_tag result = default(std._Swap_move_tag);
-        return result;
+        return default(std._Swap_move_tag);
     }
 
     /// <summary>

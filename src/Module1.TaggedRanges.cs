@@ -146,8 +146,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe CMCPType.SSaveEntry** ValueOf(CMCPType.SSaveEntry*** _It)
     {
-        CMCPType.SSaveEntry** result = *_It;
-        return result;
+        return *_It;
     }
 
     /// <summary>
@@ -173,8 +172,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe std.random_access_iterator_tag* IterCategory(std.random_access_iterator_tag* tag, CMCPType.SSaveEntry*** first, CMCPType.SSaveEntry*** last)
     {
-        var result = tag;
-        return result;
+        return tag;
     }
 
     /// <summary>
@@ -183,8 +181,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe std._Undefined_move_tag MoveCategory(CMCPType.SSaveEntry*** dest)
     {
-        std._Undefined_move_tag result = default(std._Undefined_move_tag);
-        return result;
+        return default(std._Undefined_move_tag);
     }
 
     /// <summary>
@@ -243,8 +240,7 @@ internal partial class Module1
 
     internal static unsafe CMCPType.NameLookup** ValueOf(CMCPType.NameLookup*** _It)
     {
-        CMCPType.NameLookup** result = *_It;
-        return result;
+        return *_It;
     }
 
     internal static unsafe void Fill(CMCPType.NameLookup** _First, CMCPType.NameLookup** _Last, CMCPType.NameLookup** _Val)
@@ -262,14 +258,12 @@ internal partial class Module1
 
     internal static unsafe std.random_access_iterator_tag* IterCategory(std.random_access_iterator_tag* tag, CMCPType.NameLookup*** first, CMCPType.NameLookup*** last)
     {
-        var result = tag;
-        return result;
+        return tag;
     }
 
     internal static unsafe std._Undefined_move_tag MoveCategory(CMCPType.NameLookup*** dest)
     {
-        std._Undefined_move_tag result = default(std._Undefined_move_tag);
-        return result;
+        return default(std._Undefined_move_tag);
     }
 
     internal static unsafe CMCPType.NameLookup** CopyBackward(CMCPType.NameLookup** _First, CMCPType.NameLookup** _Last, CMCPType.NameLookup** _Dest, std.random_access_iterator_tag _First_dest_cat, std._Undefined_move_tag moveCategory, std._Range_checked_iterator_tag rangeChecked)
@@ -321,8 +315,7 @@ internal partial class Module1
 
     internal static unsafe CMCPType.MCPFileInfo** ValueOf(CMCPType.MCPFileInfo*** _It)
     {
-        CMCPType.MCPFileInfo** result = *_It;
-        return result;
+        return *_It;
     }
 
     internal static unsafe void Fill(CMCPType.MCPFileInfo** _First, CMCPType.MCPFileInfo** _Last, CMCPType.MCPFileInfo** _Val)
@@ -340,14 +333,12 @@ internal partial class Module1
 
     internal static unsafe std.random_access_iterator_tag* IterCategory(std.random_access_iterator_tag* tag, CMCPType.MCPFileInfo*** first, CMCPType.MCPFileInfo*** last)
     {
-        var result = tag;
-        return result;
+        return tag;
     }
 
     internal static unsafe std._Undefined_move_tag MoveCategory(CMCPType.MCPFileInfo*** dest)
     {
-        std._Undefined_move_tag result = default(std._Undefined_move_tag);
-        return result;
+        return default(std._Undefined_move_tag);
     }
 
     internal static unsafe CMCPType.MCPFileInfo** CopyBackward(CMCPType.MCPFileInfo** _First, CMCPType.MCPFileInfo** _Last, CMCPType.MCPFileInfo** _Dest, std.random_access_iterator_tag _First_dest_cat, std._Undefined_move_tag moveCategory, std._Range_checked_iterator_tag rangeChecked)
@@ -398,8 +389,7 @@ internal partial class Module1
 
     internal static unsafe std._Undefined_move_tag MoveCategory(int** dest)
     {
-        std._Undefined_move_tag result = default(std._Undefined_move_tag);
-        return result;
+        return default(std._Undefined_move_tag);
     }
 
     /// <summary>
@@ -433,8 +423,7 @@ internal partial class Module1
 
     internal static unsafe CMCPType.MWMapEntry** ValueOf(CMCPType.MWMapEntry*** _It)
     {
-        CMCPType.MWMapEntry** result = *_It;
-        return result;
+        return *_It;
     }
 
     internal static unsafe void Fill(CMCPType.MWMapEntry** _First, CMCPType.MWMapEntry** _Last, CMCPType.MWMapEntry** _Val)
@@ -452,14 +441,12 @@ internal partial class Module1
 
     internal static unsafe std.random_access_iterator_tag* IterCategory(std.random_access_iterator_tag* tag, CMCPType.MWMapEntry*** first, CMCPType.MWMapEntry*** last)
     {
-        var result = tag;
-        return result;
+        return tag;
     }
 
     internal static unsafe std._Undefined_move_tag MoveCategory(CMCPType.MWMapEntry*** dest)
     {
-        std._Undefined_move_tag result = default(std._Undefined_move_tag);
-        return result;
+        return default(std._Undefined_move_tag);
     }
 
     internal static unsafe CMCPType.MWMapEntry** CopyBackward(CMCPType.MWMapEntry** _First, CMCPType.MWMapEntry** _Last, CMCPType.MWMapEntry** _Dest, std.random_access_iterator_tag _First_dest_cat, std._Undefined_move_tag moveCategory, std._Range_checked_iterator_tag rangeChecked)
@@ -490,8 +477,7 @@ internal partial class Module1
 
     internal static unsafe CTargetInfo** ValueOf(CTargetInfo*** _It)
     {
-        CTargetInfo** result = *_It;
-        return result;
+        return *_It;
     }
 
     internal static unsafe void Fill(CTargetInfo** _First, CTargetInfo** _Last, CTargetInfo** _Val)
@@ -509,14 +495,12 @@ internal partial class Module1
 
     internal static unsafe std.random_access_iterator_tag* IterCategory(std.random_access_iterator_tag* tag, CTargetInfo*** first, CTargetInfo*** last)
     {
-        var result = tag;
-        return result;
+        return tag;
     }
 
     internal static unsafe std._Undefined_move_tag MoveCategory(CTargetInfo*** dest)
     {
-        std._Undefined_move_tag result = default(std._Undefined_move_tag);
-        return result;
+        return default(std._Undefined_move_tag);
     }
 
     internal static unsafe CTargetInfo** CopyBackward(CTargetInfo** _First, CTargetInfo** _Last, CTargetInfo** _Dest, std.random_access_iterator_tag _First_dest_cat, std._Undefined_move_tag moveCategory, std._Range_checked_iterator_tag rangeChecked)
@@ -534,8 +518,7 @@ internal partial class Module1
 
     internal static unsafe std.NarrowString* ValueOf(std.NarrowString** _It)
     {
-        std.NarrowString* result = *_It;
-        return result;
+        return *_It;
     }
 
     /// <summary>
@@ -558,8 +541,7 @@ internal partial class Module1
 
     internal static unsafe std.random_access_iterator_tag* IterCategory(std.random_access_iterator_tag* tag, std.NarrowString** first, std.NarrowString** last)
     {
-        var result = tag;
-        return result;
+        return tag;
     }
 
     /// <summary>
@@ -568,8 +550,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe std._Swap_move_tag MoveCategory(std.NarrowString** dest)
     {
-        std._Swap_move_tag result = default(std._Swap_move_tag);
-        return result;
+        return default(std._Swap_move_tag);
     }
 
     /// <summary>
@@ -631,8 +612,7 @@ internal partial class Module1
 
     internal static unsafe CSourceTree** ValueOf(CSourceTree*** _It)
     {
-        CSourceTree** result = *_It;
-        return result;
+        return *_It;
     }
 
     internal static unsafe void Fill(CSourceTree** _First, CSourceTree** _Last, CSourceTree** _Val)
@@ -650,14 +630,12 @@ internal partial class Module1
 
     internal static unsafe std.random_access_iterator_tag* IterCategory(std.random_access_iterator_tag* tag, CSourceTree*** first, CSourceTree*** last)
     {
-        var result = tag;
-        return result;
+        return tag;
     }
 
     internal static unsafe std._Undefined_move_tag MoveCategory(CSourceTree*** dest)
     {
-        std._Undefined_move_tag result = default(std._Undefined_move_tag);
-        return result;
+        return default(std._Undefined_move_tag);
     }
 
     /// <summary>
@@ -698,8 +676,7 @@ internal partial class Module1
 
     internal static unsafe CTargetFile** ValueOf(CTargetFile*** _It)
     {
-        CTargetFile** result = *_It;
-        return result;
+        return *_It;
     }
 
     internal static unsafe void Fill(CTargetFile** _First, CTargetFile** _Last, CTargetFile** _Val)
@@ -717,14 +694,12 @@ internal partial class Module1
 
     internal static unsafe std.random_access_iterator_tag* IterCategory(std.random_access_iterator_tag* tag, CTargetFile*** first, CTargetFile*** last)
     {
-        var result = tag;
-        return result;
+        return tag;
     }
 
     internal static unsafe std._Undefined_move_tag MoveCategory(CTargetFile*** dest)
     {
-        std._Undefined_move_tag result = default(std._Undefined_move_tag);
-        return result;
+        return default(std._Undefined_move_tag);
     }
 
     internal static unsafe CTargetFile** CopyBackward(CTargetFile** _First, CTargetFile** _Last, CTargetFile** _Dest, std.random_access_iterator_tag _First_dest_cat, std._Undefined_move_tag moveCategory, std._Range_checked_iterator_tag rangeChecked)
@@ -759,8 +734,7 @@ internal partial class Module1
 
     internal static unsafe CProjectFile** ValueOf(CProjectFile*** _It)
     {
-        CProjectFile** result = *_It;
-        return result;
+        return *_It;
     }
 
     internal static unsafe void Fill(CProjectFile** _First, CProjectFile** _Last, CProjectFile** _Val)
@@ -778,14 +752,12 @@ internal partial class Module1
 
     internal static unsafe std.random_access_iterator_tag* IterCategory(std.random_access_iterator_tag* tag, CProjectFile*** first, CProjectFile*** last)
     {
-        var result = tag;
-        return result;
+        return tag;
     }
 
     internal static unsafe std._Undefined_move_tag MoveCategory(CProjectFile*** dest)
     {
-        std._Undefined_move_tag result = default(std._Undefined_move_tag);
-        return result;
+        return default(std._Undefined_move_tag);
     }
 
     internal static unsafe CProjectFile** CopyBackward(CProjectFile** _First, CProjectFile** _Last, CProjectFile** _Dest, std.random_access_iterator_tag _First_dest_cat, std._Undefined_move_tag moveCategory, std._Range_checked_iterator_tag rangeChecked)
@@ -829,8 +801,7 @@ internal partial class Module1
 
     internal static unsafe CSubProject** ValueOf(CSubProject*** _It)
     {
-        CSubProject** result = *_It;
-        return result;
+        return *_It;
     }
 
     internal static unsafe void Fill(CSubProject** _First, CSubProject** _Last, CSubProject** _Val)
@@ -848,14 +819,12 @@ internal partial class Module1
 
     internal static unsafe std.random_access_iterator_tag* IterCategory(std.random_access_iterator_tag* tag, CSubProject*** first, CSubProject*** last)
     {
-        var result = tag;
-        return result;
+        return tag;
     }
 
     internal static unsafe std._Undefined_move_tag MoveCategory(CSubProject*** dest)
     {
-        std._Undefined_move_tag result = default(std._Undefined_move_tag);
-        return result;
+        return default(std._Undefined_move_tag);
     }
 
     internal static unsafe CSubProject** CopyBackward(CSubProject** _First, CSubProject** _Last, CSubProject** _Dest, std.random_access_iterator_tag _First_dest_cat, std._Undefined_move_tag moveCategory, std._Range_checked_iterator_tag rangeChecked)
@@ -890,8 +859,7 @@ internal partial class Module1
 
     internal static unsafe CAccessPath** ValueOf(CAccessPath*** _It)
     {
-        CAccessPath** result = *_It;
-        return result;
+        return *_It;
     }
 
     internal static unsafe void Fill(CAccessPath** _First, CAccessPath** _Last, CAccessPath** _Val)
@@ -909,14 +877,12 @@ internal partial class Module1
 
     internal static unsafe std.random_access_iterator_tag* IterCategory(std.random_access_iterator_tag* tag, CAccessPath*** first, CAccessPath*** last)
     {
-        var result = tag;
-        return result;
+        return tag;
     }
 
     internal static unsafe std._Undefined_move_tag MoveCategory(CAccessPath*** dest)
     {
-        std._Undefined_move_tag result = default(std._Undefined_move_tag);
-        return result;
+        return default(std._Undefined_move_tag);
     }
 
     internal static unsafe CAccessPath** CopyBackward(CAccessPath** _First, CAccessPath** _Last, CAccessPath** _Dest, std.random_access_iterator_tag _First_dest_cat, std._Undefined_move_tag moveCategory, std._Range_checked_iterator_tag rangeChecked)
@@ -951,8 +917,7 @@ internal partial class Module1
 
     internal static unsafe CProjectGroup** ValueOf(CProjectGroup*** _It)
     {
-        CProjectGroup** result = *_It;
-        return result;
+        return *_It;
     }
 
     internal static unsafe void Fill(CProjectGroup** _First, CProjectGroup** _Last, CProjectGroup** _Val)
@@ -970,14 +935,12 @@ internal partial class Module1
 
     internal static unsafe std.random_access_iterator_tag* IterCategory(std.random_access_iterator_tag* tag, CProjectGroup*** first, CProjectGroup*** last)
     {
-        var result = tag;
-        return result;
+        return tag;
     }
 
     internal static unsafe std._Undefined_move_tag MoveCategory(CProjectGroup*** dest)
     {
-        std._Undefined_move_tag result = default(std._Undefined_move_tag);
-        return result;
+        return default(std._Undefined_move_tag);
     }
 
     internal static unsafe CProjectGroup** CopyBackward(CProjectGroup** _First, CProjectGroup** _Last, CProjectGroup** _Dest, std.random_access_iterator_tag _First_dest_cat, std._Undefined_move_tag moveCategory, std._Range_checked_iterator_tag rangeChecked)

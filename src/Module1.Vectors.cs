@@ -16,7 +16,7 @@ internal partial class Module1
         // The end pointer is computed before the copy, and for an empty range it equals _Dest. The
         // result is always _Dest plus the copied bytes. For example, 3 entries give 12 bytes, so
         // the result is _Dest + 12.
-        MCPFileInfo** end = (MCPFileInfo**)((int)byteCount + (nint)_Dest);
+        MCPFileInfo** end = (MCPFileInfo**)(byteCount + (nint)_Dest);
         // If the range is empty, no copy is made and the destination is not touched.
         if (count > 0u)
         {
@@ -32,7 +32,7 @@ internal partial class Module1
         int byteCount;
         uint count = (uint)(_Last - _First);
         byteCount = (int)count * 4;
-        int* end = (int*)((int)byteCount + (nint)_Dest);
+        int* end = (int*)(byteCount + (nint)_Dest);
         if (count > 0u)
         {
             memmove_s((void*)_Dest, (uint)byteCount, (void*)_First, (uint)byteCount);
@@ -45,7 +45,7 @@ internal partial class Module1
         int byteCount;
         uint count = (uint)(_Last - _First);
         byteCount = (int)count * 4;
-        MWMapEntry** end = (MWMapEntry**)((int)byteCount + (nint)_Dest);
+        MWMapEntry** end = (MWMapEntry**)(byteCount + (nint)_Dest);
         if (count > 0u)
         {
             memmove_s((void*)_Dest, (uint)byteCount, _First, (uint)byteCount);
@@ -58,7 +58,7 @@ internal partial class Module1
         int byteCount;
         uint count = (uint)(_Last - _First);
         byteCount = (int)count * 4;
-        CTargetInfo** end = (CTargetInfo**)((int)byteCount + (nint)_Dest);
+        CTargetInfo** end = (CTargetInfo**)(byteCount + (nint)_Dest);
         if (count > 0u)
         {
             memmove_s((void*)_Dest, (uint)byteCount, _First, (uint)byteCount);
@@ -76,7 +76,7 @@ internal partial class Module1
         int byteCount;
         uint count = (uint)(_Last - _First);
         byteCount = (int)count * 4;
-        CSourceTree** end = (CSourceTree**)((int)byteCount + (nint)_Dest);
+        CSourceTree** end = (CSourceTree**)(byteCount + (nint)_Dest);
         if (count > 0u)
         {
             memmove_s((void*)_Dest, (uint)byteCount, (void*)_First, (uint)byteCount);
@@ -89,7 +89,7 @@ internal partial class Module1
         int byteCount;
         uint count = (uint)(_Last - _First);
         byteCount = (int)count * 4;
-        CTargetFile** end = (CTargetFile**)((int)byteCount + (nint)_Dest);
+        CTargetFile** end = (CTargetFile**)(byteCount + (nint)_Dest);
         if (count > 0u)
         {
             memmove_s((void*)_Dest, (uint)byteCount, _First, (uint)byteCount);
@@ -102,7 +102,7 @@ internal partial class Module1
         int byteCount;
         uint count = (uint)(_Last - _First);
         byteCount = (int)count * 4;
-        CProjectFile** end = (CProjectFile**)((int)byteCount + (nint)_Dest);
+        CProjectFile** end = (CProjectFile**)(byteCount + (nint)_Dest);
         if (count > 0u)
         {
             memmove_s((void*)_Dest, (uint)byteCount, _First, (uint)byteCount);
@@ -115,7 +115,7 @@ internal partial class Module1
         int byteCount;
         uint count = (uint)(_Last - _First);
         byteCount = (int)count * 4;
-        CSubProject** end = (CSubProject**)((int)byteCount + (nint)_Dest);
+        CSubProject** end = (CSubProject**)(byteCount + (nint)_Dest);
         if (count > 0u)
         {
             memmove_s((void*)_Dest, (uint)byteCount, (void*)_First, (uint)byteCount);
@@ -128,7 +128,7 @@ internal partial class Module1
         int byteCount;
         uint count = (uint)(_Last - _First);
         byteCount = (int)count * 4;
-        CAccessPath** end = (CAccessPath**)((int)byteCount + (nint)_Dest);
+        CAccessPath** end = (CAccessPath**)(byteCount + (nint)_Dest);
         if (count > 0u)
         {
             memmove_s((void*)_Dest, (uint)byteCount, (void*)_First, (uint)byteCount);
@@ -141,7 +141,7 @@ internal partial class Module1
         int byteCount;
         uint count = (uint)(_Last - _First);
         byteCount = (int)count * 4;
-        CProjectGroup** end = (CProjectGroup**)((int)byteCount + (nint)_Dest);
+        CProjectGroup** end = (CProjectGroup**)(byteCount + (nint)_Dest);
         if (count > 0u)
         {
             memmove_s((void*)_Dest, (uint)byteCount, (void*)_First, (uint)byteCount);
@@ -298,7 +298,7 @@ internal partial class Module1
         // The element size is 4 bytes here as well. The returned pointer is _Dest plus count * 4,
         // whether or not a copy happened.
         byteCount = (int)count * 4;
-        SSaveEntry** end = (SSaveEntry**)((int)byteCount + (nint)_Dest);
+        SSaveEntry** end = (SSaveEntry**)(byteCount + (nint)_Dest);
         if (count > 0u)
         {
             memmove_s((void*)_Dest, (uint)byteCount, (void*)_First, (uint)byteCount);
@@ -325,7 +325,7 @@ internal partial class Module1
         int byteCount;
         uint count = (uint)(_Last - _First);
         byteCount = (int)count * 4;
-        NameLookup** end = (NameLookup**)((int)byteCount + (nint)_Dest);
+        NameLookup** end = (NameLookup**)(byteCount + (nint)_Dest);
         if (count > 0u)
         {
             memmove_s((void*)_Dest, (uint)byteCount, (void*)_First, (uint)byteCount);
@@ -352,7 +352,7 @@ internal partial class Module1
         int byteCount;
         uint count = (uint)(_Last - _First);
         byteCount = (int)count * 4;
-        MCPFileInfo** end = (MCPFileInfo**)((int)byteCount + (nint)_Dest);
+        MCPFileInfo** end = (MCPFileInfo**)(byteCount + (nint)_Dest);
         if (count > 0u)
         {
             memmove_s((void*)_Dest, (uint)byteCount, _First, (uint)byteCount);
@@ -365,7 +365,7 @@ internal partial class Module1
         int byteCount;
         uint count = (uint)(_Last - _First);
         byteCount = (int)count * 4;
-        int* end = (int*)((int)byteCount + (nint)_Dest);
+        int* end = (int*)(byteCount + (nint)_Dest);
         if (count > 0u)
         {
             memmove_s((void*)_Dest, (uint)byteCount, (void*)_First, (uint)byteCount);
@@ -378,7 +378,7 @@ internal partial class Module1
         int byteCount;
         uint count = (uint)(_Last - _First);
         byteCount = (int)count * 4;
-        MWMapEntry** end = (MWMapEntry**)((int)byteCount + (nint)_Dest);
+        MWMapEntry** end = (MWMapEntry**)(byteCount + (nint)_Dest);
         if (count > 0u)
         {
             memmove_s((void*)_Dest, (uint)byteCount, _First, (uint)byteCount);
@@ -391,7 +391,7 @@ internal partial class Module1
         int byteCount;
         uint count = (uint)(_Last - _First);
         byteCount = (int)count * 4;
-        CTargetInfo** end = (CTargetInfo**)((int)byteCount + (nint)_Dest);
+        CTargetInfo** end = (CTargetInfo**)(byteCount + (nint)_Dest);
         if (count > 0u)
         {
             memmove_s((void*)_Dest, (uint)byteCount, _First, (uint)byteCount);
@@ -404,7 +404,7 @@ internal partial class Module1
         int byteCount;
         uint count = (uint)(_Last - _First);
         byteCount = (int)count * 4;
-        CSourceTree** end = (CSourceTree**)((int)byteCount + (nint)_Dest);
+        CSourceTree** end = (CSourceTree**)(byteCount + (nint)_Dest);
         if (count > 0u)
         {
             memmove_s((void*)_Dest, (uint)byteCount, (void*)_First, (uint)byteCount);
@@ -417,7 +417,7 @@ internal partial class Module1
         int byteCount;
         uint count = (uint)(_Last - _First);
         byteCount = (int)count * 4;
-        CTargetFile** end = (CTargetFile**)((int)byteCount + (nint)_Dest);
+        CTargetFile** end = (CTargetFile**)(byteCount + (nint)_Dest);
         if (count > 0u)
         {
             memmove_s((void*)_Dest, (uint)byteCount, _First, (uint)byteCount);
@@ -430,7 +430,7 @@ internal partial class Module1
         int byteCount;
         uint count = (uint)(_Last - _First);
         byteCount = (int)count * 4;
-        CProjectFile** end = (CProjectFile**)((int)byteCount + (nint)_Dest);
+        CProjectFile** end = (CProjectFile**)(byteCount + (nint)_Dest);
         if (count > 0u)
         {
             memmove_s((void*)_Dest, (uint)byteCount, _First, (uint)byteCount);
@@ -443,7 +443,7 @@ internal partial class Module1
         int byteCount;
         uint count = (uint)(_Last - _First);
         byteCount = (int)count * 4;
-        CSubProject** end = (CSubProject**)((int)byteCount + (nint)_Dest);
+        CSubProject** end = (CSubProject**)(byteCount + (nint)_Dest);
         if (count > 0u)
         {
             memmove_s((void*)_Dest, (uint)byteCount, (void*)_First, (uint)byteCount);
@@ -456,7 +456,7 @@ internal partial class Module1
         int byteCount;
         uint count = (uint)(_Last - _First);
         byteCount = (int)count * 4;
-        CAccessPath** end = (CAccessPath**)((int)byteCount + (nint)_Dest);
+        CAccessPath** end = (CAccessPath**)(byteCount + (nint)_Dest);
         if (count > 0u)
         {
             memmove_s((void*)_Dest, (uint)byteCount, (void*)_First, (uint)byteCount);
@@ -469,7 +469,7 @@ internal partial class Module1
         int byteCount;
         uint count = (uint)(_Last - _First);
         byteCount = (int)count * 4;
-        CProjectGroup** end = (CProjectGroup**)((int)byteCount + (nint)_Dest);
+        CProjectGroup** end = (CProjectGroup**)(byteCount + (nint)_Dest);
         if (count > 0u)
         {
             memmove_s((void*)_Dest, (uint)byteCount, (void*)_First, (uint)byteCount);
