@@ -1,6 +1,6 @@
 using Xunit;
 
-/// <summary>J3: element ranges: fill, fill-n, uninitialized copy, copy and move backward, destroy.</summary>
+/// <summary>Element ranges: fill, fill-n, uninitialized copy, copy and move backward, destroy.</summary>
 public unsafe class ElementRangeTests : NativeTest
 {
     [Fact]

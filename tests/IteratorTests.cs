@@ -1,6 +1,6 @@
 using Xunit;
 
-/// <summary>J1: checked iterators over the vectors.</summary>
+/// <summary>Checked iterators over the vectors.</summary>
 public unsafe class IteratorTests : NativeTest
 {
     [Fact]

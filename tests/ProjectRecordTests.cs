@@ -1,7 +1,7 @@
 using System;
 using Xunit;
 
-/// <summary>J5: project records: reference counts, equality, deleting destructors.</summary>
+/// <summary>Project records: reference counts, equality, deleting destructors.</summary>
 public unsafe class ProjectRecordTests : NativeTest
 {
     /// <summary>A project file as the larger program builds one: three wide strings and an int.</summary>

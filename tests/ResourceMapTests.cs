@@ -2,7 +2,7 @@ using System.Runtime.InteropServices;
 using Xunit;
 using static CMCPType;
 
-/// <summary>J6: the resource map: look-ups, loads from the open file, string tables, targets.</summary>
+/// <summary>The resource map: look-ups, loads from the open file, string tables, targets.</summary>
 public unsafe class ResourceMapTests : NativeTest
 {
     const int Header = 1836282994, Data = 1836282985, Info = 1836282988, Extra = 1836282990, Target = 1836282992;

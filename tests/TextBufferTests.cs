@@ -1,7 +1,7 @@
 using System.Text;
 using Xunit;
 
-/// <summary>J4: bounded text buffers and the C runtime's searches.</summary>
+/// <summary>Bounded text buffers and the C runtime's searches.</summary>
 public unsafe class TextBufferTests : NativeTest
 {
     [Fact]

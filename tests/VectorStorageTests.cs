@@ -2,7 +2,7 @@ using System;
 using System.Runtime.InteropServices;
 using Xunit;
 
-/// <summary>J2: vector storage: reserve, release, emptiness.</summary>
+/// <summary>Vector storage: reserve, release, emptiness.</summary>
 public unsafe class VectorStorageTests : NativeTest
 {
     [Fact]
