@@ -12,7 +12,7 @@ public unsafe class TextBufferTests : NativeTest
         fixed (char* folder = "C:/data", name = "/file.txt")
         {
             Assert.Equal(0, Module1.CopyWidePath(&path, (ushort*)folder));
-            Assert.Equal(0, Module1.AppendWidePath((Buffers.WidePathBuffer*)&path, (ushort*)name));
+            Assert.Equal(0, Module1.AppendWidePath(&path, (ushort*)name));
         }
         Assert.Equal("C:/data/file.txt", new string((char*)&path));
         Assert.Equal(0, Reported);
