@@ -542,7 +542,7 @@ internal partial class Module1
     [DllImport("win32", EntryPoint = "ConstructFileStream", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe std.ao* ConstructFileStream(std.ao* arg1, sbyte* arg2);
+    public static extern unsafe std.FileStream* ConstructFileStream(std.FileStream* arg1, sbyte* arg2);
 
     /// <summary>
     /// The same size rule as GetCurrentDirectoryW applies. A relative arg1 is resolved against the

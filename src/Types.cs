@@ -102,7 +102,7 @@ namespace std
     internal struct forward_iterator_tag { }
     internal struct random_access_iterator_tag { }
     internal struct am { }
-    internal struct ao { }
+    internal struct FileStream { }
     internal struct ar { }
     internal struct ba { }
     internal struct bo { }
